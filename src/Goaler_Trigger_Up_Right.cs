@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Only logs when the ball enters the upper-right zone; nothing else reacts to it.
+/// </summary>
+public class Goaler_Trigger_Up_Right : MonoBehaviour
+{
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.tag == "Ball")
+        {
+            print("Trigger_Up_Right");
+        }
+    }
+
+}
