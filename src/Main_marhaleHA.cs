@@ -239,7 +239,7 @@ public class Main_marhaleHA : MonoBehaviour {
 		 {
 			 // Gameplay starts straight away in scene 2 when startGame set the cross-scene flag
 			 // before loading.
-			 if(Total_script.HalateMarhaleii_overScene)
+			 if(total_script.HalateMarhaleii_overScene)
 			 {
 				 startGame();
 				 mamuriatHaa_Script.OkMamuriat();

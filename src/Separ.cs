@@ -79,12 +79,12 @@ public class separ : MonoBehaviour
             // consumed so only that one hit is doubled.
             if (!Total_script.zaribZedSepar)
             {
-                this.Total_script.total_tedad_separ_sade -= 1f;
+                this.Total_script.total_tedad_separ_sade -= 1;
             }
             else if (Total_script.zaribZedSepar)
             {
-                this.Total_script.total_tedad_separ_sade -= 1f;
-                this.Total_script.total_tedad_separ_sade -= 1f;
+                this.Total_script.total_tedad_separ_sade -= 1;
+                this.Total_script.total_tedad_separ_sade -= 1;
 
                 this.Total_script.zaribZedSepar = false;
             }
@@ -104,12 +104,12 @@ public class separ : MonoBehaviour
 
             if (!Total_script.zaribZedSepar)
             {
-                this.Total_script.total_tedad_separ_ghodrati -= 1f;
+                this.Total_script.total_tedad_separ_ghodrati -= 1;
             }
             else if (Total_script.zaribZedSepar)
             {
-                this.Total_script.total_tedad_separ_ghodrati -= 1f;
-                this.Total_script.total_tedad_separ_ghodrati -= 1f;
+                this.Total_script.total_tedad_separ_ghodrati -= 1;
+                this.Total_script.total_tedad_separ_ghodrati -= 1;
 
                 this.Total_script.zaribZedSepar = false;
             }

@@ -223,7 +223,7 @@ public partial class btn_Handeler : MonoBehaviour
     }
     public void btn_online()
     {
-        string level_temp = total_in_btnHandler.level;
+        string level_temp = total_in_btnHandler.level.ToString();
     }
     public void LoadScene_online()
     {

@@ -9,7 +9,6 @@ using UnityEngine.SceneManagement;
 
 
 
-using sc;
 
 public class gamePlay_Eg_stp : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Backtory;
 using UnityEngine.UI;
-using BackUP;
 
 public class stopMotionPlayer : MonoBehaviour
 {

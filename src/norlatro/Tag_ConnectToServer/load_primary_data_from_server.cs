@@ -37,6 +37,26 @@ namespace norlatro.Tag_ConnectToServer
 
         }
 
+        // When all three reads are in, a player with a profile goes on to the menu and a first-time player
+        // picks a team; a failed read opens the net check, whose button retries.
+        void Update()
+        {
+            if (!load_ok && sandoogh_in_loadPrimaryData.getTime_date_ok_state == 1 && sandoogh_in_loadPrimaryData.Read_sandoogh_state == 1 && option_in_loadPrimaryData.Read_game_state == 1)
+            {
+                load_ok = true;
+                panel_load_data_from_server.SetActive(false);
+                if (PlayerPrefs.GetString("Guest") == "ha")
+                    btnHandler_in_loadPrimaryData.LoadingBarScript_in_btn_Handeler.StartCoroutine(btnHandler_in_loadPrimaryData.LoadingBarScript_in_btn_Handeler.LoadNewScene("main_menu"));
+                else
+                    btnHandler_in_loadPrimaryData.Panel_Select_Team.SetActive(true);
+            }
+            else if (!net_check && (sandoogh_in_loadPrimaryData.getTime_date_ok_state == 2 || sandoogh_in_loadPrimaryData.Read_sandoogh_state == 2 || option_in_loadPrimaryData.Read_game_state == 2))
+            {
+                net_check = true;
+                Panel_net_check.SetActive(true);
+            }
+        }
+
         public void connect_to_server_load_data()
         {
            

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class kart_ruzane : MonoBehaviour
+{
+}
