@@ -101,6 +101,7 @@ public static class Scenes
     static btn_Handeler Core(total_script t)
     {
         t.Panel_help_morabi = Morabi().gameObject;
+        t.jameieTur_enferadi = 10;
         var b = On<btn_Handeler>("btn_Handeler");
         Give<tolid_delkhah_coin>(b, n => n.StartsWith("img_loc") && n.EndsWith("_coin"));
         Give<tolid_delkhah_gem>(b, n => n.StartsWith("img_loc") && n.EndsWith("_gem"));
@@ -109,6 +110,8 @@ public static class Scenes
         Give<motion_zaraban_ui>(On<sandoogh>("sandoogh"), n => n.EndsWith("_result_game") || n == "txt_tedad_jayeze_cup");
         With(Go("Canvas"), typeof(Canvas), typeof(setLayer_start));
         var gm = On<group_mgr>("group_mgr");
+        gm.tgl_GroupType = Kind("tgl_GroupType", out _, out _);
+        (gm.txt_level_need = On<Text>("txt_level_need")).text = "0";
         Give<motion_zaraban_ba_stop>(gm, n => n == "btn_avatar_profile");
         Items(On<OptionGen>("OptionGen"));
         b.animateGem = new GameObject[4];
@@ -121,6 +124,9 @@ public static class Scenes
             typeof(timerToStartYTZcup), typeof(userLeaderYTZcupList), typeof(timer_turnoment_star),
             typeof(turnament_enferadi_Marhaleii), typeof(Tur_mgr), typeof(tv_mgr), typeof(tvGroup_mgr), typeof(massageUP_TV),
             typeof(sale_mgr), typeof(saleTimer), typeof(saleTimer_offline), typeof(guide_mgr));
+        var mg = UnityEngine.Object.FindObjectOfType<myGroup>();
+        gm.tgl_GroupType_Groups_edit = Kind("tgl_GroupType_Groups_edit", out mg.tgl_public, out mg.tgl_private);
+        gm.txt_level_need_Groups_edit = mg.txt_GrpLevelNeed_in_ppanel_info_GRP_edit = On<Text>("txt_level_need_Groups_edit");
         On<gamePlay_Eg_stp>("gamePlay_Eg_stp").Panel_dastMasirBall = On<check_shoot>("Panel_dastMasirBall", active: false).gameObject;
         On<tv_mainAnim>("tv_main", active: false);
         On<userleaderList>("userleaderList").usersLeaderPrefab = Row<userleaderClass>("radif_user", "bg_user");
@@ -136,13 +142,26 @@ public static class Scenes
         h.heart_req_OtherPrefab = Row<heartClass>("heart_other", "chat_radif");
         h.req_ozviat_Prefab = Row<req_ozviatClass>("req_ozviat", "chat_radif");
         var row = Row<groupClass>("radif_group", "bg_group");
-        On<groupList>("groupList").groupPrefab = row;
-        (gm.groupList2_in_group_mgr = On<groupList>("groupList2")).groupPrefab = row;
+        var info = Go("panel_info_GRP_and_member", active: false);
+        Text T(string n) => On<Text>(n, parent: info);
+        var (nm, ds, lv, ty, cn, em) = (T("txt_GrpName"), T("txt_GrpDisc"), T("txt_GrpLevelNeed"), T("txt_GrpType"), T("txt_number_of_member"), T("txt_GrpEmtiaz"));
+        foreach (var l in new[] { On<groupList>("groupList"), gm.groupList2_in_group_mgr = On<groupList>("groupList2") })
+            (l.groupPrefab, l.panel_info_GRP_and_member, l.txt_GrpName, l.txt_GrpDisc, l.txt_GrpLevelNeed, l.txt_GrpType, l.txt_number_of_member, l.txt_GrpEmtiaz) = (row, info, nm, ds, lv, ty, cn, em);
         var i = On<inboxList>("inboxList");
         i.heartInboxPrefab = Inbox("inbox_heart");
         i.heartInboxPrefab_SandooghSetare = Inbox("inbox_sandoogh_setare");
         i.heartInboxPrefab_sandugh_marhaleii = Inbox("inbox_sandoogh_marhale");
         return b;
+    }
+
+    // A clan panel's public/private choice, public on, as the create and edit panels hold it.
+    static ToggleGroup Kind(string name, out Toggle pub, out Toggle priv)
+    {
+        var g = On<ToggleGroup>(name);
+        (pub, priv) = (On<Toggle>("tgl_public", parent: g.gameObject), On<Toggle>("tgl_private", parent: g.gameObject));
+        pub.group = priv.group = g;
+        pub.isOn = true;
+        return g;
     }
 
     static heartInboxClass Inbox(string name) => Engine.Asset(() =>
@@ -160,7 +179,26 @@ public static class Scenes
         With(Go("SandooghMarhale"), typeof(Image), typeof(SandooghMarhale));
         With(Go("SandooghSetare"), typeof(Image), typeof(SandooghSetare));
         Each(typeof(taraaz), typeof(mainDaste), typeof(mamuriatHaa), typeof(ruzane_chalesh), typeof(Main_Penalty));
+        Hidden(mm, "pishnahad baziMikonam_free baziMikonam_nofree panel_bishtarFekrKon kambudJoonStartBtn pause_plane");
+        var mh = UnityEngine.Object.FindObjectOfType<mamuriatHaa>();
+        Hidden(mh, "listMamuruat tekrarMarhale kambubJoon");
+        var e = UnityEngine.Object.FindObjectOfType<Engage_mgr>();
+        Hidden(e, "Panel_Sorting Panel_option_off Panel_gamePlayMarahel Panel_payanMarhale");
+        (e.Panel_listMamuriat, e.Panel_background_mainScreen) = (mh.listMamuruat, Go("Panel_background_mainScreen"));
+        Hidden(UnityEngine.Object.FindObjectOfType<mamoriat_Eg_stp>(), "pikan_star1 pikan_star2 pikan_star3");
+        Hidden(UnityEngine.Object.FindObjectOfType<mainform_Eg_stp>(), "Panel_Amoozesh_btn_marhalei Panel_Amoozesh_Sandoogh_setare");
+        Hidden(UnityEngine.Object.FindObjectOfType<selectBazikon_Eg_stp>(), "Panel_unlock_new_bazikon GreenCore_BazikonUnlocK_eFECT CFX3_MagicAura_B_Runic_BazikonUnlocK_eFECT");
         return mm;
+    }
+
+    // Panels and pointers the scene holds hidden until a script shows them (an array gets three).
+    static void Hidden(object o, string names)
+    {
+        foreach (var n in names.Split(' '))
+        {
+            var f = o.GetType().GetField(n);
+            f.SetValue(o, f.FieldType == typeof(GameObject) ? Go(n, active: false) : Enumerable.Range(0, 3).Select(k => Go(n + k, active: false)).ToArray());
+        }
     }
 
     // 1: the main menu.
@@ -168,6 +206,7 @@ public static class Scenes
     {
         var b = Core(Total());
         Marhale();
+        Each(typeof(load_primary_data_from_server));
         foreach (var n in new[] { "1", "2", "3", "4", "5" }) On<levelManagar>(n);
         Each(typeof(InAppStore), typeof(card_random_in_shop), typeof(chalesh_mgr), typeof(timer_chalesh), typeof(kart_ruzane), typeof(SponserBox_TimeDec),
             typeof(reward_mgr), typeof(press_mainPage_navarPaiin), typeof(halate_lock),
@@ -185,6 +224,9 @@ public static class Scenes
         ns.newGoal__setare = Cards("kart_setare", 3);
         ns.newGoal_marhalei = Cards("kart_marhale", 3);
         (b.Panel_Main_menu, b.main_form) = (Go("Panel_Main_menu"), Go("main_form"));
+        Hidden(b, "Panel_exit");
+        Hidden(UnityEngine.Object.FindObjectOfType<OptionGen>(), "Panel_update_game");
+        Hidden(UnityEngine.Object.FindObjectOfType<InAppStore>(), "Panel_kharid_fail_msg");
         b.Scrol_sandoogh_is_open = On<ejra_mohtaayeSandugh>("Scrol_sandoogh_is_open", active: false).gameObject;
         With(Go("card_drag"), typeof(CanvasGroup), typeof(LayoutElement), typeof(Drag));
         Each(typeof(Drop));
@@ -249,7 +291,9 @@ public static class Scenes
         cam.GetComponent<charkheshe_mainCamera>().main_camera = cam;
         model.GetComponent<shadi_mainPlayer>().Soccer_player = model;
         var ge = root.GetComponent<generate_enemy>();
-        ge.enemy = Enumerable.Range(0, 3).Select(k => Prefab("enemy" + k, "enemy_player", typeof(Animator), typeof(enemy_move), typeof(enemymotion), typeof(dirble_sound), typeof(BoxCollider))).ToArray();
+        ge.spownPoint = new[] { 5f, 3f, 3.5f }.Select((z, k) => At(Go("spownPoint" + k, "Untagged", root), 0, 0, z).transform).ToArray();
+        ge.sPoint2 = new[] { -1.5f, 1.5f, 0f }.Select((x, k) => At(Go("sPoint2_" + k, "Untagged", root), x, 0, 6).transform).ToArray();
+        ge.enemy = Enumerable.Range(0, 15).Select(k => Prefab("enemy" + k, "enemy_player", typeof(Animator), typeof(enemy_move), typeof(enemymotion), typeof(dirble_sound), typeof(BoxCollider))).ToArray();
         ge.enemy_khialy = Enumerable.Range(0, 8).Select(k => Prefab("enemy_khialy" + k, "enemy_player", typeof(Animator), typeof(enemy_move), typeof(enemyFantezy_3), typeof(BoxCollider))).ToArray();
         ge.enemy_fantezi = new[] { Prefab("enemy_fantezi", "enemy_player", typeof(Rigidbody), typeof(UnityEngine.AI.NavMeshAgent), typeof(enemyFantezi_1), typeof(particle_enemyRollBall)) };
         ge.maneD2 = new[] { Prefab("maneD2", "enemy_player", typeof(maneD2), typeof(BoxCollider)) };
@@ -268,9 +312,10 @@ public static class Scenes
     static void Level()
     {
         var t = Total(typeof(gamePlaySc), typeof(marahel_mgr), typeof(ux_fristGP));
-        t.halate_marhaleii = true;
+        (t.halate_marhaleii, t.ejaze_taghire_parametrHA_hengame_bazi) = (true, true);
         Core(t);
         var mm = Marhale();
+        Each(typeof(load_primary_data_from_server));
         mm.copyAll_prefabs = Play(false);
         mm.zarbeAzadRoad = Engine.Asset(() =>
         {

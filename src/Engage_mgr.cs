@@ -110,7 +110,7 @@ public class Engage_mgr : MonoBehaviour
 
 
         new eventEg_struc{marhale = 12,Eg_stp = "mainScreen_stp", eventEg = "like_market",done = 121},
-        new eventEg_struc{marhale = 12,Eg_stp = "learnOption_stp", eventEg = "faAlShodan_gun",done = 121},
+        new eventEg_struc{marhale = 12,Eg_stp = "learnOption_stp", eventEg = "faAlShodan_gun",done = 122},
 
 
 

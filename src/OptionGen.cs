@@ -2660,6 +2660,10 @@ public class OptionGen : MonoBehaviour
             this.bazikonOstoreh1 = OptionGen.itemOfOption_temp.Get<int>("bazikonOstoreh1");
             PlayerPrefs.SetString("bazikonOstoreh1", this.bazikonOstoreh1.ToString());
         }
+        foreach (string key in new string[] { "bazikonDefault", "shodi_adi1", "shodi_adi2", "shodi_adi3", "shodi_adi4", "shodi_adi5", "shodi_adi6", "drible_sade", "shoot_sade", "shoaar1", "shoaar2", "shoaar3", "shoaar4", "shoaar5", "avator1", "avator2", "avator3", "avator4", "avator5", "avator6", "avator7", "avator8", "avator9", "avator10", "avator11", "jump_poshtak", "shoot_bargardoon", "Ball_enfejar_ghoal_shodan", "dirble_zeidani", "shoot_acrobat", "zarib_zed_separ2", "zaribe_coin", "zaribe_cup", "myAvator_current" })
+        {
+            PlayerPrefs.SetString(key, OptionGen.itemOfOption_temp.Get<int>(key).ToString());
+        }
         this.currentValueTajrobe = OptionGen.itemOfOption_temp.Get<int>("currentValueTajrobe");
         PlayerPrefs.SetString("currentValueTajrobe", this.currentValueTajrobe.ToString());
         this.coinNumber = OptionGen.itemOfOption_temp.Get<int>("coinNumber");

@@ -17,7 +17,7 @@ public partial class btn_Handeler : MonoBehaviour {
             count_ba_shaned_typeOption = 3;
         }
 
-        if (PlayerPrefs.GetString("cardha_refresh") == "true") {
+        if (PlayerPrefs.GetString("cardha_refresh") != "false") {
             PlayerPrefs.SetString("cardha_refresh", "false");
             number_card_bazikon = UnityEngine.Random.Range(1, Sandoogh_in_btnHandler.bazikonha2_arr.Length - count_ba_shaned_typeOption);
             PlayerPrefs.SetInt("number_card_bazikon", number_card_bazikon);
@@ -117,7 +117,6 @@ public partial class btn_Handeler : MonoBehaviour {
                 break;
         }
         img_card_avator_shoaar.sprite = optionGen_in_btnHandler.goal_imgs[Sandoogh_in_btnHandler.avatorha_arr[number_card_avator_shoaar] - 1];
-        OptionGen.itemOfOption_temp["myAvator_current"] = number_card_avator_shoaar;
         txt_option_name6.text = (optionGen_in_btnHandler.Option_Name_arr[Sandoogh_in_btnHandler.avatorha_arr[number_card_avator_shoaar] - 1]);
         switch (OptionGen.options_peroperties[Sandoogh_in_btnHandler.avatorha_arr[number_card_avator_shoaar] - 1, 3]) {
             case 1:

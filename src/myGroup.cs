@@ -134,7 +134,8 @@ public class myGroup : MonoBehaviour
       txt_GrpName_in_panel_info_GRP_edit.text = name_GRP;
       groupCreate_in_myGroup.set_GRP_avator_panel_info_GRP_edit(avator);
       disc_GRP_Input.text = disc_GRP;
-      txt_GrpLevelNeed_in_panel_info.text = level_need + "";
+      txt_GrpLevelNeed_in_ppanel_info_GRP_edit.text = level_need + "";
+      group_mgr_in_myGroup.level_need = level_need;
       if(type_GRP == 0)
       {
             tgl_public.isOn = true;

@@ -238,8 +238,10 @@ public class tvGroup_mgr : MonoBehaviour {
 		print("card_name:  "+ card+ "number_card:  "+number_card);
 		
 		//-----------------end for
+		if(number_card>0){
 		img_Option_arr[shomare_record].sprite =OptionGen_in_tvGroup_mgr.goal_imgs[number_card-1];
 		txt_Option_Name_arr[shomare_record].text =OptionGen_in_tvGroup_mgr.Option_Name_arr[number_card-1];
+		}
 		
 		// Resize the image to the new sprite, since option sprites differ in size.
 		img_Option_arr[shomare_record].SetNativeSize();
@@ -283,13 +285,13 @@ public class tvGroup_mgr : MonoBehaviour {
 				}else if(new DateTime(t.Ticks).Day>1)
 				{
 					txt_UpdateTime.text = "آپدیت: " +(new DateTime(t.Ticks).Day-1).ToString() + " روز پیش ";
-				}else if(new DateTime(t.Ticks).Hour>1)
+				}else if(new DateTime(t.Ticks).Hour>0)
 				{
 					txt_UpdateTime.text ="آپدیت: " + new DateTime(t.Ticks).Hour.ToString() + " ساعت پیش ";
-				}else if(new DateTime(t.Ticks).Minute>1)
+				}else if(new DateTime(t.Ticks).Minute>0)
 				{
 					txt_UpdateTime.text = "آپدیت: " +new DateTime(t.Ticks).Minute.ToString() + " دقیق پیش ";
-				}else if(new DateTime(t.Ticks).Second>1)
+				}else if(new DateTime(t.Ticks).Second>0)
 				{
 					txt_UpdateTime.text = "آپدیت: " +new DateTime(t.Ticks).Second.ToString() + " ثانیه پیش ";
 				}

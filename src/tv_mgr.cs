@@ -540,15 +540,15 @@ public class tv_mgr : MonoBehaviour
                 {
                     txt_UpdateTime.text = "آپدیت: " + (d.Day - 1).ToString() + " روز پیش ";
                 }
-                else if (d.Hour > 1)
+                else if (d.Hour > 0)
                 {
                     txt_UpdateTime.text = "آپدیت: " + (d.Hour.ToString()) + " ساعت پیش ";
                 }
-                else if (d.Minute > 1)
+                else if (d.Minute > 0)
                 {
                     txt_UpdateTime.text = "آپدیت: " + (d.Minute.ToString()) + " دقیق پیش ";
                 }
-                else if (d.Second > 1)
+                else if (d.Second > 0)
                 {
                     txt_UpdateTime.text = "آپدیت: " + (d.Second.ToString()) + " ثانیه پیش ";
                 }

@@ -27,8 +27,7 @@ public class userCtrl : MonoBehaviour {
             OptionGen.itemOfOption_temp["coinNumber"] = OptionGen.itemOfOption_temp.Get<int>("coinNumber") + int.Parse(word[1]);
             OptionGen_in_userCtrl.txt_coin.text = OptionGen.itemOfOption_temp.Get<int>("coinNumber").ToString();
             OptionGen.itemOfOption_temp["gemNumber"] = OptionGen.itemOfOption_temp.Get<int>("gemNumber") + int.Parse(word[2]);
-            // This writes the gem total into txt_coin, which overwrites the coin total just shown.
-            OptionGen_in_userCtrl.txt_coin.text = OptionGen.itemOfOption_temp.Get<int>("gemNumber").ToString();
+            OptionGen_in_userCtrl.txt_gem.text = OptionGen.itemOfOption_temp.Get<int>("gemNumber").ToString();
 
             // "akharinMarhale" is increased by field 3 and not overwritten.
             PlayerPrefs.SetInt("akharinMarhale", PlayerPrefs.GetInt("akharinMarhale") + int.Parse(word[3]));

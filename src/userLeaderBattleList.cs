@@ -110,11 +110,10 @@ public class userLeaderBattleList : MonoBehaviour{
 				}else{    //yani bishtar kamtar kamtar miangin ast ghabele red
 
 					// Red is how far below the average, in percent: a score of 60 against 100
-					// gives 40 and "% 40 -". That raw 40 goes to fillAmount, which Unity clamps to
-					// 0..1, so any shortfall of 1 percent or more shows a full bar.
+					// gives 40 and "% 40 -"; the bar is filled to 0.4.
 					float value_Color_Red=100-(100*(float)(newUSER.metrixScore_cls/(float)average));
 					print("value_Color_Red  "+value_Color_Red);
-					newUSER.fill_red_impression.fillAmount = value_Color_Red;
+					newUSER.fill_red_impression.fillAmount = value_Color_Red / 100;
 
 					newUSER.fill_green_impression.gameObject.SetActive(false);
 					newUSER.fill_red_impression.gameObject.SetActive(true);
@@ -162,7 +161,7 @@ public class userLeaderBattleList : MonoBehaviour{
 
 					float value_Color_Red=100-(100*(float)(newUSER.metrixScore_cls/(float)average));
 					print("value_Color_Red  "+value_Color_Red);
-					newUSER.fill_red_impression.fillAmount = value_Color_Red;
+					newUSER.fill_red_impression.fillAmount = value_Color_Red / 100;
 
 					newUSER.fill_green_impression.gameObject.SetActive(false);
 					newUSER.fill_red_impression.gameObject.SetActive(true);
@@ -206,7 +205,7 @@ public class userLeaderBattleList : MonoBehaviour{
 
 					float value_Color_Red=100-(100*(float)newUSER.metrixScore_cls/average);
 					print("value_Color_Red  "+value_Color_Red);
-					newUSER.fill_red_impression.fillAmount = value_Color_Red;
+					newUSER.fill_red_impression.fillAmount = value_Color_Red / 100;
 
 					newUSER.fill_green_impression.gameObject.SetActive(false);
 					newUSER.fill_red_impression.gameObject.SetActive(true);

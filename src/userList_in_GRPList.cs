@@ -27,8 +27,8 @@ public class userList_in_GRPList : MonoBehaviour {
 
         //--------------- ساخت شی یوزر و داشتن دسترسی به کلاس آن -----------------------
         userClass newUSER = Instantiate(usersPrefab) as userClass;
-        // users[shomare_record] below only matches newUSER if this list's count equals
-        // shomare_record before the add. The first record must be 0.
+        // A new list starts at record 0, so users[shomare_record] below is newUSER.
+        if (shomare_record == 0) users.Clear();
         users.Add(newUSER);
 
         newUSER.code_user_cls = word[0].ToString();

@@ -33,3 +33,15 @@ static class Play
         Run("frames 30");
     }
 }
+
+static class ServerFolder
+{
+    // A copy of the game server's reply folder with some replies set: endpoint, text, endpoint, text ...
+    public static string With(params string[] endpointAndText)
+    {
+        var dir = Directory.CreateTempSubdirectory().FullName;
+        foreach (var f in Directory.GetFiles(GameServer.Folder)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+        for (int i = 0; i < endpointAndText.Length; i += 2) File.WriteAllText(Path.Combine(dir, endpointAndText[i] + ".txt"), endpointAndText[i + 1]);
+        return dir;
+    }
+}

@@ -329,17 +329,19 @@ namespace UnityEngine
             for (var ty = c.GetType(); ty != null && ty != typeof(Object); ty = ty.BaseType)
                 foreach (var f in ty.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly && ty.Namespace == "UnityEngine") continue;
                     var v = f.GetValue(c);
                     if (v == null) continue;
                     if (map.TryGetValue(v, out var m)) f.SetValue(c, m);
-                    else if (v is Array a && !(f.IsInitOnly))
+                    // Listeners added at run time are not copied (Unity copies only those the scene file holds).
+                    else if (IsEvent(v.GetType())) f.SetValue(c, Activator.CreateInstance(v.GetType()));
+                    else if (v is IDictionary d) f.SetValue(c, Activator.CreateInstance(v.GetType(), d));
+                    else if (v is Array a)
                     {
                         var na = (Array)a.Clone();
                         for (int i = 0; i < na.Length; i++) { var e = na.GetValue(i); if (e != null && map.TryGetValue(e, out var me)) na.SetValue(me, i); }
                         f.SetValue(c, na);
                     }
-                    else if (v is IList l && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>) && !f.IsInitOnly)
+                    else if (v is IList l && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
                     {
                         var nl = (IList)Activator.CreateInstance(v.GetType());
                         foreach (var e in l) nl.Add(e != null && map.TryGetValue(e, out var me) ? me : e);
@@ -347,6 +349,8 @@ namespace UnityEngine
                     }
                 }
         }
+
+        static bool IsEvent(Type t) { for (; t != null; t = t.BaseType) if (t.Namespace == "UnityEngine.Events") return true; return false; }
 
         // ---------- coroutines ----------
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)

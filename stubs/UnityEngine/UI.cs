@@ -93,7 +93,7 @@ namespace UnityEngine.UI
         bool on;
         public ToggleGroup group { get; set; }
         public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
-        public bool isOn { get => on; set { if (on == value) return; on = value; onValueChanged.Invoke(value); } }
+        public bool isOn { get => on; set { if (on == value) return; on = value; if (value && group != null) foreach (var t in group.ActiveToggles().Where(t => t != this).ToList()) t.isOn = false; onValueChanged.Invoke(value); } }
     }
     public class ToggleGroup : UIBehaviour
     {

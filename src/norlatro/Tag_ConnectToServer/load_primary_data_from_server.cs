@@ -37,11 +37,11 @@ namespace norlatro.Tag_ConnectToServer
 
         }
 
-        // When all three reads are in, a player with a profile goes on to the menu and a first-time player
+        // When all three reads are in on the loading scene, a player with a profile goes on to the menu and a first-time player
         // picks a team; a failed read opens the net check, whose button retries.
         void Update()
         {
-            if (!load_ok && sandoogh_in_loadPrimaryData.getTime_date_ok_state == 1 && sandoogh_in_loadPrimaryData.Read_sandoogh_state == 1 && option_in_loadPrimaryData.Read_game_state == 1)
+            if (!load_ok && SceneManager.GetActiveScene().buildIndex == 0 && sandoogh_in_loadPrimaryData.getTime_date_ok_state == 1 && sandoogh_in_loadPrimaryData.Read_sandoogh_state == 1 && option_in_loadPrimaryData.Read_game_state == 1)
             {
                 load_ok = true;
                 panel_load_data_from_server.SetActive(false);
