@@ -43,10 +43,12 @@ public static class Commands
   load N|NAME               load a scene (built after the current frame)
   frames N | seconds S      run N frames or S seconds of game time (a frame is 0.02 s)
   click Class.method [args] call a public handler on the scene's instance, as its button would
+  click Class.field.method  the same on a field's object (path as in show; an argument may be a path to an object)
   key NAME                  press a key for one frame (Escape, Space, Mouse0 ...)
   touch X Y | drag X1 Y1 X2 Y2 [FRAMES]   a tap, or a touch moved across the screen
   input Class.field TEXT    type into an InputField
-  show Class.field[.member] show a value (a Text's text, a GameObject's active state, a number)
+  show Class.field[.member] show a value (a Text's text, a GameObject's active state, a number); .N indexes a
+                            list, .Class takes a component of the object
   prefs [PREFIX] | requests | events | log | scene
   quit";
 
@@ -110,29 +112,34 @@ public static class Commands
     static string Click(string target, string[] args)
     {
         var dot = target.LastIndexOf('.');
-        var obj = Instance(target.Substring(0, dot));
+        var obj = target.IndexOf('.') < dot ? Resolve(target.Substring(0, dot)) : Instance(target.Substring(0, dot));
         var name = target.Substring(dot + 1);
         var m = obj.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length)
             ?? throw new ArgumentException("no " + name + " with " + args.Length + " arguments");
-        var values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+        var values = m.GetParameters().Select((p, i) => !typeof(Component).IsAssignableFrom(p.ParameterType)
+            ? Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)
+            : Resolve(args[i]) is GameObject g ? g.GetComponent(p.ParameterType) : Resolve(args[i])).ToArray();
         var r = m.Invoke(obj, values);
-        if (r is IEnumerator e) obj.StartCoroutine(e);
+        if (r is IEnumerator e) ((MonoBehaviour)obj).StartCoroutine(e);
         return "clicked " + target;
     }
 
-    // Class.field.member...: fields and properties, public or not, from the scene's instance.
+    // Class.field.member...: fields and properties, public or not, from the scene's instance; a number indexes a list
+    // or array, a class name takes that component of the object.
     public static object Resolve(string path)
     {
         var names = path.Split('.');
         object cur = Instance(names[0]);
         foreach (var n in names.Skip(1))
         {
+            if (cur is IList list && int.TryParse(n, out var k)) { cur = list[k]; continue; }
             var t = cur.GetType();
             var f = t.GetField(n, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             var p = f == null ? t.GetProperty(n, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic) : null;
-            if (f == null && p == null) throw new ArgumentException(t.Name + " has no " + n);
-            cur = f != null ? f.GetValue(cur) : p.GetValue(cur);
+            var c = f == null && p == null ? (cur as GameObject ?? (cur as Component)?.gameObject)?.GetComponents<Component>().FirstOrDefault(x => x.GetType().Name == n) : null;
+            if (f == null && p == null && c == null) throw new ArgumentException(t.Name + " has no " + n);
+            cur = c ?? (f != null ? f.GetValue(cur) : p.GetValue(cur));
             if (cur == null) return null;
         }
         return cur;
@@ -145,7 +152,7 @@ public static class Commands
         InputField i => "\"" + i.text + "\"",
         GameObject g => g.activeSelf ? "active" : "inactive",
         Image im => "sprite " + (im.sprite == null ? "none" : im.sprite.name),
-        Array a => "[" + string.Join(", ", a.Cast<object>().Select(Show)) + "]",
+        IList a => "[" + string.Join(", ", a.Cast<object>().Select(Show)) + "]",
         _ => Convert.ToString(v, CultureInfo.InvariantCulture),
     };
 

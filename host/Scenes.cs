@@ -302,6 +302,7 @@ public static class Scenes
         ge.narenjakeEnfejari = Prefab("narenjakeEnfejari", "maane", typeof(narenjakE));
         ge.chale = Prefab("chale", "maane", typeof(forbidenAREA), typeof(BoxCollider));
         ge.star3D_moterharrek = Prefab("star3D", "Untagged", typeof(star3D_inGame), typeof(BoxCollider));
+        foreach (var p in ge.enemy_khialy.Append(ge.roghan).Append(ge.chale).Append(ge.star3D_moterharrek)) p.GetComponent<BoxCollider>().isTrigger = true;
         ge.star3D_sabet = ge.star3D_moterharrek;
         foreach (var k in new[] { 0, 1 })
             At(With(Go("maane" + k, "maane", root), typeof(select_maane), typeof(showMaane), typeof(Destroy_mavane), typeof(destroy_akharHarkat)), k == 0 ? -1.5f : 1.5f, 0, 6 + 3 * k);
@@ -326,7 +327,8 @@ public static class Scenes
             var keeper = At(With(Go("Goaler", "Untagged", z), typeof(GoalKeeper)), 0, 1, 19.5f);
             keeper.GetComponent<GoalKeeper>().toop = ball.transform;
             z.GetComponent<ghoflGoaler_zarbeAzad>().Goaler = keeper;
-            Box(At(With(Go("almas_hadaf", "Untagged", z), typeof(almas_hadaf)), 0, 2, 20.5f), true);
+            var almas = Box(At(With(Go("almas_hadaf", "Untagged", z), typeof(almas_hadaf)), 0, 2, 20.5f), true).GetComponent<almas_hadaf>();
+            (almas.place1, almas.place2, almas.place3) = (almas.gameObject, almas.gameObject, almas.gameObject);
             Box(At(Go("divar", "Untagged", z), 0, 1, 9, 4, 2, 0.5f), false);
             z.GetComponent<DemoShoot>().divar_colider = z.transform.Find("divar").gameObject;
             return z;
@@ -348,7 +350,8 @@ public static class Scenes
     {
         var t = Total(typeof(gamePlaySc), typeof(total_enemy));
         var b = Core(t);
-        t.halate_Online = true;
+        (t.halate_Online, t.ejaze_taghire_parametrHA_hengame_bazi) = (true, true);
+        Each(typeof(load_primary_data_from_server));
         t.copy_All = Play(true);
         Goal(null, 16, null, true);
         On<tamashagarHA>("fans", "fans");
@@ -357,6 +360,8 @@ public static class Scenes
         x.extra_A_player = With(Go("extra_A_player", "Untagged", x.gameObject, false), typeof(Animator), typeof(extraAvalBazi_A));
         x.extra_B_player = With(Go("extra_B_player", "Untagged", x.gameObject, false), typeof(Animator), typeof(extraAvalBazi_B));
         x.panel_ruzname = On<runame_avalBazi>("panel_ruzname", active: false).gameObject;
+        x.mehvarCharkheshC = Go("mehvarCharkheshC", parent: x.gameObject);
+        (x.camera, x.degree_180, x.degree_360) = (At(Go("camera", parent: x.mehvarCharkheshC), 0, 1, -5), At(Go("degree_180"), 0, 0, 4.9f), At(Go("degree_360"), 0, 0, -4.9f));
         b.Panel_ruznameAkharBazi = On<ruzname>("Panel_ruznameAkharBazi", active: false).gameObject;
         b.ruzname_3dAkharBazi = With(Go("ruzname_3dAkharBazi", active: false), typeof(Animator), typeof(player_ruznameAkhar));
         On<slider_menu_lig>("slider_menu_lig").lig_thumnail = Enumerable.Range(0, 6).Select(k => On<Image>("lig" + k)).ToList();

@@ -42,7 +42,7 @@ public class barkhord_player_enemy : MonoBehaviour
     void OnTriggerEnter(Collider other)
     {
         // Only counts as a hit when both shield counts are zero or below; any remaining shield
-        // lets the contact pass.
+        // lets the contact pass and spends one shield.
         if (other.tag == "enemy_player" && Total_script.total_tedad_separ_sade <= 0 && Total_script.total_tedad_separ_ghodrati <= 0)
         {
             if (!Total_script.playWithEnemy)
@@ -83,6 +83,10 @@ public class barkhord_player_enemy : MonoBehaviour
                 // barkhord_mainPlayer_with_enemy again.
                 Total_script.ejazeHarkat_RolBall = false;
             }
+        }
+        else if (other.tag == "enemy_player")
+        {
+            separ_Script.barkhordSepar();
         }
         
     }

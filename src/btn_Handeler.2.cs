@@ -618,8 +618,6 @@ public partial class btn_Handeler : MonoBehaviour
         {
             if (OptionGen.itemOfOption_temp.Get<int>("coinNumber") >= coin_for_kharid)
             {
-                // This branch raises bazikonGirl1 but posts "bazikon4" to the group manager. The
-                // 7300 and 23000 branches likewise post "bazikon5" and "bazikon6".
                 OptionGen.itemOfOption_temp["bazikonGirl1"] =
                     (OptionGen.itemOfOption_temp.Get<int>("bazikonGirl1") + 999);
                 OptionGen.itemOfOption_temp["coinNumber"] =
@@ -635,7 +633,7 @@ public partial class btn_Handeler : MonoBehaviour
 
                 StartCoroutine("update_options_on_server_and_Read");
 
-                group_mgr_in_btnHan.start_Post_KharidEverything(teamNNAme, "bazikon4");
+                group_mgr_in_btnHan.start_Post_KharidEverything(teamNNAme, "bazikonGirl1");
 
                 //sound
                 if (ejaze_soundPlay == true)
@@ -679,7 +677,7 @@ public partial class btn_Handeler : MonoBehaviour
 
                 StartCoroutine("update_options_on_server_and_Read");
 
-                group_mgr_in_btnHan.start_Post_KharidEverything(teamNNAme, "bazikon5");
+                group_mgr_in_btnHan.start_Post_KharidEverything(teamNNAme, "bazikonGirl2");
 
                 //sound
                 if (ejaze_soundPlay == true)
@@ -723,7 +721,7 @@ public partial class btn_Handeler : MonoBehaviour
 
                 StartCoroutine("update_options_on_server_and_Read");
 
-                group_mgr_in_btnHan.start_Post_KharidEverything(teamNNAme, "bazikon6");
+                group_mgr_in_btnHan.start_Post_KharidEverything(teamNNAme, "bazikonOstoreh1");
 
                 //sound
                 if (ejaze_soundPlay == true)

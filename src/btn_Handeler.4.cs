@@ -280,15 +280,15 @@ public partial class btn_Handeler : MonoBehaviour
 
 
     /// <summary>
-    /// Inbox slots heart1 to heart10 are scanned in order, and "---" marks a slot that has already
-    /// been used. Only the first filled slot is claimed per call, adding one heart and lowering the
-    /// inbox count by one.
+    /// Inbox slots heart1 to heart10 are scanned in order; "---" marks a used slot and a slot never
+    /// set holds nothing. Only the first filled slot is claimed per call, adding one heart and
+    /// lowering the inbox count by one.
     /// </summary>
     public void use_ghalb_inbox()
     {
         for (int i = 1; i <= 10; i++)
         {
-            if (PlayerPrefs.GetString("heart" + i.ToString()) != "---")
+            if (PlayerPrefs.GetString("heart" + i.ToString()) != "---" && PlayerPrefs.HasKey("heart" + i.ToString()))
             {
                 PlayerPrefs.SetString("heart" + i.ToString(), "---");
                 print("heart+1");

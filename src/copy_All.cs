@@ -6,7 +6,8 @@ public class copy_All : MonoBehaviour
 
     void Start()
     {
-        // a new round's copy tells the keeper to get ready for the next shot
+        // a new round's copy tells the keeper to get ready for the next shot, and lets its goal count again
         s_move_goaler = true;
+        GameObject.FindGameObjectWithTag("Total").GetComponent<total_script>().ejzeGoalSHodan = true;
     }
 }

@@ -1734,6 +1734,9 @@ public class group_mgr : MonoBehaviour {
             if (PlayerPrefs.GetInt("join_grp_avalinBar0") == 1)
             {
                 btn_Hand_in_group_mgr.animateCoin[3].SetActive(true);
+                PlayerPrefs.SetString("niaz_be_updateUser", "yes");
+                OptionGen.itemOfOption_temp["coinNumber"] = OptionGen.itemOfOption_temp.Get<int>("coinNumber") + 100;
+                OptionGen_in_group_mgr.update_options_on_server();
             }
         }
     }
@@ -1977,6 +1980,8 @@ public class group_mgr : MonoBehaviour {
             btn_Hand_in_group_mgr.read_UsersOf_myGroup = 1;
 
             string[] substrings1 = help.Split('-');
+            Emtiaz_sum = 0;
+            number_of_member_sumTedadUserha = 0;
 
             for (int i = 0; i < substrings1.Length - 1; i++)
             {
@@ -4099,6 +4104,8 @@ public class group_mgr : MonoBehaviour {
         else
         {
             help = hs_get.text;
+            tv_mgr_in_group_mgr.MessageHa = "";
+            total_script_in_group_mgr.tedadCh_MassageUP_TV = 0;
 
             string[] substrings1 = help.Split('~');
             for (int i = 0; i < substrings1.Length - 1; i++)

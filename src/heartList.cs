@@ -112,6 +112,7 @@ public class heartList : MonoBehaviour
 
     public void btn_no_reject_join_click(req_ozviatClass Req_ozviat_click)
     {
+        Req_ozviat_cls_temp = Req_ozviat_click;
         group_mgr_in_heartList.startReject_req_ozviat_byAdmin_GRP_private();
 
     }

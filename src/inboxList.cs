@@ -60,9 +60,8 @@ public class inboxList : MonoBehaviour
         tedad_heart_in_inbox = 0;
         for (int i = 1; i <= 10; i++)
         {
-            // Before the slots are created, GetString returns an empty string, which is not "---".
-            // Empty slots would then show as nameless life rows.
-            if(PlayerPrefs.GetString("heart" + i + "") != "---")
+            // Slots never created hold nothing, like "---".
+            if(PlayerPrefs.GetString("heart" + i + "") != "---" && PlayerPrefs.HasKey("heart" + i + ""))
             {
                 if (PlayerPrefs.GetString("heart" + i + "") == "SandooghSetare")
                 {
@@ -148,15 +147,16 @@ public class inboxList : MonoBehaviour
     public void get_heart_in_inbox(heartInboxClass heart_get)
     {
         string name_user_helped = heart_get.name_user_helped.text;
+        bool az_karbar = false;
+        for (int k = 1; k <= 10; k++) if (PlayerPrefs.GetString("heart" + k + "") == name_user_helped) az_karbar = true;
         group_mgr_in_inboxList.anim_text_error_msg_in_inbox.SetActive(false);
         if(PlayerPrefs.GetInt("heartPlayerMarhaleii") < timer_heart_in_inboxList.num_heart_total)
         {
             for (int i = 1; i <= 10; i++)
             {
-                // Clears the first slot holding this sender's name or any reward box, not always
-                // the slot of the tapped row. Two gifts from the same name are therefore taken in
-                // slot order.
-                if (PlayerPrefs.GetString("heart" + i + "") == name_user_helped || PlayerPrefs.GetString("heart" + i + "") == "SandooghSetare" || PlayerPrefs.GetString("heart" + i + "") == "sandugh_marhaleii")
+                // Clears the first slot holding this sender's name, or for a reward box row the
+                // first reward box. Two gifts from the same name are taken in slot order.
+                if (PlayerPrefs.GetString("heart" + i + "") == name_user_helped || !az_karbar && (PlayerPrefs.GetString("heart" + i + "") == "SandooghSetare" || PlayerPrefs.GetString("heart" + i + "") == "sandugh_marhaleii"))
                 {
                     PlayerPrefs.SetString("heart" + i + "", "---");
 

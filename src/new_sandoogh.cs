@@ -410,8 +410,7 @@ public class new_sandoogh : MonoBehaviour {
             {
                 newGoal_daily[i].GetComponent<OptionClass>().icon_img.sprite = coin_sandoogh;
                 // Range(1, 4) gives 1 to 3, so coins are 25 with one chance in three and 50
-                // otherwise. The value is stored in the shared field, so a later claim adds
-                // whatever the last coin card drew, not necessarily what that card shows.
+                // otherwise. A claim pays the number the card shows.
                 int r12 = UnityEngine.Random.Range(1, 4);
                 if (r12==1)
                 {
@@ -610,8 +609,8 @@ public class new_sandoogh : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Adds one card to OptionGen.itemOfOption_temp and marks the user for a server update. Coins,
-    /// gems and hearts use the chest's current values; items use the number on the card text.
+    /// Adds one card to OptionGen.itemOfOption_temp and marks the user for a server update. Gems
+    /// and hearts use the chest's current values; coins and items use the number on the card text.
     /// </summary>
     public void card_sandoogh_show(OptionClass op_card_show)
     {
@@ -621,6 +620,7 @@ public class new_sandoogh : MonoBehaviour {
 
         if (card_name_show == "coinNumber")
         {
+            coinValue_sandoogh_pro = System.Int32.Parse(op_card_show.txt_OptionValue.text);
             OptionGen.itemOfOption_temp["coinNumber"] = OptionGen.itemOfOption_temp.Get<int>("coinNumber") + coinValue_sandoogh_pro;
             PlayerPrefs.SetInt("animateCoins", coinValue_sandoogh_pro);
             PlayerPrefs.SetString("niaz_be_updateUser", "yes");

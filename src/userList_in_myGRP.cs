@@ -35,6 +35,7 @@ public class userList_in_myGRP : MonoBehaviour {
 
         //--------------- ساخت شی یوزر و داشتن دسترسی به کلاس آن -----------------------
         userClass newUSER = Instantiate(usersPrefab) as userClass;
+        if (shomare_record == 0) users.Clear();
         users.Add(newUSER);
         newUSER.code_user_cls = word[0].ToString();
         // The player's own row gets a separate background sprite.

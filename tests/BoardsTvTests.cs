@@ -110,6 +110,9 @@ public class BoardsTvTests
             Assert.Equal(("77", "7", Md5(me + "77YOUR_SECRET_KEY")), (post.fields["id_Battle"], post.fields["metrix1"], post.fields["hash"]));
             Assert.Equal(7, PlayerPrefs.GetInt("metrix1_updateServer"));
             Assert.Equal(("55", "4"), (Last("updateUserInYTZcup").fields["id_YTZ"], Last("updateUserInYTZcup").fields["metrix2_YTZ"]));
+            File.WriteAllText(Path.Combine(GameServer.Folder, "displayMyGrpBattle.txt"), "x;gA;gB;~");
+            Play.Run("click group_mgr.startdisplayMyGrpBattle", "frames 20");
+            Assert.True(Logged("FormatException") && Play.Get("myGrpBattle.id_Battle").Equals(77L));
         },
         "displayUserPackAndStatus", "1000;9000;2;3;x;x;4;pack;Starter;125500;60005;50;800;20;2;1;3;2;g;m;1;1000;~",
         "displayMyGrpBattle", "77;gA;gB;~", "displayResultMyGrpBattle", "gA;300;40;5;2;~gB;100;60;5;2;~",
@@ -155,7 +158,8 @@ public class BoardsTvTests
             Assert.StartsWith("آپدیت: 1 ساعت", Play.Show("tv_mgr.txt_UpdateTimeHonor").Trim('"'));
             Assert.Equal("bg_row_leaderBoard_me", ((Image[])Play.Get("tv_mgr.bg_rank2_KharidBazikon_arr"))[1].sprite.name);
             Assert.Equal("active", Play.Show("tv_mgr.Icon_TV_anim"));
-            Assert.EndsWith("Hello players    New cup soon", Play.Show("tv_mgr.txt_Declaration").Trim('"'));
+            Play.Run("click group_mgr.start_displayDeclaration");
+            Assert.Equal("Hello players    New cup soon", Play.Show("tv_mgr.txt_Declaration").Trim('"', ' '));
             Assert.True(((GameObject)Play.Get("massageUP_TV.massage_text")).transform.position.x > ((GameObject)Play.Get("massageUP_TV.startPosition")).transform.position.x);
             Play.Run("click tv_mgr.ShowTV", "frames 5");
             Assert.Equal("active", Play.Show("tv_mainAnim.gameObject"));

@@ -260,7 +260,7 @@ namespace UnityEngine
             if (t.IsAbstract && t != typeof(Object)) return null;
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) || t == typeof(Object))
             {
-                var g = new GameObject(name) { placeholder = true };
+                var g = new GameObject(name) { placeholder = true, active = t != typeof(GameObject) };
                 if (parent != null) g.transform.SetParent(parent, false);
                 if (t == typeof(GameObject) || t == typeof(Object)) return g;
                 return g.GetComponent(t);
