@@ -44,11 +44,13 @@ public static class Commands
   frames N | seconds S      run N frames or S seconds of game time (a frame is 0.02 s)
   click Class.method [args] call a public handler on the scene's instance, as its button would
   click Class.field.method  the same on a field's object (path as in show; an argument may be a path to an object)
+  press Class.field         tap that Button: its onClick listeners run
   key NAME                  press a key for one frame (Escape, Space, Mouse0 ...)
   touch X Y | drag X1 Y1 X2 Y2 [FRAMES]   a tap, or a touch moved across the screen
   input Class.field TEXT    type into an InputField
   show Class.field[.member] show a value (a Text's text, a GameObject's active state, a number); .N indexes a
-                            list, .Class takes a component of the object
+                            list, .Class takes a component of the object; Class#N is the scene's N-th
+                            instance of the class (0 first), e.g. a list's row: groupClass#1.btn_ozvit
   prefs [PREFIX] | requests | events | log | scene
   quit";
 
@@ -72,6 +74,7 @@ public static class Commands
                 case "frames": Engine.Step(int.Parse(parts[1])); break;
                 case "seconds": Engine.RunSeconds(float.Parse(parts[1], CultureInfo.InvariantCulture)); break;
                 case "click": w.WriteLine(Click(parts[1], parts.Skip(2).ToArray())); Engine.Step(); break;
+                case "press": ((Button)Resolve(parts[1])).onClick.Invoke(); Engine.Step(); w.WriteLine("pressed " + parts[1]); break;
                 case "key": Input.Press(parts[1]); Engine.Step(); Input.Release(parts[1]); Engine.Step(); break;
                 case "touch": Drag(F(parts[1]), F(parts[2]), F(parts[1]), F(parts[2]), 1); break;
                 case "drag": Drag(F(parts[1]), F(parts[2]), F(parts[3]), F(parts[4]), parts.Length > 5 ? int.Parse(parts[5]) : 10); break;
@@ -105,9 +108,14 @@ public static class Commands
     static float F(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 
     // The scene's instance of a class, active or not.
-    public static MonoBehaviour Instance(string cls) =>
-        Engine.InScene(typeof(MonoBehaviour)).Cast<MonoBehaviour>().FirstOrDefault(m => m.GetType().Name == cls || m.GetType().FullName == cls)
-        ?? throw new ArgumentException("no " + cls + " in scene " + SceneManager.GetActiveScene().buildIndex);
+    public static MonoBehaviour Instance(string cls)
+    {
+        var hash = cls.IndexOf('#');
+        int n = hash < 0 ? 0 : int.Parse(cls.Substring(hash + 1));
+        if (hash >= 0) cls = cls.Substring(0, hash);
+        return Engine.InScene(typeof(MonoBehaviour)).Cast<MonoBehaviour>().Where(m => m.GetType().Name == cls || m.GetType().FullName == cls).ElementAtOrDefault(n)
+            ?? throw new ArgumentException("no " + cls + " #" + n + " in scene " + SceneManager.GetActiveScene().buildIndex);
+    }
 
     static string Click(string target, string[] args)
     {

@@ -269,6 +269,8 @@ public static class Scenes
         var kes = At(With(Go("Goaler_es", "Untagged", root), typeof(Animator), typeof(GoalKeeper), typeof(move_goalerAlaki)), 0, 1, 15.5f, 1, 2, 0.5f);
         var gk = keeper.GetComponent<ghoflSHodanGOALER>();
         (gk.Goaler, gk.Goaler_es) = (keeper, kes);
+        var mg = keeper.GetComponent<move_goaler>();
+        (mg.left_point, mg.right_point) = (At(Go("left_point", "Untagged", root), 0, 0, 15.3f), At(Go("right_point", "Untagged", root), 0, 0, 15.7f));
         keeper.GetComponent<GoalKeeper>().toop = ball.transform;
         kes.GetComponent<GoalKeeper>().toop = es.transform;
         es.GetComponent<ShootAI>().darvaze = goal.transform;
@@ -290,6 +292,7 @@ public static class Scenes
         root.GetComponent<difrentPlacePlayer>().mainPlayer = player;
         cam.GetComponent<charkheshe_mainCamera>().main_camera = cam;
         model.GetComponent<shadi_mainPlayer>().Soccer_player = model;
+        model.GetComponent<shoot_player>().shoot_sade_bezan = true;
         var ge = root.GetComponent<generate_enemy>();
         ge.spownPoint = new[] { 5f, 3f, 3.5f }.Select((z, k) => At(Go("spownPoint" + k, "Untagged", root), 0, 0, z).transform).ToArray();
         ge.sPoint2 = new[] { -1.5f, 1.5f, 0f }.Select((x, k) => At(Go("sPoint2_" + k, "Untagged", root), x, 0, 6).transform).ToArray();
@@ -351,6 +354,7 @@ public static class Scenes
         var t = Total(typeof(gamePlaySc), typeof(total_enemy));
         var b = Core(t);
         (t.halate_Online, t.ejaze_taghire_parametrHA_hengame_bazi) = (true, true);
+        t.total_shodi_victory1 = true;
         Each(typeof(load_primary_data_from_server));
         t.copy_All = Play(true);
         Goal(null, 16, null, true);

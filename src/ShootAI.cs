@@ -43,7 +43,8 @@ public class ShootAI : MonoBehaviour
             float samt = Random.Range(0, 2) == 0 ? -1f : 1f;
             if (Total_script.amalkardEnemy == 2)
             {
-                x = samt * nesfe_pahnaye_darvaze;
+                // the post: the ball's edge just outside the goal mouth
+                x = samt * (nesfe_pahnaye_darvaze + 0.5f);
             }
             else
             {

@@ -3,11 +3,20 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// The daily challenge runs until midnight; "timer_on_chalesh" is "true" while it runs.
+/// The daily challenge runs until midnight; "timer_on_chalesh" is "true" while it runs, and a later
+/// start of the game goes on counting.
 /// </summary>
 public class timer_chalesh : MonoBehaviour
 {
     private long time_remaining_second;
+
+    void Start()
+    {
+        if (PlayerPrefs.GetString("timer_on_chalesh") == "true")
+        {
+            onClick_timer_Start();
+        }
+    }
 
     public void onClick_timer_Start()
     {

@@ -290,6 +290,7 @@ public partial class total_script : MonoBehaviour {
 	IEnumerator farayand_hEsi()
 	{
 		int raand = raandCounter;
+		int goalHA = tedadGoalZade;
 		if (!playWithEnemy)
 		{
 			// the opponent answers the player's turn with one of its defence items now and then
@@ -308,7 +309,7 @@ public partial class total_script : MonoBehaviour {
 				yield return null;
 			}
 			yield return new WaitForSeconds(shootHaa[0] + 10f);
-			if (raand == raandCounter && ejaze_randFinish && !End_game && tedadGoalZade == tedadGoalZade_show)
+			if (raand == raandCounter && ejaze_randFinish && !End_game && tedadGoalZade == goalHA)
 			{
 				if (amalkardEnemy == 3)
 				{

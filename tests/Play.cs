@@ -32,6 +32,16 @@ static class Play
         Fresh(PlayerPrefs.FilePath);
         Run("frames 30");
     }
+
+    // The same, with what an earlier session saved (keys with int or string values) set before the second start.
+    public static void InMenu(params (string key, object value)[] saved)
+    {
+        Fresh();
+        Run("frames 20", "click btn_Handeler.saveTeam_and_defaultValueoptions_on_server 1", "frames 20");
+        foreach (var (k, v) in saved) if (v is int n) PlayerPrefs.SetInt(k, n); else PlayerPrefs.SetString(k, (string)v);
+        Fresh(PlayerPrefs.FilePath);
+        Run("frames 30");
+    }
 }
 
 static class ServerFolder

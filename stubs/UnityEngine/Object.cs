@@ -206,6 +206,7 @@ namespace UnityEngine
         {
             var m = Engine.FindMethod(GetType(), method);
             if (m == null) throw new MissingMethodException(GetType().Name, method);
+            // A method that is no coroutine runs once, as Unity runs it.
             var r = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
             var co = Engine.StartCoroutine(this, r);
             if (co != null) co.method = method;

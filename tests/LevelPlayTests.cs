@@ -1,0 +1,122 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class LevelPlayTests
+{
+    const string Dodge = "drag 540 960 1080 960 10", IntoGoal = "drag 540 300 700 960 10", Wide = "drag 540 300 1080 1900 10";
+
+    // A profile in the menu at a level (the server's cup threshold set, hints and coach seen), then the level's countdown begun.
+    static void AtLevel(int level, params (string key, object value)[] more)
+    {
+        Play.InMenu();
+        PlayerPrefs.SetInt("akharinMarhale", level);
+        PlayerPrefs.SetInt("N_marhale_cup", 150);
+        PlayerPrefs.SetInt("eventEg_arr.done", 999);
+        PlayerPrefs.SetInt("help_morabi_aval_nasb", 1);
+        foreach (var (k, v) in more)
+            if (v is string s) PlayerPrefs.SetString(k, s); else PlayerPrefs.SetInt(k, (int)v);
+        Play.Fresh(PlayerPrefs.FilePath);
+        Play.Run("frames 30");
+        Begin();
+    }
+
+    static void Begin() => Play.Run("click Main_marhaleHA.startGame", "click Main_marhaleHA.LoadScene_game", "frames 20",
+        "click ux_fristGP.cancelAminCamFrist", "seconds 2");
+
+    static void Go()
+    {
+        Until(() => !(bool)Play.Get("moveX_mainPlayer.vaghfe_avale_bazi"));
+        Play.Run("click Main_marhaleHA.time_level");
+    }
+
+    // A swipe once the run is over and the shot's ball is ready.
+    static void Shot(string drag)
+    {
+        Until(() => Shoot.share._enableTouch && !Shoot.share.shootZadeSHod);
+        Play.Run(drag);
+    }
+
+    static void Until(Func<bool> done)
+    {
+        for (int i = 0; i < 3000 && !done(); i++) Play.Run("frames 1");
+        Assert.True(done());
+    }
+
+    [Fact]
+    public void A_level_is_run_past_the_enemy_and_won_with_a_goal_and_the_next_is_lost_on_a_miss_once_its_time_is_out()
+    {
+        AtLevel(1);
+        Go();
+        Assert.Equal(false, Play.Get("moveX_mainPlayer.vaghfe_avale_bazi"));
+        Assert.Equal(new Vector3(0, 0, 5), Play.Get("enemy_move.transform.position"));
+        Play.Run(Dodge, "seconds 1.5");
+        Assert.Equal(false, Play.Get("barkhord_player_enemy.barkhord_mainPlayer_with_enemy"));
+        Shot(IntoGoal);
+        Play.Run("seconds 5", "touch 540 960", "seconds 6");
+        Assert.Equal(1, Play.Get("total_script.tedadGoalZade"));
+        Assert.Equal(1, PlayerPrefs.GetInt("starMarhaleGHabl"));
+        Assert.Equal(0, PlayerPrefs.GetInt("akharinMarhaleMinGoal"));
+        Play.Run("click Main_marhaleHA.Reload_scene");
+        Until(() => PlayerPrefs.GetInt("akharinMarhale") == 2);
+        Assert.Equal(1, PlayerPrefs.GetInt("SandughSetare_Number"));
+
+        Begin();
+        Go();
+        Shot(Wide);
+        Until(() => (int)Play.Get("total_script.timeMarhale") == 0);
+        Assert.Equal(0, Play.Get("total_script.tedadGoalZade"));
+        Assert.Equal(5, PlayerPrefs.GetInt("heartPlayerMarhaleii"));
+        Shot(Wide);
+        Until(() => PlayerPrefs.GetInt("heartPlayerMarhaleii") == 4);
+        Assert.Equal("[active, inactive, inactive]", Play.Show("Main_marhaleHA.pishnahad"));
+    }
+
+    [Fact]
+    public void The_third_round_of_level_5_is_a_free_kick_missed_wide_then_scored_through_the_diamond_to_win()
+    {
+        AtLevel(5, ("akharinMarhaleMinGoal", 3), ("time_AkharinMarhale", 90));
+        Go();
+        var t = (total_script)Commands.Instance("total_script");
+        foreach (var round in new[] { 2, 3 })
+        {
+            Shot(IntoGoal);
+            Until(() => t.raand_marhale == round);
+        }
+        Until(() => t.halate_zarbeAzad);
+        Play.Run("seconds 1", "drag 540 300 1000 500 10");
+        Until(() => !t.halate_zarbeAzad);
+        Until(() => t.halate_zarbeAzad);
+        Assert.Equal(2, t.tedadGoalZade);
+        Assert.True(t.halate_zarbeAzad);
+        Play.Run("seconds 1", "drag 540 300 540 700 10");
+        Until(() => PlayerPrefs.GetInt("akharinMarhaleMinGoal") == 0);
+        Assert.Equal(3, t.tedadGoalZade);
+        Assert.Equal(1, t.hadafDarvaze_almas);
+        Assert.Equal(1, PlayerPrefs.GetInt("starMarhaleGHabl"));
+    }
+
+    [Fact]
+    public void A_shield_takes_the_enemy_hit_and_the_keeper_lock_stills_the_keeper_and_oil_thrown_in_a_match_traps_the_ball()
+    {
+        AtLevel(1, ("Separ_sade1", "102003"), ("darvazeban_hang", "105002"));
+        Play.Run("click total_script.use_hamlei_option 17", "click total_script.use_hamlei_option 49");
+        Assert.Equal(1, Play.Get("total_script.total_tedad_separ_sade"));
+        Go();
+        Assert.Equal(false, Play.Get("GoalKeeper.enabled"));
+        Play.Run("seconds 1.5");
+        Assert.Equal(false, Play.Get("barkhord_player_enemy.barkhord_mainPlayer_with_enemy"));
+        Assert.Equal(0, Play.Get("total_script.total_tedad_separ_sade"));
+        Assert.Equal(1, Play.Get("emtiazat.tedad_drible"));
+        Assert.Equal("102002", PlayerPrefs.GetString("Separ_sade1"));
+        Assert.Equal("105001", PlayerPrefs.GetString("darvazeban_hang"));
+
+        PlayerPrefs.SetString("roghan_dar_masir", "102002");
+        Play.Run("click Main_marhaleHA.safheAsli_pause", "frames 30", "click btn_Handeler.LoadScene_online", "seconds 1", "click total_script.onClick_select_bazikon 1");
+        Until(() => Engine.InScene(typeof(moveX_mainPlayer)).GetEnumerator().MoveNext());
+        Play.Run("seconds 1", "click total_script.send_defaei_option 21", "seconds 1");
+        Assert.Equal(0f, ((Vector3)Play.Get("gherdab_marg.transform.position")).x);
+        Assert.Equal("102001", PlayerPrefs.GetString("roghan_dar_masir"));
+        Until(() => (bool)Play.Get("PlayerControllerBall.into_gerdab"));
+    }
+}
