@@ -16,7 +16,7 @@ public partial class generate_enemy : MonoBehaviour
         int tedad = Total_script.tarkib == 0 ? 1 : Total_script.tarkib / 10 % 10;
         for (int i = 0; i < tedad && i < spownPoint.Length; i++)
         {
-            GameObject e = enemy[set[(Total_script.tarkib + i) % 3]];
+            GameObject e = enemy[set[(Total_script.tarkib % 10 + i) % 3]];
             Instantiate(e, spownPoint[i].position, e.transform.rotation);
         }
         if (Total_script.tarkib >= 200)
@@ -29,11 +29,12 @@ public partial class generate_enemy : MonoBehaviour
             Instantiate(star3D_moterharrek, sPoint2[2].position, star3D_moterharrek.transform.rotation);
         }
 
-        // oil, grenades and the decoy land on a free spot after the defenders
-        roghan1 = Random.Range(tedad, spownPoint.Length);
-        doodza1 = Random.Range(tedad, spownPoint.Length);
-        enfejari1 = Random.Range(tedad, spownPoint.Length);
-        enemy_khialy1 = Random.Range(tedad, spownPoint.Length);
+        // oil, grenades and the decoy land on a spot after the defenders
+        int azad = tedad < spownPoint.Length ? tedad : spownPoint.Length - 1;
+        roghan1 = Random.Range(azad, spownPoint.Length);
+        doodza1 = Random.Range(azad, spownPoint.Length);
+        enfejari1 = Random.Range(azad, spownPoint.Length);
+        enemy_khialy1 = Random.Range(azad, spownPoint.Length);
 
         StartCoroutine("BuildNav");
         ejaze_optionE = true;

@@ -1,53 +1,83 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class LeagueTests
 {
-    static class o { public static void WriteLine(string s) => File.AppendAllText("/tmp/explore16.txt", s + "\n"); }
+    const string IntoGoal = "drag 540 300 800 900 10";
 
-    [Fact]
-    public void Explore()
+    // A profile in the menu, then the match scene (3) from the menu's button, the rival's profile set on the server.
+    static total_script InMatchScene()
     {
-        if (Environment.GetEnvironmentVariable("EXPLORE16") == null) return;
+        Play.InMenu();
+        Play.Run("click btn_Handeler.LoadScene_online", "seconds 1");
+        Assert.Equal(3, Play.Scene);
+        return (total_script)Commands.Instance("total_script");
+    }
+
+    static T With<T>(Func<T> f)
+    {
         var old = GameServer.Folder;
         GameServer.Folder = ServerFolder.With("displayUsersForOnline", "rv1;Rival;g2;RivalClan~");
-        try
+        try { return f(); } finally { GameServer.Folder = old; }
+    }
+
+    [Fact]
+    public void A_league_match_against_the_computer_is_won_rewarded_posted_and_ends_on_the_newspaper_page()
+    {
+        var t = With(InMatchScene);
+        Play.Run("click btn_Handeler.set_lig_coins_cups_vorood", "click total_script.onClick_select_bazikon 3");
+        Assert.Equal("\"2\" \"4\" \"1\"", string.Join(" ", new[] { "txt_vorood_num_lig1", "txt_jayeze_coin_lig1", "txt_jayeze_cup_lig1" }.Select(f => Play.Show("btn_Handeler." + f))));
+        Assert.Equal("active", Play.Show("btn_Handeler.Panel_almas_kafi_nist"));
+        With(() => Play.Run("click total_script.onClick_select_bazikon 1", "seconds 8"));
+        Assert.Equal("3", Play.Show("OptionGen.gemNumber"));
+        Assert.Equal("\"Rival\"", Play.Show("total_script.txt_OtherPlayerName"));
+
+        ((Text)Play.Get("total_script.txt_payam3")).text = "3";
+        Play.Run("click total_script.onClick_show_dialog_payam", "click total_script.onClick_send_payam 3");
+        Assert.Equal("inactive \"3\" active", Play.Show("total_script.Panel_payam_for_send") + " " + Play.Show("total_script.txt_payam_send") + " " + Play.Show("total_script.bg_payam_send.gameObject"));
+        Play.Run("seconds 4");
+        Assert.Equal("inactive", Play.Show("total_script.bg_payam_send.gameObject"));
+
+        for (int s = 0; s < 400 && !t.End_game; s++)
         {
-            Play.InMenu();
-            Play.Run("click btn_Handeler.LoadScene_online", "seconds 1", "click total_script.onClick_select_bazikon 1");
-            var t = (total_script)Commands.Instance("total_script");
-            var objs = (System.Collections.IList)typeof(Engine).GetField("objects", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            o.WriteLine("objects=" + objs.Count);
-            if (Environment.GetEnvironmentVariable("PERF") != null) {
-                var sw = System.Diagnostics.Stopwatch.StartNew(); for (int i = 0; i < 1000; i++) GameObject.FindGameObjectWithTag("Total"); o.WriteLine("1000 find ms=" + sw.ElapsedMilliseconds);
-                sw.Restart(); Play.Run("frames 100"); o.WriteLine("100 frames ms=" + sw.ElapsedMilliseconds);
-                return; }
-            int s = 0;
-            for (; s < 700 && !t.End_game; s++)
-            {
-                if (!t.playWithEnemy && t.R_AkharHarkat && Shoot.share != null && Shoot.share._enableTouch && !Shoot.share.ejaze_animation_shootHA)
-                {
-                    o.WriteLine($"{s}: shoot r={t.raandCounter}");
-                    Play.Run(Environment.GetEnvironmentVariable("SHOT") ?? "drag 540 300 800 900 10");
-                }
-                Play.Run("seconds 1");
-                if (false) o.WriteLine($"   mp={GameObject.FindGameObjectWithTag("mplayer")?.transform.position} bk={UnityEngine.Object.FindObjectOfType<barkhord_player_enemy>()?.barkhord_mainPlayer_with_enemy} pcb={UnityEngine.Object.FindObjectOfType<PlayerControllerBall>()?.into_gerdab} enemies={string.Join(",", GameObject.FindGameObjectsWithTag("enemy_player").Select(g => g.name + g.transform.position))} maane={string.Join(",", GameObject.FindGameObjectsWithTag("maane").Select(g => g.name + g.transform.position))} eh={t.ejazeHarkat_RolBall} taj={t.darajeSakhtiTarkib}");
-                if (s % 5 == 0) o.WriteLine($"{s}: r={t.raandCounter} pwe={t.playWithEnemy} R={t.R_AkharHarkat} k={t.randFisnish_karbar} es={t.randFisnish_ES} g={t.tedadGoal_karbar}-{t.tedadGoal_ES} am={t.amalkardEnemy} time={t.txt_Time_play.text} txt={t.txt_ThisPlayerGoal.text}-{t.txt_OtherPlayerGoal.text}");
-            }
-            o.WriteLine($"END at {s}: bordi={t.bordi} bakhti={t.bakhti} mos={t.mosaavi_kardi} g={t.tedadGoal_karbar}-{t.tedadGoal_ES}");
-            for (int k = 0; k < 30; k++)
-            {
-                Play.Run("seconds 1");
-                o.WriteLine($"{k}: end={Play.Show("total_script.Panel_game_end")} btn={Play.Show("ui_sound.btn_daryaft_coin_va_tajrobe")} coin={Play.Show("sandoogh.txt_coin_result_game")} cupT={Play.Show("sandoogh.txt_tedad_jayeze_cup")} tajr={Play.Show("sandoogh.txt_tajrobe_result_game")} almas={Play.Show("sandoogh.txt_tedad_almas_shekar")} rz={Play.Show("btn_Handeler.Panel_ruznameAkharBazi")} scene={Play.Scene}");
-                if (k == 6) Play.Run("click ui_sound.ejra_result_game_sound_and_effect");
-            }
-            o.WriteLine($"uis cup={Play.Show("ui_sound.txt_cup_result_game")} coin={Play.Show("ui_sound.txt_coin_result_game")} taj={Play.Show("ui_sound.txt_tajrobe_result_game")} gem={PlayerPrefs.GetString("gemNumber")} metrix2={PlayerPrefs.GetInt("metrix2")}");
-            o.WriteLine(string.Join("\n", GameServer.Requests.Where(r => r.endpoint.Contains("Online") || r.endpoint.Contains("update")).Select(r => r.ToString())));
-            o.WriteLine(string.Join("\n", Debug.logs.Where(l => l.StartsWith("Exception") || l.Contains("GOAL")).Distinct()));
+            if (!t.playWithEnemy && Shoot.share._enableTouch && !Shoot.share.shootZadeSHod) Play.Run(IntoGoal);
+            Play.Run("seconds 1");
         }
-        finally { GameServer.Folder = old; }
+        Assert.True(t.bordi);
+        Assert.Equal("\"1\" \"0\"", Play.Show("total_script.txt_ThisPlayerGoal") + " " + Play.Show("total_script.txt_OtherPlayerGoal"));
+        Assert.Equal(new[] { t.green_light, t.red_light, t.red_light }, t.this_goal_img.Take(3).Select(i => i.sprite));
+        Assert.Equal("\"+4\" \"1\" \"+15\"", Play.Show("sandoogh.txt_coin_result_game") + " " + Play.Show("sandoogh.txt_tedad_jayeze_cup") + " " + Play.Show("sandoogh.txt_tajrobe_result_game"));
+        Assert.Equal((1, "7", 1), (PlayerPrefs.GetInt("metrix2"), PlayerPrefs.GetString("gemNumber"), PlayerPrefs.GetInt("tedadGoal1")));
+        var post = GameServer.Requests.Last(r => r.endpoint == "addOnlineResult");
+        Assert.Equal("1 0 Rival", post.fields["tedadGoal1"] + " " + post.fields["tedadGoal2"] + " " + post.fields["name_user2"]);
+
+        Play.Run("seconds 5");
+        Assert.Equal("active", Play.Show("total_script.Panel_game_end"));
+        Play.Run("click ui_sound.ejra_result_game_sound_and_effect", "seconds 10");
+        Assert.Equal("\"1\" \"4\" \"15\"", Play.Show("ui_sound.txt_cup_result_game") + " " + Play.Show("ui_sound.txt_coin_result_game") + " " + Play.Show("ui_sound.txt_tajrobe_result_game"));
+        Assert.Equal("active \"1\" \"0\" active", Play.Show("btn_Handeler.Panel_ruznameAkharBazi") + " " + Play.Show("ruzname.goalKarbar") + " " + Play.Show("ruzname.goalHarif") + " " + ((GameObject[])Play.Get("ruzname.bord"))[0].activeSelf.ToString().Replace("True", "active"));
+        Play.Run("seconds 4");
+        Assert.Equal("active", Play.Show("ruzname.btn_next"));
+        Play.Run("click ruzname.Reload_scene", "frames 5");
+        Assert.Equal(1, Play.Scene);
+    }
+
+    [Fact]
+    public void A_turn_left_to_run_out_ends_on_the_round_timer_and_the_computer_takes_the_next_turn()
+    {
+        var t = With(InMatchScene);
+        With(() => Play.Run("click total_script.onClick_select_bazikon 1", "seconds 62"));
+        Assert.Equal((2, false, 0), (t.raandCounter, t.playWithEnemy, t.randFisnish_karbar));
+        Play.Run("seconds 44");
+        Assert.Equal("\"1\"", Play.Show("total_script.txt_Time_play"));
+        Assert.Equal(0, t.randFisnish_karbar);
+        Play.Run("seconds 1.2");
+        Assert.Equal((3, true, 1, 0), (t.raandCounter, t.playWithEnemy, t.randFisnish_karbar, t.tedadGoal_karbar));
+        Assert.Equal(t.red_light, t.this_goal_img[0].sprite);
+        Assert.Equal("\"2/3\"", Play.Show("total_script.txt_raandCounter"));
+        Assert.False(t.End_game);
     }
 }
