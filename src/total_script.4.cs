@@ -237,16 +237,8 @@ public partial class total_script : MonoBehaviour {
 
 		halate_Online = true;
 		halate_marhaleii = false;
-		raandCounter = 1;
-		randFisnish_karbar = 0;
-		randFisnish_ES = 0;
-		tedadGoal_karbar = 0;
-		tedadGoal_ES = 0;
-		tedadGoalZade = 0;
-		tedadGoalZade_show = 0;
+		shomaresh_az_sefr();
 		darajeSakhtiTarkib = 1;
-		txt_ThisPlayerGoal.text = "0";
-		txt_OtherPlayerGoal.text = "0";
 		txt_ThisPlayerName.text = ThisPlayerName;
 		txt_OtherPlayerName.text = OtherPlayerName;
 		for (int i = 0; i < this_goal_img.Length; i++)
@@ -259,11 +251,6 @@ public partial class total_script : MonoBehaviour {
 		}
 		txt_raandCounter.text = "1/" + (OptionGen_in_total.tedad_raand_bazi / 2).ToString();
 
-		ejaze_randFinish = true;
-		End_game = false;
-		bordi = false;
-		bakhti = false;
-		mosaavi_kardi = false;
 		end_partabSeke = false;
 		ejaze_partab_partab_seke = true;
 
@@ -273,6 +260,25 @@ public partial class total_script : MonoBehaviour {
 		mainExtra.SetActive(true);
 
 		StartCoroutine(partab_seke());
+	}
+
+	// a new match: rounds, goals, lights' texts and the result start from zero
+	void shomaresh_az_sefr()
+	{
+		raandCounter = 1;
+		randFisnish_karbar = 0;
+		randFisnish_ES = 0;
+		tedadGoal_karbar = 0;
+		tedadGoal_ES = 0;
+		tedadGoalZade = 0;
+		tedadGoalZade_show = 0;
+		txt_ThisPlayerGoal.text = "0";
+		txt_OtherPlayerGoal.text = "0";
+		ejaze_randFinish = true;
+		End_game = false;
+		bordi = false;
+		bakhti = false;
+		mosaavi_kardi = false;
 	}
 
 	IEnumerator partab_seke()
@@ -381,22 +387,9 @@ public partial class total_script : MonoBehaviour {
 		Panel_Main_Scene.SetActive(false);
 		btn_Handeler_in_total.Panel_coin_gem_onTop.SetActive(false);
 		bazi_dar_hEsi = false;
-		End_game = false;
 		End_game_for_not_exit_panel = false;
-		bordi = false;
-		bakhti = false;
-		mosaavi_kardi = false;
 		aval_karbar = true;
-		raandCounter = 1;
-		randFisnish_karbar = 0;
-		randFisnish_ES = 0;
-		tedadGoal_karbar = 0;
-		tedadGoal_ES = 0;
-		tedadGoalZade = 0;
-		tedadGoalZade_show = 0;
-		txt_ThisPlayerGoal.text = "0";
-		txt_OtherPlayerGoal.text = "0";
-		ejaze_randFinish = true;
+		shomaresh_az_sefr();
 		Panel_Game.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		ejazeShoruBazi = true;
