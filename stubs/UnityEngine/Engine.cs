@@ -189,7 +189,7 @@ namespace UnityEngine
         // the way the scene file would fill them, then Awake and OnEnable run, and Start before the next Update.
         internal static void Build(Action builder)
         {
-            foreach (var g in Live().Where(g => g.transform.parent == null && !g.keepOnLoad).ToList()) DestroyNow(g);
+            foreach (var g in Live().Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
             invokes.RemoveAll(i => !i.target);
             building = true; built = new List<Component>();
             try { builder(); }
@@ -435,6 +435,5 @@ namespace UnityEngine
     {
         public bool isDone { get; internal set; }
         public float progress => isDone ? 1f : 0.9f;
-        public bool allowSceneActivation { get; set; } = true;
     }
 }

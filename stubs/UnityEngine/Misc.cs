@@ -18,7 +18,6 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public Material material { get; set; } = new Material();
-        public Material[] materials { get; set; } = new Material[0];
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
     }
@@ -29,7 +28,6 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
-        public float normalizedTime { get; set; }
         public bool IsName(string n) => false;
     }
 
@@ -40,13 +38,7 @@ namespace UnityEngine
         public readonly List<string> triggers = new List<string>();
         public string state { get; private set; } = "";
         public float speed { get; set; } = 1f;
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public void SetTrigger(string n) => triggers.Add(n);
-        public void ResetTrigger(string n) => triggers.Remove(n);
-        public void SetBool(string n, bool v) => parameters[n] = v;
-        public bool GetBool(string n) => parameters.TryGetValue(n, out var v) && v is bool b && b;
-        public void SetInteger(string n, int v) => parameters[n] = v;
-        public int GetInteger(string n) => parameters.TryGetValue(n, out var v) && v is int i ? i : 0;
         public void SetFloat(string n, float v) => parameters[n] = v;
         public float GetFloat(string n) => parameters.TryGetValue(n, out var v) && v is float f ? f : 0f;
         public void Play(string s) => state = s;
@@ -70,13 +62,10 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public bool isPlaying { get; private set; }
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
         public void PlayOneShot(AudioClip c) { }
         public void PlayOneShot(AudioClip c, float v) { }
     }
@@ -93,8 +82,6 @@ namespace UnityEngine
     public struct LayerMask
     {
         public int value;
-        public static int NameToLayer(string n) => 0;
-        public static int GetMask(params string[] n) => ~0;
         public static implicit operator int(LayerMask m) => m.value;
     }
 

@@ -24,7 +24,6 @@ namespace UnityEngine
         public override bool Equals(object o) => o is Object u ? this == u : o is null && destroyed;
         public override int GetHashCode() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
         public override string ToString() => name;
-        public int GetInstanceID() => GetHashCode();
 
         public static void Destroy(Object o) => Destroy(o, 0f);
         public static void Destroy(Object o, float t)
@@ -32,12 +31,6 @@ namespace UnityEngine
             if (o is null) return;
             if (t <= 0f) Engine.destroyQueue.Add(o);
             else Engine.delayedDestroy.Add((Time.time + t, o));
-        }
-        public static void DestroyImmediate(Object o) => Engine.DestroyNow(o);
-        public static void DontDestroyOnLoad(Object o)
-        {
-            var go = o is Component c ? c.gameObject : o as GameObject;
-            if (go != null) go.transform.root.gameObject.keepOnLoad = true;
         }
 
         public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, null, null, null);
@@ -55,7 +48,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool active = true, keepOnLoad, placeholder, asset;
+        internal bool active = true, placeholder, asset;
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
         public Transform transform { get; private set; }
@@ -77,7 +70,6 @@ namespace UnityEngine
 
         public bool activeSelf => active;
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public bool isStatic { get; set; }
 
         public void SetActive(bool value)
         {
@@ -151,7 +143,6 @@ namespace UnityEngine
             return Engine.Live().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
         public static GameObject FindGameObjectWithTag(string tag) => Engine.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }
 
@@ -199,7 +190,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout { get; set; }
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
         public Coroutine StartCoroutine(string method) => StartCoroutine(method, null);
         public Coroutine StartCoroutine(string method, object value)
@@ -215,12 +205,9 @@ namespace UnityEngine
         public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutines(this, c => c.Holds(routine));
         public void StopCoroutine(Coroutine routine) => Engine.StopCoroutines(this, c => c == routine);
         public void StopCoroutine(string method) => Engine.StopCoroutines(this, c => c.method == method);
-        public void StopAllCoroutines() => Engine.StopCoroutines(this, c => true);
         public void Invoke(string method, float time) => Engine.invokes.Add(new Engine.PendingInvoke { target = this, method = method, at = Time.time + time, repeat = -1 });
-        public void InvokeRepeating(string method, float time, float repeatRate) => Engine.invokes.Add(new Engine.PendingInvoke { target = this, method = method, at = Time.time + time, repeat = repeatRate });
         public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.target == (object)this);
         public void CancelInvoke(string method) => Engine.invokes.RemoveAll(i => i.target == (object)this && i.method == method);
-        public bool IsInvoking(string method) => Engine.invokes.Any(i => i.target == (object)this && i.method == method);
         public void print(object message) => Debug.Log(message);
     }
 

@@ -67,7 +67,6 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public Rigidbody attachedRigidbody => GetComponent<Rigidbody>();
         protected virtual Vector3 LocalSize => Vector3.one;
         protected virtual Vector3 LocalCenter => Vector3.zero;
         public Bounds bounds => new Bounds(transform.TransformPoint(LocalCenter), Abs(Vector3.Scale(transform.lossyScale, LocalSize)));
@@ -93,7 +92,6 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; }
         public bool freezeRotation { get; set; }
@@ -168,12 +166,5 @@ namespace UnityEngine
             return new Ray(transform.position, transform.rotation * new Vector3(x, y, 1));
         }
         public Vector3 ScreenToWorldPoint(Vector3 p) => ScreenPointToRay(p).GetPoint(p.z);
-        public Vector3 WorldToScreenPoint(Vector3 w)
-        {
-            var l = Quaternion.Inverse(transform.rotation) * (w - transform.position);
-            float h = (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2), a = (float)Screen.width / Screen.height;
-            if (Math.Abs(l.z) < 1e-6f) return new Vector3(0, 0, 0);
-            return new Vector3((l.x / l.z / (h * a) + 1) / 2 * Screen.width, (l.y / l.z / h + 1) / 2 * Screen.height, l.z);
-        }
     }
 }

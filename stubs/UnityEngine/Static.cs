@@ -13,7 +13,6 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime => Engine.FrameTime;
         public static float realtimeSinceStartup => unscaledTime;
         public static float fixedDeltaTime { get; set; } = Engine.FrameTime;
         public static float timeScale { get; set; } = 1f;
@@ -49,7 +48,6 @@ namespace UnityEngine
         public static bool GetKeyDown(string k) => down.Contains(k);
         public static bool GetKey(KeyCode k) => held.Contains(k.ToString());
         public static bool GetKey(string k) => held.Contains(k);
-        public static bool GetKeyUp(KeyCode k) => up.Contains(k.ToString());
         public static bool GetButtonDown(string b) => down.Contains(b);
         public static bool GetMouseButton(int b) => held.Contains("Mouse" + b);
         public static bool GetMouseButtonDown(int b) => down.Contains("Mouse" + b);
@@ -77,15 +75,12 @@ namespace UnityEngine
     public static class SleepTimeout { public const int NeverSleep = -1; }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor, LinuxPlayer }
 
     public static class Application
     {
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static bool quit { get; private set; }
-        public static readonly List<string> openedUrls = new List<string>();
         public static void Quit() { quit = true; Debug.Log("Application.Quit"); }
-        public static void OpenURL(string url) { openedUrls.Add(url); Debug.Log("Application.OpenURL " + url); }
     }
 
     public static class SystemInfo
@@ -98,12 +93,10 @@ namespace UnityEngine
     public static class Debug
     {
         public static readonly List<string> logs = new List<string>();
-        public static bool echo;
         public static void Log(object m) => Add("" + m);
-        public static void LogWarning(object m) => Add("Warning: " + m);
         public static void LogError(object m) => Add("Error: " + m);
         public static void LogException(Exception e) => Add("Exception: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim());
-        static void Add(string s) { logs.Add(s); if (echo) Console.WriteLine(s); }
+        static void Add(string s) => logs.Add(s);
     }
 
     // Saved to a file at every change, so a second start sees the first one's saves. The file is a setting.
@@ -136,8 +129,6 @@ namespace UnityEngine
         public static void SetFloat(string k, float v) { Data[k] = (double)v; Save(); }
         public static void SetString(string k, string v) { Data[k] = v; Save(); }
         public static bool HasKey(string k) => Data.ContainsKey(k);
-        public static void DeleteKey(string k) { Data.Remove(k); Save(); }
-        public static void DeleteAll() { Data.Clear(); Save(); }
         public static IEnumerable<KeyValuePair<string, object>> All() => Data.OrderBy(p => p.Key);
     }
 }
@@ -149,7 +140,6 @@ namespace UnityEngine.SceneManagement
         public int buildIndex { get; internal set; }
         public string name { get; internal set; }
     }
-    public enum LoadSceneMode { Single, Additive }
 
     // Scenes are built by the builders that the start registers, by build index and name.
     public static class SceneManager

@@ -13,7 +13,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction a) => listeners.Add(a);
-        public void RemoveListener(UnityAction a) => listeners.Remove(a);
         public void RemoveAllListeners() => listeners.Clear();
         public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
     }
@@ -61,15 +60,11 @@ namespace UnityEngine.UI
     public class Text : MaskableGraphic
     {
         public string text { get; set; } = "";
-        public int fontSize { get; set; } = 14;
-        public Font font { get; set; }
-        public TextAnchor alignment { get; set; }
     }
     public class Image : MaskableGraphic
     {
         public Sprite sprite { get; set; }
         public float fillAmount { get; set; } = 1f;
-        public bool preserveAspect { get; set; }
         public void SetNativeSize() { }
         public Type type { get; set; }
         public enum Type { Simple, Sliced, Tiled, Filled }
@@ -79,7 +74,6 @@ namespace UnityEngine.UI
     public class Selectable : UIBehaviour
     {
         public bool interactable { get; set; } = true;
-        public Graphic targetGraphic { get; set; }
         public Image image { get => GetComponent<Image>(); set { } }
     }
     public class Button : Selectable
@@ -97,7 +91,6 @@ namespace UnityEngine.UI
     }
     public class ToggleGroup : UIBehaviour
     {
-        public bool allowSwitchOff { get; set; }
         public IEnumerable<Toggle> ActiveToggles() => FindObjectsOfType<Toggle>().Where(t => t.group == this && t.isOn);
     }
     public class Slider : Selectable
@@ -121,17 +114,11 @@ namespace UnityEngine.UI
     {
         public RectTransform content { get; set; }
         public bool vertical { get; set; } = true;
-        public bool horizontal { get; set; }
-        public Vector2 normalizedPosition { get; set; }
-        public float verticalNormalizedPosition { get; set; }
-        public float horizontalNormalizedPosition { get; set; }
     }
     public class InputField : Selectable
     {
         public class SubmitEvent : UnityEvent<string> { }
         public string text { get; set; } = "";
-        public int characterLimit { get; set; }
-        public Text textComponent { get; set; }
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
     }
     public class LayoutGroup : UIBehaviour { }
@@ -153,7 +140,6 @@ namespace UnityEngine.UI
         public int currentVertCount => verts.Count;
         public void PopulateUIVertex(ref UIVertex v, int i) => v = verts[i];
         public void SetUIVertex(UIVertex v, int i) => verts[i] = v;
-        public void AddVert(UIVertex v) => verts.Add(v);
     }
     public abstract class BaseMeshEffect : UIBehaviour
     {
@@ -180,7 +166,6 @@ namespace UnityEngine
     }
     public class CanvasGroup : Behaviour
     {
-        public float alpha { get; set; } = 1f;
         public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
     }
