@@ -113,7 +113,10 @@ public static class Scenes
         gm.tgl_GroupType = Kind("tgl_GroupType", out _, out _);
         (gm.txt_level_need = On<Text>("txt_level_need")).text = "0";
         Give<motion_zaraban_ba_stop>(gm, n => n == "btn_avatar_profile");
-        Items(On<OptionGen>("OptionGen"));
+        var og = Items(On<OptionGen>("OptionGen"));
+        // One items panel and one shop panel, which the items screen and the menu's handlers both open and close.
+        og.Scrol_myOption_and_disOption = b.Scrol_myOption_and_disOption = Go("Scrol_myOption_and_disOption", active: false);
+        og.panel_shop = b.Scrol_Shop = With(Go("Scrol_Shop", active: false), typeof(Canvas), typeof(ScrollRect));
         b.animateGem = new GameObject[4];
         Each(typeof(ui_sound), typeof(Engage_mgr), typeof(mainform_Eg_stp), typeof(mamoriat_Eg_stp),
             typeof(moarefi_Eg_stp), typeof(learnOption_Eg_stp), typeof(selectBazikon_Eg_stp),
@@ -204,7 +207,9 @@ public static class Scenes
     // 1: the main menu.
     static void Menu()
     {
-        var b = Core(Total());
+        var t = Total();
+        t.sandughBordZ_active = true;
+        var b = Core(t);
         Marhale();
         Each(typeof(load_primary_data_from_server));
         foreach (var n in new[] { "1", "2", "3", "4", "5" }) On<levelManagar>(n);
@@ -330,7 +335,8 @@ public static class Scenes
             var keeper = At(With(Go("Goaler", "Untagged", z), typeof(GoalKeeper)), 0, 1, 19.5f);
             keeper.GetComponent<GoalKeeper>().toop = ball.transform;
             z.GetComponent<ghoflGoaler_zarbeAzad>().Goaler = keeper;
-            var almas = Box(At(With(Go("almas_hadaf", "Untagged", z), typeof(almas_hadaf)), 0, 2, 20.5f), true).GetComponent<almas_hadaf>();
+            var almas = Box(At(With(Go("almas_hadaf", "Untagged", z, false), typeof(almas_hadaf)), 0, 2, 20.5f), true).GetComponent<almas_hadaf>();
+            z.GetComponent<zarbeAzad_manager>().hadaf_diamond = almas.gameObject;
             (almas.place1, almas.place2, almas.place3) = (almas.gameObject, almas.gameObject, almas.gameObject);
             Box(At(Go("divar", "Untagged", z), 0, 1, 9, 4, 2, 0.5f), false);
             z.GetComponent<DemoShoot>().divar_colider = z.transform.Find("divar").gameObject;

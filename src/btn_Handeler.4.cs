@@ -349,7 +349,7 @@ public partial class btn_Handeler : MonoBehaviour
     {
         for (int i = 1; i <= 10; i++)
         {
-            if (PlayerPrefs.GetString("heart" + i.ToString()) != "---")
+            if (PlayerPrefs.GetString("heart" + i.ToString()) != "---" && PlayerPrefs.HasKey("heart" + i.ToString()))
             {
                 PlayerPrefs.SetString("heart" + i.ToString(), "---");
                 print("heart+1");

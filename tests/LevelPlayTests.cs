@@ -73,7 +73,7 @@ public class LevelPlayTests
     }
 
     [Fact]
-    public void The_third_round_of_level_5_is_a_free_kick_missed_wide_then_scored_through_the_diamond_to_win()
+    public void The_third_round_of_level_5_is_a_free_kick_missed_wide_then_scored_to_win_with_no_diamond_outside_its_mission()
     {
         AtLevel(5, ("akharinMarhaleMinGoal", 3), ("time_AkharinMarhale", 90));
         Go();
@@ -92,7 +92,7 @@ public class LevelPlayTests
         Play.Run("seconds 1", "drag 540 300 540 700 10");
         Until(() => PlayerPrefs.GetInt("akharinMarhaleMinGoal") == 0);
         Assert.Equal(3, t.tedadGoalZade);
-        Assert.Equal(1, t.hadafDarvaze_almas);
+        Assert.Equal((0, "inactive"), (t.hadafDarvaze_almas, Play.Show("zarbeAzad_manager.hadaf_diamond")));
         Assert.Equal(1, PlayerPrefs.GetInt("starMarhaleGHabl"));
     }
 

@@ -53,7 +53,7 @@ public class LivesChestsTests
     public void An_inbox_never_filled_gives_no_heart_and_shows_no_rows()
     {
         Play.InMenu(("heartPlayerMarhaleii", 4));
-        Play.Run("click btn_Handeler.use_ghalb_inbox", "click inboxList.Read_Inbox", "seconds 2");
+        Play.Run("click btn_Handeler.use_ghalb_inbox", "click btn_Handeler.use_ghalb_inbox_in_kambubJoon_game", "click inboxList.Read_Inbox", "seconds 2");
         Assert.Equal((4, 0), (Hearts, PlayerPrefs.GetInt("tedad_heart_in_inbox1")));
         Assert.Equal("\"0\"", Play.Show("inboxList.txt_tedad_heart_in_inbox"));
         Assert.Empty(Engine.InScene(typeof(heartInboxClass)));
@@ -110,12 +110,15 @@ public class LivesChestsTests
     }
 
     [Fact]
-    public void The_timed_chest_opens_on_the_fifth_count_and_then_stops_counting()
+    public void The_timed_chest_counts_each_return_from_a_won_level_opens_on_the_fifth_and_then_stops_counting()
     {
         Play.InMenu();
-        for (int i = 0; i < 4; i++) Play.Run("click Main_marhaleHA.sandughBord_zamandar", "frames 30");
+        // A won level leaves its stars; the menu's next start counts one step.
+        void WonLevel() { PlayerPrefs.SetInt("starMarhaleGHabl", 1); Play.Fresh(PlayerPrefs.FilePath); Play.Run("frames 30", "seconds 10"); }
+        for (int i = 0; i < 4; i++) WonLevel();
         Assert.Equal(("inactive", "active"), (Play.Show("Main_marhaleHA.SandughBordZ_open"), Play.Show("Main_marhaleHA.particleSandughBordZ")));
-        Play.Run("click Main_marhaleHA.sandughBord_zamandar", "frames 30", "click Main_marhaleHA.sandughBord_zamandar", "frames 30");
+        WonLevel();
+        WonLevel();
         Assert.Equal("active", Play.Show("Main_marhaleHA.SandughBordZ_open"));
         Assert.Equal((5, 1), (PlayerPrefs.GetInt("tedadbord_dar_timeTaiinSHode"), PlayerPrefs.GetInt("SandughBordZamandar_open")));
     }

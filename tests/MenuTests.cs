@@ -53,9 +53,11 @@ public class MenuTests
         Assert.Equal("active", Play.Show("press_mainPage_navarPaiin.leaderbord_background"));
         Assert.Equal("active", Play.Show("btn_Handeler.Scrol_LeaderBoard_new"));
         Assert.Equal("inactive", Play.Show("btn_Handeler.Scrol_Shop"));
+        Play.Run("click OptionGen.show_panel_option", "seconds 1");
+        Assert.Equal(("active", "inactive"), (Play.Show("btn_Handeler.Scrol_myOption_and_disOption"), Play.Show("btn_Handeler.Scrol_LeaderBoard_new")));
         Play.Run("key Escape", "seconds 1");
         Assert.Equal("active", Play.Show("btn_Handeler.main_form"));
-        Assert.Equal("inactive", Play.Show("btn_Handeler.Scrol_LeaderBoard_new"));
+        Assert.Equal("inactive", Play.Show("btn_Handeler.Scrol_myOption_and_disOption"));
         Assert.Equal("inactive", Play.Show("btn_Handeler.Panel_exit"));
         Play.Run("key Escape");
         Assert.Equal("active", Play.Show("btn_Handeler.Panel_exit"));
