@@ -115,7 +115,10 @@ public static class Scenes
         Give<motion_zaraban_ba_stop>(gm, n => n == "btn_avatar_profile");
         var og = Items(On<OptionGen>("OptionGen"));
         // One items panel and one shop panel, which the items screen and the menu's handlers both open and close.
-        og.Scrol_myOption_and_disOption = b.Scrol_myOption_and_disOption = Go("Scrol_myOption_and_disOption", active: false);
+        var items = On<ScrollRect>("Scrol_myOption_and_disOption", active: false);
+        items.content = (RectTransform)Go("content", parent: items.gameObject).transform;
+        og.Scrol_myOption_and_disOption = b.Scrol_myOption_and_disOption = items.gameObject;
+        og.goalPrefab = Row<OptionClass>("option_card", "Untagged");
         og.panel_shop = b.Scrol_Shop = With(Go("Scrol_Shop", active: false), typeof(Canvas), typeof(ScrollRect));
         b.animateGem = new GameObject[4];
         Each(typeof(ui_sound), typeof(Engage_mgr), typeof(mainform_Eg_stp), typeof(mamoriat_Eg_stp),

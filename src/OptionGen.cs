@@ -720,6 +720,39 @@ public class OptionGen : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Lays the sorted slots out on the items screen: an empty cell for each header slot and a card
+    /// for each item, with its count, level, upgrade price and icon. Its info button hands the card
+    /// to btn_info_option2. Unused slots (100) are skipped; the cards of an earlier read go first.
+    /// </summary>
+    private void instantiate_options()
+    {
+        Transform content = this.Scrol_myOption_and_disOption.GetComponent<ScrollRect>().content;
+        foreach (Transform old in content)
+        {
+            UnityEngine.Object.Destroy(old.gameObject);
+        }
+        for (int index = 0; index < tedad_khanehaye_option_id_inputvalue_img_goal; index++)
+        {
+            if (this.inputValue[index] < 0L)
+            {
+                UnityEngine.Object.Instantiate(this.khali_option, content);
+            }
+            else if (this.inputValue[index] != 100L)
+            {
+                OptionClass card = UnityEngine.Object.Instantiate(this.goalPrefab, content);
+                int level = (int)((this.inputValue[index] / 0x186a0L) % 10L);
+                card.latin_Name = this.Option_latin_Name_arr[this.option_id[index] - 1];
+                card.txt_OptionValue.text = (this.inputValue[index] % 0x3e8L).ToString();
+                card.txt_OptionLevel.text = level.ToString();
+                // Levels 1 to 9 have an upgrade price; others leave it empty.
+                card.str_CoinForLevelUp = (level >= 1 && level <= this.levelUpCoin_arr.Length) ? this.levelUpCoin_arr[level - 1].ToString() : "";
+                card.icon_img.sprite = this.goal_imgs[this.option_id[index] - 1];
+                card.btn_info_Option2.onClick.AddListener(() => this.btn_info_option2(card));
+            }
+        }
+    }
+
     private void OnApplicationQuit()
     {
     }
@@ -2470,6 +2503,10 @@ public class OptionGen : MonoBehaviour
         // Headers are inserted only after every item has been sorted into place, because the
         // header positions depend on the final group boundaries.
         base.StartCoroutine("inset_title_row", this.inputValue);
+        if (currentScene.buildIndex == 1)
+        {
+            this.instantiate_options();
+        }
         ejaze_show_player = true;
         this.total_in_optionGen.palyer_change = true;
         // Picks a default main player per team only when none is set yet: 1, 8 or 15 for teams

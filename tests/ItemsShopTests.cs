@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class ItemsShopTests
@@ -18,14 +17,6 @@ public class ItemsShopTests
 
     static long Pref(string key) => long.Parse(PlayerPrefs.GetString(key));
 
-    static Text Label(GameObject card, string text)
-    {
-        var t = new GameObject("txt").AddComponent<Text>();
-        t.transform.SetParent(card.transform, false);
-        t.text = text;
-        return t;
-    }
-
     [Fact]
     public void Items_screen_lists_the_items_and_an_upgrade_spends_coins_and_cards_and_raises_the_level()
     {
@@ -35,24 +26,25 @@ public class ItemsShopTests
         var masraf = (int[])Play.Get("OptionGen.options_value_masraf");
         Assert.Equal(new[] { 999, 127, 999 }, masraf.Take(3));
         Assert.Equal(1, masraf[37]);
-        Play.Run("click btn_Handeler.kharid_option_ba_seke2 17", "frames 5");
+        Play.Run("click btn_Handeler.kharid_option_ba_seke2 17", "seconds 3");
         Assert.Equal(3102003, Pref("Separ_sade1"));
 
-        // The card row of the shield as the items screen holds it: count 3, level 1, 20 coins to upgrade.
-        var card = new GameObject("card_Separ_sade1").AddComponent<OptionClass>();
-        (card.latin_Name, card.str_CoinForLevelUp) = ("Separ_sade1", "20");
-        (card.txt_OptionValue, card.txt_OptionLevel) = (Label(card.gameObject, "3"), Label(card.gameObject, "1"));
-        var og = (OptionGen)Commands.Instance("OptionGen");
-        og.btn_info_option2(card);
+        // The shield's card on the items screen: count 3, level 1, 20 coins to upgrade; its button picks it for the upgrade.
+        Assert.Equal(("\"3\"", "\"1\"", "20"), (Play.Show(Shield() + ".txt_OptionValue"), Play.Show(Shield() + ".txt_OptionLevel"), Play.Show(Shield() + ".str_CoinForLevelUp")));
+        Play.Run("press " + Shield() + ".btn_info_Option2");
         Assert.Equal("\"3\"", Play.Show("OptionGen.ResultText"));
-        og.ertegha_option();
-        Play.Run("frames 30");
+        Play.Run("click OptionGen.ertegha_option", "frames 30");
         Assert.Equal(1202003, Pref("Separ_sade1"));
         Assert.Equal(1000 - 150 - 20, Pref("coinNumber"));
         Assert.Equal(1 + 3, Pref("currentValueTajrobe"));
         Assert.Equal(1, Play.Scene);
+        Assert.Equal("\"2\"", Play.Show(Shield() + ".txt_OptionLevel"));
         Assert.Equal("\"830\"", Play.Show("OptionGen.txt_coin"));
     }
+
+    // The scene's card of an item on the items screen, as a path for the start's commands.
+    static string Card(string item) => "OptionClass#" + Engine.InScene(typeof(OptionClass)).Cast<OptionClass>().ToList().FindIndex(c => c.latin_Name == item);
+    static string Shield() => Card("Separ_sade1");
 
     [Fact]
     public void The_chosen_avatar_stays_after_a_shop_visit_a_purchase_and_a_restart()
@@ -111,19 +103,15 @@ public class ItemsShopTests
     [Fact]
     public void With_too_few_coins_or_gems_nothing_is_spent_and_the_coin_shop_or_a_not_enough_panel_opens_also_for_an_upgrade()
     {
-        Play.InMenu();
-        var card = new GameObject("card_shodi_gitar").AddComponent<OptionClass>();
-        (card.latin_Name, card.str_CoinForLevelUp) = ("shodi_gitar", "400");
-        (card.txt_OptionValue, card.txt_OptionLevel) = (Label(card.gameObject, "1"), Label(card.gameObject, "3"));
-        var og = (OptionGen)Commands.Instance("OptionGen");
-        og.btn_info_option2(card);
-        og.ertegha_option();
+        Play.InMenu(("shodi_gitar", "304001"));
+        Play.Run("press " + Card("shodi_gitar") + ".btn_info_Option2", "click OptionGen.ertegha_option");
         Play.Run("click btn_Handeler.kharid_coin 80", "click btn_Handeler.kharid_option_ba_almas laser1", "click btn_Handeler.kharid_bazikon_vizhe2 1500", "frames 3");
         Assert.Equal("active", Play.Show("btn_Handeler.Panel_almas_kafi_nist"));
         Assert.Equal("active", Play.Show("btn_Handeler.Panel_coin_kafi_nist"));
         Play.Run("click btn_Handeler.kharid_option_ba_seke2 27", "seconds 1");
         Assert.Equal(("inactive", "kharid_option_ba_seke2"), (Play.Show("btn_Handeler.shop_bg"), Play.Show("btn_Handeler.str_panel_faAl_ghabli")));
-        Assert.Equal((150, 5, 104000, 104001), (Pref("coinNumber"), Pref("gemNumber"), Pref("laser1"), Pref("shodi_gitar")));
+        Assert.Equal((150, 5, 104000, 304001), (Pref("coinNumber"), Pref("gemNumber"), Pref("laser1"), Pref("shodi_gitar")));
+        Assert.Equal("400", Play.Get(Card("shodi_gitar") + ".str_CoinForLevelUp"));
         Assert.Equal(1, Play.Scene);
         Assert.DoesNotContain(GameServer.Requests, r => r.endpoint == "addKharidEverything");
     }
