@@ -72,6 +72,35 @@ public class LevelPlayTests
         Assert.Equal("[active, inactive, inactive]", Play.Show("Main_marhaleHA.pishnahad"));
     }
 
+    // The level's missions as total_script holds them: the names paying stars 2 and 3, and the targets.
+    static (string, string, string) Missions()
+    {
+        var t = (total_script)Commands.Instance("total_script");
+        return (t.mamuriatStar_2, t.mamuriatStar_3, string.Join(",", t.mamuriat));
+    }
+
+    [Fact]
+    public void A_level_keeps_its_two_missions_over_a_lost_try_a_mission_met_lights_its_star_and_the_next_level_gets_new_ones()
+    {
+        AtLevel(7, ("Separ_sade1", "102003"), ("set_mamuriatHA", 0));
+        var missions = Missions();
+        Assert.Equal(("ShekarSetare", "Drible", "0,0,0,0,1,1,0,0,0,0"), missions);
+        Play.Run("click Main_marhaleHA.vaght_tamamShod", "click Main_marhaleHA.safheAsli_pause", "frames 30");
+        Begin();
+        Assert.Equal(missions, Missions());
+        // The shield lets the run pass the defender: a dribble, the mission of star 3.
+        Play.Run("click total_script.use_hamlei_option 17");
+        Go();
+        Play.Run("seconds 1.5");
+        Assert.Equal("active", Play.Show("total_script.Star3_gamePlay"));
+        Shot(IntoGoal);
+        Play.Run("seconds 5", "touch 540 960", "seconds 6");
+        Assert.Equal((2, 0), (PlayerPrefs.GetInt("starMarhaleGHabl"), PlayerPrefs.GetInt("set_mamuriatHA")));
+        Play.Run("click Main_marhaleHA.Reload_scene");
+        Until(() => PlayerPrefs.GetInt("akharinMarhale") == 8);
+        Assert.Equal(1, PlayerPrefs.GetInt("set_mamuriatHA"));
+    }
+
     [Fact]
     public void The_third_round_of_level_5_is_a_free_kick_missed_wide_then_scored_to_win_with_no_diamond_outside_its_mission()
     {
