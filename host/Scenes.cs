@@ -49,11 +49,20 @@ public static class Scenes
     {
         var k = At(With(Go(name, "Ball", parent), typeof(Rigidbody), typeof(TrailRenderer), t), 0, 0.5f, z, 0.4f, 0.4f, 0.4f);
         Box(k, false);
-        k.GetComponent<Rigidbody>().isKinematic = true;
+        (k.GetComponent<Rigidbody>().isKinematic, k.GetComponent<Rigidbody>().useGravity) = (true, true);
         return k;
     }
 
     static BoxCollider Box(GameObject g, bool trigger) { var b = g.AddComponent<BoxCollider>(); b.isTrigger = trigger; return b; }
+
+    // A keeper's solid body, right behind its touch trigger, so that a ball touches him before it is stopped; off until a shot turns it on.
+    static GameObject Body(GameObject keeper)
+    {
+        var b = Go("colider_badan", "Untagged", keeper, false);
+        b.transform.localPosition = new Vector3(0, 0, 1);
+        Box(b, false);
+        return b;
+    }
 
     static void Give<T>(object o, Func<string, bool> which) where T : Component
     {
@@ -272,13 +281,13 @@ public static class Scenes
         var camBall = At(With(Go("Camera_rollBall", "Untagged", root), typeof(Camera), typeof(CameraControllerBall)), 0, 3, -5);
         var goal = Goal(root, 16, cam);
         var keeper = At(With(Go("Goaler", "Untagged", root), typeof(Animator), typeof(GoalKeeper), typeof(Goaler), typeof(move_goaler),
-            typeof(narahati_shadi_goaler), typeof(barkhordBallGoaler), typeof(ghoflSHodanGOALER)), 0, 1, 15.5f, 1, 2, 0.5f);
+            typeof(narahati_shadi_goaler), typeof(barkhordBallGoaler), typeof(ghoflSHodanGOALER)), 0, 1, 14.6f, 1, 2, 0.5f);
         Box(keeper, true);
-        var kes = At(With(Go("Goaler_es", "Untagged", root), typeof(Animator), typeof(GoalKeeper), typeof(move_goalerAlaki)), 0, 1, 15.5f, 1, 2, 0.5f);
+        var kes = At(With(Go("Goaler_es", "Untagged", root), typeof(Animator), typeof(GoalKeeper), typeof(move_goalerAlaki)), 0, 1, 14.6f, 1, 2, 0.5f);
         var gk = keeper.GetComponent<ghoflSHodanGOALER>();
         (gk.Goaler, gk.Goaler_es) = (keeper, kes);
         var mg = keeper.GetComponent<move_goaler>();
-        (mg.left_point, mg.right_point) = (At(Go("left_point", "Untagged", root), 0, 0, 15.3f), At(Go("right_point", "Untagged", root), 0, 0, 15.7f));
+        (mg.left_point, mg.right_point) = (At(Go("left_point", "Untagged", root), 0, 0, 14.4f), At(Go("right_point", "Untagged", root), 0, 0, 14.8f));
         keeper.GetComponent<GoalKeeper>().toop = ball.transform;
         kes.GetComponent<GoalKeeper>().toop = es.transform;
         es.GetComponent<ShootAI>().darvaze = goal.transform;
@@ -293,8 +302,12 @@ public static class Scenes
         (mr.rollBall, mr.mainPlayer, mr.Camera_rollBall, mr.place_mainPlayer, mr.AnimMainPlayer_manage, mr.mainCameraOld) = (roll, model, camBall, player, model.GetComponent<Animator>(), cam);
         roll.GetComponent<PlayerControllerBall>().cameraRolBall = camBall;
         cam.GetComponent<ray>().Start_point = ball.GetComponent<Rigidbody>();
+        // The computer's keeper's body stops the player's shot, the player's keeper's body (in the opponent's pack) the computer's.
+        var body = Body(keeper);
+        keeper.GetComponent<Goaler>().colider_badan_goaler = cam.GetComponent<ray>().Goaler_colider = body;
         var sk = root.GetComponent<Shoot_katdar>();
-        (sk.katdar_ball, sk.old_ball, sk.SHootES_ball, sk.darvaze, sk.khate_darvaze, sk.pack_katdar, sk.pack_SHootES) = (ball, roll, es, goal, goal, ball, es);
+        (sk.katdar_ball, sk.old_ball, sk.SHootES_ball, sk.darvaze, sk.khate_darvaze, sk.pack_katdar, sk.pack_SHootES) = (ball, roll, es, goal, goal, ball, Body(kes));
+        sk.Goaler_colider_karbar = body;
         var mx = player.GetComponent<moveX_mainPlayer>();
         (mx.generate_enemy, mx.camera, mx.camera_rollBall) = (root, cam, camBall);
         root.GetComponent<difrentPlacePlayer>().mainPlayer = player;
@@ -313,7 +326,8 @@ public static class Scenes
         ge.narenjakeEnfejari = Prefab("narenjakeEnfejari", "maane", typeof(narenjakE));
         ge.chale = Prefab("chale", "maane", typeof(forbidenAREA), typeof(BoxCollider));
         ge.star3D_moterharrek = Prefab("star3D", "Untagged", typeof(star3D_inGame), typeof(BoxCollider));
-        foreach (var p in ge.enemy_khialy.Append(ge.roghan).Append(ge.chale).Append(ge.star3D_moterharrek)) p.GetComponent<BoxCollider>().isTrigger = true;
+        // The defenders are the tackle's triggers: the rolling ball passes through them.
+        foreach (var p in ge.enemy.Concat(ge.enemy_khialy).Concat(ge.maneD2).Append(ge.roghan).Append(ge.chale).Append(ge.star3D_moterharrek)) p.GetComponent<BoxCollider>().isTrigger = true;
         ge.star3D_sabet = ge.star3D_moterharrek;
         foreach (var k in new[] { 0, 1 })
             At(With(Go("maane" + k, "maane", root), typeof(select_maane), typeof(showMaane), typeof(Destroy_mavane), typeof(destroy_akharHarkat)), k == 0 ? -1.5f : 1.5f, 0, 6 + 3 * k);

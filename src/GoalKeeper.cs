@@ -4,7 +4,7 @@ public class GoalKeeper : MonoBehaviour
 {
     public Transform toop;
 
-    const float sorat = 4f;
+    const float sorat = 2f;
     const float hadeJaboja = 3f;
     float x_shoru;
 

@@ -48,7 +48,7 @@ public class Shoot : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         Rigidbody toop = GetComponent<Rigidbody>();
         toop.isKinematic = false;
-        toop.velocity = new Vector3(kesh.x / Screen.width * 10f, kesh.y / Screen.height * 6f, sorat_shoot);
+        toop.velocity = new Vector3(kesh.x / Screen.width * 20f, kesh.y / Screen.height * 12f, sorat_shoot);
         shootZadeSHod = true;
     }
 }

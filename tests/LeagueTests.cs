@@ -6,7 +6,7 @@ using Xunit;
 
 public class LeagueTests
 {
-    const string IntoGoal = "drag 540 300 800 900 10";
+    const string IntoGoal = "drag 300 300 750 960 10";
 
     // A profile in the menu, then the match scene (3) from the menu's button, the rival's profile set on the server.
     static total_script InMatchScene()
@@ -63,6 +63,36 @@ public class LeagueTests
         Assert.Equal("active", Play.Show("ruzname.btn_next"));
         Play.Run("click ruzname.Reload_scene", "frames 5");
         Assert.Equal(1, Play.Scene);
+    }
+
+    [Fact]
+    public void The_players_shot_at_the_keeper_is_saved_and_the_computers_shot_at_the_players_keeper_too()
+    {
+        var t = With(InMatchScene);
+        // The test's own draw, under which the computer's first shot at the goal comes within the keeper's reach.
+        UnityEngine.Random.InitState(2);
+        With(() => Play.Run("click total_script.onClick_select_bazikon 1", "seconds 8"));
+        bool keeperSaved = false, saved = false;
+        for (int s = 0; s < 1600 && !saved && !t.End_game; s++)
+        {
+            if (t.R_AkharHarkat && !t.playWithEnemy && Shoot.share._enableTouch && !Shoot.share.shootZadeSHod)
+            {
+                int before = t.tedadGoal_karbar;
+                Play.Run("drag 540 300 700 960 10", "seconds 2");
+                if (t.barkhordToopBAgoaler) { Assert.Equal(before, t.tedadGoal_karbar); keeperSaved = true; }
+            }
+            Play.Run("seconds 0.5");
+            // A shot of the computer's at the goal (shootHaa[13] = 1) that comes back off the player's keeper.
+            if (t.playWithEnemy && ShootAI.shareAI._isShootByAI && t.shootHaa[13] == 1f)
+            {
+                int goals = t.tedadGoal_ES;
+                Play.Run("seconds 1");
+                saved = ShootAI.shareAI.transform.position.z < 14.5f && t.tedadGoal_ES == goals;
+                for (int w = 0; w < 200 && ShootAI.shareAI._isShootByAI; w++) Play.Run("seconds 0.5");
+            }
+        }
+        Assert.True(keeperSaved);
+        Assert.True(saved);
     }
 
     [Fact]

@@ -4,7 +4,8 @@ using Xunit;
 
 public class LevelPlayTests
 {
-    const string Dodge = "drag 540 960 1080 960 10", IntoGoal = "drag 540 300 700 960 10", Wide = "drag 540 300 1080 1900 10";
+    const string Dodge = "drag 540 960 1080 960 10", IntoGoal = "drag 300 300 750 960 10", Wide = "drag 540 300 1080 1900 10",
+        AtKeeper = "drag 540 300 700 960 10";
 
     // A profile in the menu at a level (the server's cup threshold set, hints and coach seen), then the level's countdown begun.
     static void AtLevel(int level, params (string key, object value)[] more)
@@ -102,9 +103,27 @@ public class LevelPlayTests
     }
 
     [Fact]
-    public void The_third_round_of_level_5_is_a_free_kick_missed_wide_then_scored_to_win_with_no_diamond_outside_its_mission()
+    public void A_shot_the_keeper_reaches_is_saved_and_the_round_replayed_then_a_corner_beats_him()
     {
-        AtLevel(5, ("akharinMarhaleMinGoal", 3), ("time_AkharinMarhale", 90));
+        AtLevel(1);
+        Go();
+        Play.Run(Dodge, "seconds 1.5");
+        Shot(AtKeeper);
+        Play.Run("seconds 2");
+        Assert.Equal((true, 0), ((bool)Play.Get("total_script.barkhordToopBAgoaler"), (int)Play.Get("total_script.tedadGoalZade")));
+        Assert.InRange(((Vector3)Play.Get("Shoot.transform.position")).z, 9f, 14.5f);
+        Play.Run("seconds 7");
+        Until(() => !(bool)Play.Get("moveX_mainPlayer.vaghfe_avale_bazi"));
+        Play.Run(Dodge, "seconds 1.5");
+        Shot(IntoGoal);
+        Until(() => (int)Play.Get("total_script.tedadGoalZade") == 1);
+        Assert.Equal(1, Play.Get("total_script.raand_marhale"));
+    }
+
+    [Fact]
+    public void The_third_round_of_level_25_is_a_wall_free_kick_a_low_kick_is_stopped_by_the_wall_then_one_over_it_scores_with_no_diamond_outside_its_mission()
+    {
+        AtLevel(25, ("akharinMarhaleMinGoal", 3), ("time_AkharinMarhale", 90));
         Go();
         var t = (total_script)Commands.Instance("total_script");
         foreach (var round in new[] { 2, 3 })
@@ -113,12 +132,14 @@ public class LevelPlayTests
             Until(() => t.raand_marhale == round);
         }
         Until(() => t.halate_zarbeAzad);
-        Play.Run("seconds 1", "drag 540 300 1000 500 10");
+        Assert.Equal("active", Play.Show("DemoShoot.divar_colider"));
+        Play.Run("seconds 1", "drag 540 300 540 1100 10", "seconds 1");
+        Assert.InRange(Shoot.share.transform.position.z, 0f, 9f);
         Until(() => !t.halate_zarbeAzad);
         Until(() => t.halate_zarbeAzad);
         Assert.Equal(2, t.tedadGoalZade);
         Assert.True(t.halate_zarbeAzad);
-        Play.Run("seconds 1", "drag 540 300 540 700 10");
+        Play.Run("seconds 1", "drag 540 300 540 1300 10");
         Until(() => PlayerPrefs.GetInt("akharinMarhaleMinGoal") == 0);
         Assert.Equal(3, t.tedadGoalZade);
         Assert.Equal((0, "inactive"), (t.hadafDarvaze_almas, Play.Show("zarbeAzad_manager.hadaf_diamond")));
@@ -139,6 +160,9 @@ public class LevelPlayTests
         Assert.Equal(1, Play.Get("emtiazat.tedad_drible"));
         Assert.Equal("102002", PlayerPrefs.GetString("Separ_sade1"));
         Assert.Equal("105001", PlayerPrefs.GetString("darvazeban_hang"));
+        // The locked keeper stays where he is: the shot he saves unlocked goes in.
+        Shot(AtKeeper);
+        Until(() => (int)Play.Get("total_script.tedadGoalZade") == 1);
 
         PlayerPrefs.SetString("roghan_dar_masir", "102002");
         Play.Run("click Main_marhaleHA.safheAsli_pause", "frames 30", "click btn_Handeler.LoadScene_online", "seconds 1", "click total_script.onClick_select_bazikon 1");

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: plain physics, no solver. Colliders take their bounds from the transform;
 // when two colliders, one a trigger, come to overlap in a frame step, both objects get OnTriggerEnter.
-// A Rigidbody moves its transform by its velocity; Raycast tests a ray against the colliders' bounds; Camera maps the screen.
+// A Rigidbody moves its transform by its velocity and bounces back off a solid collider it would move into; Raycast tests a ray against the colliders' bounds; Camera maps the screen.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -110,14 +110,19 @@ namespace UnityEngine
         internal static void Step()
         {
             float dt = Time.deltaTime;
+            var cols = Engine.AllComponents(typeof(Collider)).Cast<Collider>().Where(c => c.enabled).ToList();
             foreach (Rigidbody rb in Engine.AllComponents(typeof(Rigidbody)).ToList())
             {
                 if (rb.isKinematic) continue;
                 if (rb.useGravity) rb.velocity += new Vector3(0, -9.81f, 0) * dt;
                 rb.velocity *= Math.Max(0, 1 - rb.drag * dt);
+                var before = rb.transform.position;
+                var own = rb.GetComponent<Collider>();
+                var solids = own == null || own.isTrigger ? new List<Collider>() : cols.Where(c => !c.isTrigger && c.gameObject != rb.gameObject && !c.bounds.Intersects(own.bounds)).ToList();
                 rb.transform.position += rb.velocity * dt;
+                // moving into a solid collider it was clear of: it stays outside and bounces back at half its speed
+                if (solids.Any(c => c.bounds.Intersects(own.bounds))) { rb.transform.position = before; rb.velocity *= -0.5f; }
             }
-            var cols = Engine.AllComponents(typeof(Collider)).Cast<Collider>().Where(c => c.enabled).ToList();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < cols.Count; i++)
                 for (int j = i + 1; j < cols.Count; j++)
