@@ -27,6 +27,11 @@ public class PlayerControllerBall : MonoBehaviour
 
     void Update()
     {
+        if (!Total_script.ejazeHarkat_RolBall)
+        {
+            // a tackled run leaves the ball where it is
+            toop.velocity = Vector3.zero;
+        }
         if (!Total_script.ejazeHarkat_RolBall || into_gerdab || Total_script.pauseGame)
         {
             return;
@@ -52,6 +57,21 @@ public class PlayerControllerBall : MonoBehaviour
                 Vector3 kesh = Input.mousePosition - startTouch;
                 niru = new Vector3(kesh.x / Screen.width * 4f * k_highSpeed, 0f, kesh.y > 0 ? k_highSpeed : k_speed);
             }
+        }
+        else
+        {
+            // the computer's run steps aside when a defender is just ahead of it, so that only the
+            // player's defence items stop it
+            float samt = 0f;
+            foreach (GameObject modafe in GameObject.FindGameObjectsWithTag("enemy_player"))
+            {
+                Vector3 d = modafe.transform.position - transform.position;
+                if (d.z > -1f && d.z < 2.2f && Mathf.Abs(d.x) < 1.2f)
+                {
+                    samt = d.x > 0f ? -1f : 1f;
+                }
+            }
+            toop.velocity = new Vector3(samt * 8f, toop.velocity.y, toop.velocity.z);
         }
         toop.AddForce(niru);
         runStatePlayer = true;

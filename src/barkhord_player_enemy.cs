@@ -39,6 +39,28 @@ public class barkhord_player_enemy : MonoBehaviour
 
     public GameObject texture_khordanZamin;
 
+    bool ejaze_khordanZamin = true;
+
+    /// <summary>
+    /// A tackle, or the oil trap, ends the run: in a career level as a lost round, in a match as
+    /// this turn's miss.
+    /// </summary>
+    void Update()
+    {
+        if (barkhord_mainPlayer_with_enemy && ejaze_khordanZamin)
+        {
+            ejaze_khordanZamin = false;
+            if (Total_script.halate_marhaleii)
+            {
+                Total_script.khordanZaminMarhaleii = true;
+            }
+            else
+            {
+                Total_script.khordan_zamin = true;
+            }
+        }
+    }
+
     void OnTriggerEnter(Collider other)
     {
         // Only counts as a hit when both shield counts are zero or below; any remaining shield

@@ -6,8 +6,11 @@ public class copy_All : MonoBehaviour
 
     void Start()
     {
-        // a new round's copy tells the keeper to get ready for the next shot, and lets its goal count again
+        // a new round's copy tells the keeper to get ready for the next shot, lets its goal count again, and
+        // opens its countdown for changing match options (power-ups and defence items)
         s_move_goaler = true;
-        GameObject.FindGameObjectWithTag("Total").GetComponent<total_script>().ejzeGoalSHodan = true;
+        total_script Total_script = GameObject.FindGameObjectWithTag("Total").GetComponent<total_script>();
+        Total_script.ejzeGoalSHodan = true;
+        Total_script.ejaze_taghire_parametrHA_hengame_bazi = true;
     }
 }

@@ -603,7 +603,9 @@ public partial class total_script : MonoBehaviour {
 			// 5.
 			if (this_raand_finish  && raandCounter <= OptionGen_in_total.tedad_raand_bazi / 2) {
 				this_raand_finish = false;
+				ejaze_randFinish = true;
 				raandCounter ++;
+				StartCoroutine ("timer_raand");
 				btn_Handeler_in_total.Panel_coin_gem_onTop.SetActive (false);
 				Replay_Game ();
 			}
@@ -827,6 +829,8 @@ public partial class total_script : MonoBehaviour {
 
 		// ejaze_bazi_offline sends Update down the offline branch for the rest of the match.
 		ejaze_bazi_offline = true;
+		shomaresh_az_sefr ();
+		StartCoroutine ("timer_raand");
 		HalateUI = false;
 
 		mainExtra.SetActive(false);

@@ -309,7 +309,8 @@ public partial class total_script : MonoBehaviour {
 		}
 		else
 		{
-			// the opponent's own turn: once its run and shot are over, its shot ends as result_khushe decided
+			// the opponent's own turn: ShootAI aims its shot as result_khushe decided; a shot that has not gone in
+			// once its run and shot are over (wide, or saved by the player's keeper) ends the turn as a miss
 			while (!R_AkharHarkat && raand == raandCounter && !End_game)
 			{
 				yield return null;
@@ -317,17 +318,7 @@ public partial class total_script : MonoBehaviour {
 			yield return new WaitForSeconds(shootHaa[0] + 10f);
 			if (raand == raandCounter && ejaze_randFinish && !End_game && tedadGoalZade == goalHA)
 			{
-				if (amalkardEnemy == 3)
-				{
-					tedadGoal_ES++;
-					tedadGoalZade++;
-					yield return new WaitForSeconds(3f);
-					EtmamShadiGoal = true;
-				}
-				else
-				{
-					this_goal_nashodan = true;
-				}
+				this_goal_nashodan = true;
 			}
 		}
 	}

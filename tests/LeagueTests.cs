@@ -31,6 +31,8 @@ public class LeagueTests
         Play.Run("click btn_Handeler.set_lig_coins_cups_vorood", "click total_script.onClick_select_bazikon 3");
         Assert.Equal("\"2\" \"4\" \"1\"", string.Join(" ", new[] { "txt_vorood_num_lig1", "txt_jayeze_coin_lig1", "txt_jayeze_cup_lig1" }.Select(f => Play.Show("btn_Handeler." + f))));
         Assert.Equal("active", Play.Show("btn_Handeler.Panel_almas_kafi_nist"));
+        // The test's own draw, under which the computer does not score.
+        UnityEngine.Random.InitState(2);
         With(() => Play.Run("click total_script.onClick_select_bazikon 1", "seconds 8"));
         Assert.Equal("3", Play.Show("OptionGen.gemNumber"));
         Assert.Equal("\"Rival\"", Play.Show("total_script.txt_OtherPlayerName"));
@@ -41,10 +43,13 @@ public class LeagueTests
         Play.Run("seconds 4");
         Assert.Equal("inactive", Play.Show("total_script.bg_payam_send.gameObject"));
 
-        for (int s = 0; s < 400 && !t.End_game; s++)
+        // Each run past the defender and into the goal's far corner.
+        moveX_mainPlayer dodged = null;
+        for (int s = 0; s < 8000 && !t.End_game; s++)
         {
-            if (!t.playWithEnemy && Shoot.share._enableTouch && !Shoot.share.shootZadeSHod) Play.Run(IntoGoal);
-            Play.Run("seconds 1");
+            dodged = Dodge(t, dodged);
+            if (t.R_AkharHarkat && !t.playWithEnemy && Shoot.share._enableTouch && !Shoot.share.shootZadeSHod) Play.Run(IntoGoal);
+            Play.Run("frames 5");
         }
         Assert.True(t.bordi);
         Assert.Equal("\"1\" \"0\"", Play.Show("total_script.txt_ThisPlayerGoal") + " " + Play.Show("total_script.txt_OtherPlayerGoal"));
@@ -73,39 +78,103 @@ public class LeagueTests
         UnityEngine.Random.InitState(2);
         With(() => Play.Run("click total_script.onClick_select_bazikon 1", "seconds 8"));
         bool keeperSaved = false, saved = false;
-        for (int s = 0; s < 1600 && !saved && !t.End_game; s++)
+        moveX_mainPlayer dodged = null;
+        for (int s = 0; s < 16000 && !saved && !t.End_game; s++)
         {
+            dodged = Dodge(t, dodged);
             if (t.R_AkharHarkat && !t.playWithEnemy && Shoot.share._enableTouch && !Shoot.share.shootZadeSHod)
             {
                 int before = t.tedadGoal_karbar;
                 Play.Run("drag 540 300 700 960 10", "seconds 2");
                 if (t.barkhordToopBAgoaler) { Assert.Equal(before, t.tedadGoal_karbar); keeperSaved = true; }
             }
-            Play.Run("seconds 0.5");
+            Play.Run("frames 5");
             // A shot of the computer's at the goal (shootHaa[13] = 1) that comes back off the player's keeper.
             if (t.playWithEnemy && ShootAI.shareAI._isShootByAI && t.shootHaa[13] == 1f)
             {
-                int goals = t.tedadGoal_ES;
+                int goals = t.tedadGoal_ES, raand = t.raandCounter;
                 Play.Run("seconds 1");
-                saved = ShootAI.shareAI.transform.position.z < 14.5f && t.tedadGoal_ES == goals;
-                for (int w = 0; w < 200 && ShootAI.shareAI._isShootByAI; w++) Play.Run("seconds 0.5");
+                saved = ShootAI.shareAI.transform.position.z < 14.5f;
+                for (int w = 0; w < 200 && t.raandCounter == raand; w++) Play.Run("seconds 0.5");
+                saved &= t.tedadGoal_ES == goals;
             }
         }
         Assert.True(keeperSaved);
         Assert.True(saved);
     }
 
+    // Past the defender, as a run of the player's starts: the run given, or the one that has just started.
+    static moveX_mainPlayer Dodge(total_script t, moveX_mainPlayer dodged)
+    {
+        var run = Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().FirstOrDefault(m => !m.vaghfe_avale_bazi);
+        if (t.playWithEnemy || run == null || run == dodged) return dodged;
+        Play.Run("drag 540 960 1080 960 15");
+        return run;
+    }
+
+    static void Until(Func<bool> done)
+    {
+        for (int i = 0; i < 6000 && !done(); i++) Play.Run("frames 1");
+        Assert.True(done());
+    }
+
+    // The next run has started (its countdown is over).
+    static void RunStarts() => Until(() => Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().Any(m => !m.vaghfe_avale_bazi));
+
+    [Fact]
+    public void An_offline_match_runs_its_rounds_through_a_goal_a_tackle_and_a_shot_left_to_run_out_to_its_result()
+    {
+        var t = With(InMatchScene);
+        // Past the defender and no shot: the round's 45 s timer ends the turn.
+        float start = Time.time;
+        Play.Run("click total_script.bazi_offline");
+        RunStarts();
+        Play.Run("drag 540 960 1080 960 15");
+        Until(() => t.raandCounter == 2);
+        Assert.InRange(Time.time - start, 45, 47);
+        Assert.Equal(t.red_light, t.this_goal_img[0].sprite);
+        RunStarts();
+        Play.Run("drag 540 960 1080 960 15", "seconds 1.5", IntoGoal);
+        Until(() => t.raandCounter == 3);
+        Assert.Equal(1, t.tedadGoalZade);
+        // Straight into the defender: the tackle ends the turn at once, as a miss.
+        RunStarts();
+        start = Time.time;
+        Until(() => t.raandCounter == 4);
+        Assert.InRange(Time.time - start, 0, 3);
+        Assert.Equal(t.red_light, t.this_goal_img[2].sprite);
+        Until(() => t.End_game);
+        Assert.Equal(("\"1 - 0\"", "active"), (Play.Show("total_script.txt_thisGoal_offline"), Play.Show("total_script.Panel_offline_result")));
+    }
+
+    [Fact]
+    public void Oil_thrown_in_a_later_countdown_of_the_computers_lands_on_its_path_and_traps_its_ball()
+    {
+        var t = With(() =>
+        {
+            Play.InMenu(("roghan_dar_masir", "102002"));
+            Play.Run("click btn_Handeler.LoadScene_online", "seconds 1", "click total_script.onClick_select_bazikon 1");
+            return (total_script)Commands.Instance("total_script");
+        });
+        Until(() => t.playWithEnemy && t.raandCounter > 2 && Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().Any(m => m.vaghfe_avale_bazi));
+        Play.Run("seconds 1", "click total_script.send_defaei_option 21", "seconds 1");
+        Assert.Equal(0f, ((Vector3)Play.Get("gherdab_marg.transform.position")).x);
+        Assert.Equal("102001", PlayerPrefs.GetString("roghan_dar_masir"));
+        Until(() => (bool)Play.Get("PlayerControllerBall.into_gerdab"));
+    }
+
     [Fact]
     public void A_turn_left_to_run_out_ends_on_the_round_timer_and_the_computer_takes_the_next_turn()
     {
         var t = With(InMatchScene);
-        With(() => Play.Run("click total_script.onClick_select_bazikon 1", "seconds 62"));
-        Assert.Equal((2, false, 0), (t.raandCounter, t.playWithEnemy, t.randFisnish_karbar));
-        Play.Run("seconds 44");
-        Assert.Equal("\"1\"", Play.Show("total_script.txt_Time_play"));
-        Assert.Equal(0, t.randFisnish_karbar);
-        Play.Run("seconds 1.2");
-        Assert.Equal((3, true, 1, 0), (t.raandCounter, t.playWithEnemy, t.randFisnish_karbar, t.tedadGoal_karbar));
+        With(() => Play.Run("click total_script.onClick_select_bazikon 1"));
+        Until(() => !t.playWithEnemy && t.raandCounter == 2);
+        float start = Time.time;
+        RunStarts();
+        Dodge(t, null);
+        Until(() => t.raandCounter == 3);
+        Assert.InRange(Time.time - start, 44, 47);
+        Assert.Equal((true, 1, 0), (t.playWithEnemy, t.randFisnish_karbar, t.tedadGoal_karbar));
         Assert.Equal(t.red_light, t.this_goal_img[0].sprite);
         Assert.Equal("\"2/3\"", Play.Show("total_script.txt_raandCounter"));
         Assert.False(t.End_game);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using UnityEngine;
 using Xunit;
@@ -29,6 +30,13 @@ public class LevelPlayTests
     {
         Until(() => !(bool)Play.Get("moveX_mainPlayer.vaghfe_avale_bazi"));
         Play.Run("click Main_marhaleHA.time_level");
+    }
+
+    // Past the defender as a run starts (the first round's after Go, a replayed or next round's by itself).
+    static void PastDefender()
+    {
+        Until(() => Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().Any(m => !m.vaghfe_avale_bazi));
+        Play.Run(Dodge, "seconds 1.5");
     }
 
     // A swipe once the run is over and the shot's ball is ready.
@@ -64,11 +72,12 @@ public class LevelPlayTests
 
         Begin();
         Go();
+        Play.Run(Dodge, "seconds 1.5");
         Shot(Wide);
+        // The replayed rounds' runs go straight into the defender: lost rounds, replayed while there is time.
         Until(() => (int)Play.Get("total_script.timeMarhale") == 0);
         Assert.Equal(0, Play.Get("total_script.tedadGoalZade"));
         Assert.Equal(5, PlayerPrefs.GetInt("heartPlayerMarhaleii"));
-        Shot(Wide);
         Until(() => PlayerPrefs.GetInt("heartPlayerMarhaleii") == 4);
         Assert.Equal("[active, inactive, inactive]", Play.Show("Main_marhaleHA.pishnahad"));
     }
@@ -103,7 +112,7 @@ public class LevelPlayTests
     }
 
     [Fact]
-    public void A_shot_the_keeper_reaches_is_saved_and_the_round_replayed_then_a_corner_beats_him()
+    public void A_shot_the_keeper_reaches_is_saved_and_a_tackled_run_ends_the_round_each_replayed_then_a_corner_beats_him()
     {
         AtLevel(1);
         Go();
@@ -113,7 +122,13 @@ public class LevelPlayTests
         Assert.Equal((true, 0), ((bool)Play.Get("total_script.barkhordToopBAgoaler"), (int)Play.Get("total_script.tedadGoalZade")));
         Assert.InRange(((Vector3)Play.Get("Shoot.transform.position")).z, 9f, 14.5f);
         Play.Run("seconds 7");
+        // The replay run straight into the defender: the tackle ends it as a lost round, replayed again.
         Until(() => !(bool)Play.Get("moveX_mainPlayer.vaghfe_avale_bazi"));
+        var (tackled, start) = (Commands.Instance("barkhord_player_enemy"), Time.time);
+        Until(() => !tackled);
+        Assert.InRange(Time.time - start, 0, 2);
+        Assert.Equal((0, 1), (Play.Get("total_script.tedadGoalZade"), Play.Get("total_script.raand_marhale")));
+        Until(() => Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().Any(m => !m.vaghfe_avale_bazi));
         Play.Run(Dodge, "seconds 1.5");
         Shot(IntoGoal);
         Until(() => (int)Play.Get("total_script.tedadGoalZade") == 1);
@@ -128,6 +143,7 @@ public class LevelPlayTests
         var t = (total_script)Commands.Instance("total_script");
         foreach (var round in new[] { 2, 3 })
         {
+            PastDefender();
             Shot(IntoGoal);
             Until(() => t.raand_marhale == round);
         }
