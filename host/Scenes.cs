@@ -49,7 +49,8 @@ public static class Scenes
     {
         var k = At(With(Go(name, "Ball", parent), typeof(Rigidbody), typeof(TrailRenderer), t), 0, 0.5f, z, 0.4f, 0.4f, 0.4f);
         Box(k, false);
-        (k.GetComponent<Rigidbody>().isKinematic, k.GetComponent<Rigidbody>().useGravity) = (true, true);
+        var rb = k.GetComponent<Rigidbody>();
+        (rb.isKinematic, rb.useGravity) = (true, true);
         return k;
     }
 

@@ -106,20 +106,16 @@ public class LeagueTests
     // Past the defender, as a run of the player's starts: the run given, or the one that has just started.
     static moveX_mainPlayer Dodge(total_script t, moveX_mainPlayer dodged)
     {
-        var run = Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().FirstOrDefault(m => !m.vaghfe_avale_bazi);
+        var run = Play.Running;
         if (t.playWithEnemy || run == null || run == dodged) return dodged;
         Play.Run("drag 540 960 1080 960 15");
         return run;
     }
 
-    static void Until(Func<bool> done)
-    {
-        for (int i = 0; i < 6000 && !done(); i++) Play.Run("frames 1");
-        Assert.True(done());
-    }
+    static void Until(Func<bool> done) => Play.Until(done, 6000);
 
     // The next run has started (its countdown is over).
-    static void RunStarts() => Until(() => Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().Any(m => !m.vaghfe_avale_bazi));
+    static void RunStarts() => Until(() => Play.Running != null);
 
     [Fact]
     public void An_offline_match_runs_its_rounds_through_a_goal_a_tackle_and_a_shot_left_to_run_out_to_its_result()

@@ -1,4 +1,3 @@
-using System.Linq;
 using System;
 using UnityEngine;
 using Xunit;
@@ -35,7 +34,7 @@ public class LevelPlayTests
     // Past the defender as a run starts (the first round's after Go, a replayed or next round's by itself).
     static void PastDefender()
     {
-        Until(() => Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().Any(m => !m.vaghfe_avale_bazi));
+        Until(() => Play.Running != null);
         Play.Run(Dodge, "seconds 1.5");
     }
 
@@ -46,11 +45,7 @@ public class LevelPlayTests
         Play.Run(drag);
     }
 
-    static void Until(Func<bool> done)
-    {
-        for (int i = 0; i < 3000 && !done(); i++) Play.Run("frames 1");
-        Assert.True(done());
-    }
+    static void Until(Func<bool> done) => Play.Until(done, 3000);
 
     [Fact]
     public void A_level_is_run_past_the_enemy_and_won_with_a_goal_and_the_next_is_lost_on_a_miss_once_its_time_is_out()
@@ -128,7 +123,7 @@ public class LevelPlayTests
         Until(() => !tackled);
         Assert.InRange(Time.time - start, 0, 2);
         Assert.Equal((0, 1), (Play.Get("total_script.tedadGoalZade"), Play.Get("total_script.raand_marhale")));
-        Until(() => Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().Any(m => !m.vaghfe_avale_bazi));
+        Until(() => Play.Running != null);
         Play.Run(Dodge, "seconds 1.5");
         Shot(IntoGoal);
         Until(() => (int)Play.Get("total_script.tedadGoalZade") == 1);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.IO;
 using UnityEngine;
 
@@ -23,6 +24,16 @@ static class Play
     public static object Get(string path) => Commands.Resolve(path);
     public static string Show(string path) => Commands.Show(Commands.Resolve(path));
     public static int Scene => UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex;
+
+    // Frame by frame until done, at most the given number of frames.
+    public static void Until(System.Func<bool> done, int frames)
+    {
+        for (int i = 0; i < frames && !done(); i++) Run("frames 1");
+        Xunit.Assert.True(done());
+    }
+
+    // The run of the scene's play set whose countdown is over, if there is one.
+    public static moveX_mainPlayer Running => Engine.InScene(typeof(moveX_mainPlayer)).Cast<moveX_mainPlayer>().FirstOrDefault(m => !m.vaghfe_avale_bazi);
 
     // A first start with team 1 picked, then a second start: the player is in the menu with a profile.
     public static void InMenu()
