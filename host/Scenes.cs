@@ -287,8 +287,9 @@ public static class Scenes
         var kes = At(With(Go("Goaler_es", "Untagged", root), typeof(Animator), typeof(GoalKeeper), typeof(move_goalerAlaki)), 0, 1, 14.6f, 1, 2, 0.5f);
         var gk = keeper.GetComponent<ghoflSHodanGOALER>();
         (gk.Goaler, gk.Goaler_es) = (keeper, kes);
+        // move_goaler sways and dives along z between its points; this pitch runs along z, so both stand at the keeper's z.
         var mg = keeper.GetComponent<move_goaler>();
-        (mg.left_point, mg.right_point) = (At(Go("left_point", "Untagged", root), 0, 0, 14.4f), At(Go("right_point", "Untagged", root), 0, 0, 14.8f));
+        (mg.left_point, mg.right_point) = (At(Go("left_point", "Untagged", root), -1, 0, 14.6f), At(Go("right_point", "Untagged", root), 1, 0, 14.6f));
         keeper.GetComponent<GoalKeeper>().toop = ball.transform;
         kes.GetComponent<GoalKeeper>().toop = es.transform;
         es.GetComponent<ShootAI>().darvaze = goal.transform;
@@ -330,6 +331,8 @@ public static class Scenes
         // The defenders are the tackle's triggers: the rolling ball passes through them.
         foreach (var p in ge.enemy.Concat(ge.enemy_khialy).Concat(ge.maneD2).Append(ge.roghan).Append(ge.chale).Append(ge.star3D_moterharrek)) p.GetComponent<BoxCollider>().isTrigger = true;
         ge.star3D_sabet = ge.star3D_moterharrek;
+        var st = ge.star3D_moterharrek.GetComponent<star3D_inGame>();
+        (st.left_point, st.right_point) = (ge.sPoint2[0].gameObject, ge.sPoint2[1].gameObject);
         foreach (var k in new[] { 0, 1 })
             At(With(Go("maane" + k, "maane", root), typeof(select_maane), typeof(showMaane), typeof(Destroy_mavane), typeof(destroy_akharHarkat)), k == 0 ? -1.5f : 1.5f, 0, 6 + 3 * k);
         return root;

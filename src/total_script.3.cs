@@ -599,9 +599,9 @@ public partial class total_script : MonoBehaviour {
 			}
 
 			// Offline play has no opponent turns, so only half of tedad_raand_bazi rounds are
-			// played. With 10, it replays while the counter is at most 5 and ends once it passes
-			// 5.
-			if (this_raand_finish  && raandCounter <= OptionGen_in_total.tedad_raand_bazi / 2) {
+			// played. With 10, it replays while the counter, from 1, is under 5 and ends once it
+			// reaches 5.
+			if (this_raand_finish  && raandCounter < OptionGen_in_total.tedad_raand_bazi / 2) {
 				this_raand_finish = false;
 				ejaze_randFinish = true;
 				raandCounter ++;
@@ -610,7 +610,7 @@ public partial class total_script : MonoBehaviour {
 				Replay_Game ();
 			}
 
-			if (this_raand_finish && raandCounter > (OptionGen_in_total.tedad_raand_bazi / 2) && !End_game) {
+			if (this_raand_finish && raandCounter >= (OptionGen_in_total.tedad_raand_bazi / 2) && !End_game) {
 
 					End_game = true;
 					End_game_for_not_exit_panel = true;

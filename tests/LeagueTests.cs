@@ -136,10 +136,11 @@ public class LeagueTests
         // Straight into the defender: the tackle ends the turn at once, as a miss.
         RunStarts();
         start = Time.time;
-        Until(() => t.raandCounter == 4);
-        Assert.InRange(Time.time - start, 0, 3);
-        Assert.Equal(t.red_light, t.this_goal_img[2].sprite);
+        // The third of tedad_raand_bazi / 2 rounds ends the match.
         Until(() => t.End_game);
+        Assert.InRange(Time.time - start, 0, 3);
+        Assert.Equal((3, "\"3/3\""), (t.raandCounter, Play.Show("total_script.txt_raandCounter")));
+        Assert.Equal(t.red_light, t.this_goal_img[2].sprite);
         Assert.Equal(("\"1 - 0\"", "active"), (Play.Show("total_script.txt_thisGoal_offline"), Play.Show("total_script.Panel_offline_result")));
     }
 

@@ -98,6 +98,8 @@ public class LevelPlayTests
         Go();
         Play.Run("seconds 1.5");
         Assert.Equal("active", Play.Show("total_script.Star3_gamePlay"));
+        // Star 2's star on the pitch sweeps between its points.
+        Assert.InRange(((Vector3)Play.Get("star3D_inGame.transform.position")).x, -1.6f, 1.6f);
         Shot(IntoGoal);
         Play.Run("seconds 5", "touch 540 960", "seconds 6");
         Assert.Equal((2, 0), (PlayerPrefs.GetInt("starMarhaleGHabl"), PlayerPrefs.GetInt("set_mamuriatHA")));
@@ -110,10 +112,8 @@ public class LevelPlayTests
     public void A_shot_the_keeper_reaches_is_saved_and_a_tackled_run_ends_the_round_each_replayed_then_a_corner_beats_him()
     {
         AtLevel(1);
-        Go();
-        Play.Run(Dodge, "seconds 1.5");
-        Shot(AtKeeper);
-        Play.Run("seconds 2");
+        // A swipe straight at the keeper, at a moment his body once let the ball through.
+        Play.Run("seconds 4.3", "click Main_marhaleHA.time_level", Dodge, "seconds 1.5", "touch 540 960", "frames 40", "drag 540 300 540 900 10", "seconds 2");
         Assert.Equal((true, 0), ((bool)Play.Get("total_script.barkhordToopBAgoaler"), (int)Play.Get("total_script.tedadGoalZade")));
         Assert.InRange(((Vector3)Play.Get("Shoot.transform.position")).z, 9f, 14.5f);
         Play.Run("seconds 7");
@@ -124,6 +124,8 @@ public class LevelPlayTests
         Assert.InRange(Time.time - start, 0, 2);
         Assert.Equal((0, 1), (Play.Get("total_script.tedadGoalZade"), Play.Get("total_script.raand_marhale")));
         Until(() => Play.Running != null);
+        // The tackled round's defender went with its round.
+        Assert.Single(Engine.InScene(typeof(enemy_move)));
         Play.Run(Dodge, "seconds 1.5");
         Shot(IntoGoal);
         Until(() => (int)Play.Get("total_script.tedadGoalZade") == 1);

@@ -118,10 +118,11 @@ namespace UnityEngine
                 rb.velocity *= Math.Max(0, 1 - rb.drag * dt);
                 var before = rb.transform.position;
                 var own = rb.GetComponent<Collider>();
-                var solids = own == null || own.isTrigger ? new List<Collider>() : cols.Where(c => !c.isTrigger && c.gameObject != rb.gameObject && !c.bounds.Intersects(own.bounds)).ToList();
+                var solids = own == null || own.isTrigger ? new List<Collider>() : cols.Where(c => !c.isTrigger && c.gameObject != rb.gameObject).ToList();
+                var inside = solids.Where(c => c.bounds.Intersects(own.bounds)).ToList();
                 rb.transform.position += rb.velocity * dt;
-                // moving into a solid collider it was clear of: it stays outside and bounces back at half its speed
-                if (solids.Any(c => c.bounds.Intersects(own.bounds))) { rb.transform.position = before; rb.velocity *= -0.5f; }
+                // moving into a solid collider, or deeper into one that moved onto it: it stays where it was and bounces back at half its speed
+                if (solids.Any(c => c.bounds.Intersects(own.bounds) && (!inside.Contains(c) || Vector3.Dot(rb.velocity, c.bounds.center - before) > 0))) { rb.transform.position = before; rb.velocity *= -0.5f; }
             }
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < cols.Count; i++)
