@@ -125,12 +125,13 @@ public class LeagueTests
         float start = Time.time;
         Play.Run("click total_script.bazi_offline");
         RunStarts();
-        Play.Run("drag 540 960 1080 960 15");
+        Dodge(t, null);
         Until(() => t.raandCounter == 2);
         Assert.InRange(Time.time - start, 45, 47);
         Assert.Equal(t.red_light, t.this_goal_img[0].sprite);
         RunStarts();
-        Play.Run("drag 540 960 1080 960 15", "seconds 1.5", IntoGoal);
+        Dodge(t, null);
+        Play.Run("seconds 1.5", IntoGoal);
         Until(() => t.raandCounter == 3);
         Assert.Equal(1, t.tedadGoalZade);
         // Straight into the defender: the tackle ends the turn at once, as a miss.
