@@ -54,6 +54,17 @@ public class Background : MonoBehaviour
     /// </summary>
     private bool vaghfe_avale_bazi = true;
 
+    /// <summary>
+    /// True while one instance of move is sliding toward a lane; other instances skip the slide.
+    /// </summary>
+    private bool dar_hale_jabejaei = false;
+
+    void OnDisable()
+    {
+        // Deactivating the object stops its coroutines, so a slide in progress never clears this.
+        dar_hale_jabejaei = false;
+    }
+
 
     void Start()
     {
@@ -77,7 +88,7 @@ public class Background : MonoBehaviour
     void Update()
     {
         // The coroutine is started by name on every frame, so many instances of move can run at
-        // the same time, and each one moves the camera and player.
+        // the same time; each makes one forward step, and only one at a time slides sideways.
         StartCoroutine("move");
 
         // Once a collision is flagged, forward motion stops on this frame and every later one,
@@ -124,6 +135,9 @@ public class Background : MonoBehaviour
             {
                 if (new_x > 3) new_x--;
             }
+
+            if (dar_hale_jabejaei) yield break;
+            dar_hale_jabejaei = true;
 
 
             //7:
@@ -519,6 +533,8 @@ public class Background : MonoBehaviour
                     yield return null;
                 }
             }
+
+            dar_hale_jabejaei = false;
         }
     }
 }
