@@ -405,7 +405,8 @@ public class Background2 : MonoBehaviour
     void Update()
     {
         // A new move coroutine is started every frame. Its x shift and key checks run at once,
-        // while lane loops started earlier keep running alongside it.
+        // and the one started on the previous frame is stopped first so only one lane loop runs.
+        StopCoroutine("move");
         StartCoroutine("move");
     }
 }
