@@ -48,7 +48,10 @@ public class Drag : MonoBehaviour,IBeginDragHandler,IDragHandler,IEndDragHandler
 			
 			if(transform.position.x <parent.GetChild(i).position.x){
 
-				placeHolder.transform.SetSiblingIndex(i);
+				int newIndex = i;
+				if (placeHolder.transform.parent == parent && placeHolder.transform.GetSiblingIndex() < newIndex)
+					newIndex--;
+				placeHolder.transform.SetSiblingIndex(newIndex);
 				return;	
 			}
 		}
@@ -59,6 +62,8 @@ public class Drag : MonoBehaviour,IBeginDragHandler,IDragHandler,IEndDragHandler
 
 		Debug.Log("onEndDrag");
 		transform.SetParent(parent);
+		if (placeHolder.transform.parent != parent)
+			placeHolder.transform.SetParent(parent);
 		// Read the index before Destroy, since the placeholder only goes away at the end of the
 		// frame.
 		transform.SetSiblingIndex(placeHolder.transform.GetSiblingIndex());
