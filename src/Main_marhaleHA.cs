@@ -439,7 +439,7 @@ public class Main_marhaleHA : MonoBehaviour {
         PlayerPrefs.SetInt("shekarStarDarZaminTotal_profile",Total_script.starINgameplay_chalesh + PlayerPrefs.GetInt("shekarStarDarZaminTotal_profile"));
         PlayerPrefs.SetInt("StarDaryaftShodeTotal_profile",Total_script.tedadStarDaryafSHode + PlayerPrefs.GetInt("StarDaryaftShodeTotal_profile"));
         PlayerPrefs.SetInt("tedadGoalZadeMarhaleii_profile",Total_script.minGoal_marhale + PlayerPrefs.GetInt("tedadGoalZadeMarhaleii_profile"));
-        PlayerPrefs.SetInt("winPercentMarhaleii_profile",PlayerPrefs.GetInt("akharinMarhale") / (PlayerPrefs.GetInt("akharinMarhale")+PlayerPrefs.GetInt("bakhtMarhaleii_profile")) );
+        PlayerPrefs.SetInt("winPercentMarhaleii_profile",PlayerPrefs.GetInt("akharinMarhale") * 100 / (PlayerPrefs.GetInt("akharinMarhale")+PlayerPrefs.GetInt("bakhtMarhaleii_profile")) );
         PlayerPrefs.SetInt("nerkhShootBeGoalMarhaleii_profile",PlayerPrefs.GetInt("shootZadeMarhaleii_profile") / PlayerPrefs.GetInt("tedadGoalZadeMarhaleii_profile"));
         
       }   
@@ -1286,6 +1286,7 @@ public class Main_marhaleHA : MonoBehaviour {
             }
             public void safheAsli_pause()
             {
+                Time.timeScale=1;
                 pause_plane.SetActive(false);
                 Reload_scene();
             }
