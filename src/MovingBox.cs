@@ -21,9 +21,6 @@ public class MovingBox : MonoBehaviour {
         maxy=2f;
         
         
-         // The coroutine has already run up to its first yield, so stopping it here means at most
-         // one frame of movement happens.
-         StopCoroutine  ("move_box");
         
     }
  
