@@ -627,7 +627,10 @@ public class OptionGen : MonoBehaviour
             long num4 = (optionsValue[i] / 0x2710L) % 10L;
             // Re-records each item's count by its id while walking, so it matches the values as
             // they now sit after sorting.
-            this.options_value_masraf[this.option_id[i] - 1] = Convert.ToInt32(num);
+            if (this.option_id[i] > 0)
+            {
+                this.options_value_masraf[this.option_id[i] - 1] = Convert.ToInt32(num);
+            }
             if (((num == 0) && (num4 == 1)) && (this.gap1 == 0))
             {
                 // Padding size depends on the column. Column 0 takes 3 slots (one full row).
