@@ -71,6 +71,7 @@ public class separ : MonoBehaviour
             if (ejaze_shine_barkhord && Total_script.total_tedad_separ_sade > 0f && Total_script.total_tedad_separ_ghodrati <= 0f)
             {
                 ejaze_shine_barkhord = false;
+                StartCoroutine(timeOff_TextureBarkhord());
             }
                 
             this.barkhord_ba_separ = true;
@@ -98,6 +99,7 @@ public class separ : MonoBehaviour
             if (ejaze_shine_barkhord && Total_script.total_tedad_separ_ghodrati > 0f )
             {
                 ejaze_shine_barkhord = false;
+                StartCoroutine(timeOff_TextureBarkhord());
             }
             
             this.barkhord_ba_separ = true;
