@@ -29,11 +29,11 @@ public class animation_spine_milaria : MonoBehaviour
     private void Update()
     {
 
-        // While animOpen is true, this queues another copy on track 3 every frame, so the queue
-        // keeps growing until the flag is cleared.
+        // When animOpen is set, this queues one copy on track 3 and then clears the flag.
         if(animOpen==true)
         {
             skeletonGraphic.AnimationState.AddAnimation(3, open, true, 1);
+            animOpen = false;
         }
 
     }
