@@ -11,7 +11,7 @@ public class ball_rotate : MonoBehaviour {
 	private float distance_playerANDball = 0.06f;
 
 	/// <summary>
-	/// Both while loops have no yield, so each runs within a single frame until the z bound is
+	/// Both while loops yield once per frame, so the ball moves gradually until the z bound is
 	/// crossed; the 0.1 s waits follow them.
 	/// </summary>
 	IEnumerator move_ball()
@@ -23,6 +23,7 @@ public class ball_rotate : MonoBehaviour {
 				B.transform.localPosition -= new Vector3 (0f, 0f, -0.0005f) * Time.deltaTime;
 
 				print ("jolo");
+				yield return null;
 
 
 			}
@@ -35,6 +36,7 @@ public class ball_rotate : MonoBehaviour {
 				B.transform.localPosition -= new Vector3 (0f, 0f, 0.0005f) * Time.deltaTime;
 
 				print ("aghab");
+				yield return null;
 			}
 
 			yield return new WaitForSeconds (0.1f);
