@@ -433,6 +433,7 @@ public partial class btn_Handeler : MonoBehaviour
         animateCoin[0].SetActive(false);
         animateCoin[1].SetActive(false);
         animateCoin[2].SetActive(false);
+        animateCoin[3].SetActive(false);
         animateGem[0].SetActive(false);
         animateGem[1].SetActive(false);
         animateGem[2].SetActive(false);
