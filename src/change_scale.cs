@@ -29,8 +29,11 @@ public class change_scale : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // A new set of three coroutines starts on every frame. Each one runs until its cube is
-        // larger than its target, so several can be active at once.
+        // A new set of three coroutines starts on every frame and replaces the previous set. Each one
+        // runs until its cube is larger than its target, and only one is active per cube.
+        StopCoroutine("change_scale1");
+        StopCoroutine("change_scale2");
+        StopCoroutine("change_scale3");
         StartCoroutine("change_scale1");
         StartCoroutine("change_scale2");
         StartCoroutine("change_scale3");
@@ -39,11 +42,11 @@ public class change_scale : MonoBehaviour
     IEnumerator change_scale1()
     {
 
-        // Each coroutine counts up from zero on its own and does not read the current scale. When
-        // overlapping runs write the same cube, the last write in a frame wins.
-        float scale_x1 = 0;
-        float scale_y1 = 0;
-        float scale_z1 = 0;
+        // Each coroutine counts up from the cube's current scale, so a replacing run carries on
+        // where the previous one stopped.
+        float scale_x1 = Cube1.transform.localScale.x;
+        float scale_y1 = Cube1.transform.localScale.y;
+        float scale_z1 = Cube1.transform.localScale.z;
 
         // The loop exits only after x has grown past scale_cube1, so the final scale goes slightly
         // over the target by up to one frame's step. With speed 0.3 and target 1, this takes about
@@ -63,9 +66,9 @@ public class change_scale : MonoBehaviour
     IEnumerator change_scale2()
     {
 
-        float scale_x2 = 0;
-        float scale_y2 = 0;
-        float scale_z2 = 0;
+        float scale_x2 = Cube2.transform.localScale.x;
+        float scale_y2 = Cube2.transform.localScale.y;
+        float scale_z2 = Cube2.transform.localScale.z;
 
         // Same growth as cube 1; with the defaults it reaches 0.7 in about 2.3 seconds.
         while (Cube2.transform.localScale.x <= scale_cube2)
@@ -83,9 +86,9 @@ public class change_scale : MonoBehaviour
     IEnumerator change_scale3()
     {
 
-        float scale_x3 = 0;
-        float scale_y3 = 0;
-        float scale_z3 = 0;
+        float scale_x3 = Cube3.transform.localScale.x;
+        float scale_y3 = Cube3.transform.localScale.y;
+        float scale_z3 = Cube3.transform.localScale.z;
 
         // Same growth as cube 1; with the defaults it reaches 0.4 in about 1.3 seconds.
         while (Cube3.transform.localScale.x <= scale_cube3)
