@@ -168,31 +168,35 @@ public class charkheshe_mainCamera : MonoBehaviour
         
         
 
-        // These celebration checks have no one-shot guard, so while residan_be_makane_shadi_L
-        // stays true new coroutines start every frame and all turn the same objects.
-        if (shadi_mainPlayer_Script.residan_be_makane_shadi_L && !shadi_mainPlayer_Script.shodi_gun && !shadi_mainPlayer_Script.shodi_gitar && !shadi_mainPlayer_Script.shodi_cr7 && !Total_script.playWithEnemy)
+        // These celebration checks run once; ejaze_rotat_270 keeps them from starting again
+        // while residan_be_makane_shadi_L stays true.
+        if (ejaze_rotat_270 && shadi_mainPlayer_Script.residan_be_makane_shadi_L && !shadi_mainPlayer_Script.shodi_gun && !shadi_mainPlayer_Script.shodi_gitar && !shadi_mainPlayer_Script.shodi_cr7 && !Total_script.playWithEnemy)
         {
             StartCoroutine("rotation_270");
             StartCoroutine("dy");
         }
 
-        if (shadi_mainPlayer_Script.residan_be_makane_shadi_L && shadi_mainPlayer_Script.shodi_gun && !Total_script.playWithEnemy)
+        if (ejaze_rotat_270 && shadi_mainPlayer_Script.residan_be_makane_shadi_L && shadi_mainPlayer_Script.shodi_gun && !Total_script.playWithEnemy)
         {
             StartCoroutine("rotation_180");
             StartCoroutine("dy");
             StartCoroutine("rotation_camera276");
         }
 
-        if (shadi_mainPlayer_Script.residan_be_makane_shadi_L && shadi_mainPlayer_Script.shodi_gitar && !Total_script.playWithEnemy)
+        if (ejaze_rotat_270 && shadi_mainPlayer_Script.residan_be_makane_shadi_L && shadi_mainPlayer_Script.shodi_gitar && !Total_script.playWithEnemy)
         {
             StartCoroutine("rotation_130");
             StartCoroutine("dy");
             StartCoroutine("rotation_camera274");
         }
-        if(shadi_mainPlayer_Script.residan_be_makane_shadi_L && shadi_mainPlayer_Script.shodi_cr7 && !Total_script.playWithEnemy)
+        if(ejaze_rotat_270 && shadi_mainPlayer_Script.residan_be_makane_shadi_L && shadi_mainPlayer_Script.shodi_cr7 && !Total_script.playWithEnemy)
         {
            StartCoroutine("cr7");
            StartCoroutine("move_cr7");
+        }
+        if (shadi_mainPlayer_Script.residan_be_makane_shadi_L && !Total_script.playWithEnemy)
+        {
+            ejaze_rotat_270 = false;
         }
 
         // Tractor and f14 share one camera; when no celebration flag is set the default enemy
