@@ -300,7 +300,7 @@ public class colider_tuye_darvaze : MonoBehaviour
             }
 
 
-            else if(baghimande_gusheDarvaze3==1 && interBall_1.vorudBall)
+            if(baghimande_gusheDarvaze3==1 && interBall_1.vorudBall)
             {
                 Total_script.gusheDarvaze3+=1;
             }
@@ -360,7 +360,7 @@ public class colider_tuye_darvaze : MonoBehaviour
                 }
             }
 
-            else if(Total_script.gusheDarvaze3>=Total_script.mamuriat[3]/10 && Total_script.gusheDarvaze3>0 && ejaze_star_gusheDarvaze3)
+            if(Total_script.gusheDarvaze3>=Total_script.mamuriat[3]/10 && Total_script.gusheDarvaze3>0 && ejaze_star_gusheDarvaze3)
             {
                 ejaze_star_gusheDarvaze3=false;
                 Total_script.mamuriat[3]=0;
