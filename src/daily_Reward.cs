@@ -15,9 +15,9 @@ public class daily_Reward : MonoBehaviour
     {
         date = System.DateTime.Now;
         print("DayOfYear:  " + date.DayOfYear);
-        // Uses DayOfYear, so after the year changes a stored day near 365 blocks the icon until
-        // that day comes round again.
-        if (PlayerPrefs.GetInt("last_Daily_Reward") < date.DayOfYear && PlayerPrefs.GetInt("akharinMarhale") >= 4)
+        // Uses DayOfYear, so the icon shows whenever the stored day differs from today, including
+        // after the year changes.
+        if (PlayerPrefs.GetInt("last_Daily_Reward") != date.DayOfYear && PlayerPrefs.GetInt("akharinMarhale") >= 4)
         {
             Panel_iconDailyReward_card.SetActive(true);
         }
