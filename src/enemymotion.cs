@@ -13,7 +13,7 @@ public class enemymotion : MonoBehaviour {
 	IEnumerator enemy_takle() {
 
 		// Signed difference, so a player anywhere behind the opponent also triggers the tackle.
-		if (Soccer_player.transform.position.x - enemy.transform.position.x<1f) {
+		if (Soccer_player.transform.position.x - enemy.transform.position.x<1f && !anim.GetCurrentAnimatorStateInfo(0).IsName("soccer_tackle_1")) {
 
 			anim.Play ("soccer_tackle_1",-1,3f);
 
