@@ -50,7 +50,7 @@ public class forbidenAREA : MonoBehaviour
 
         if(other.tag == "enemySimple")
         {
-            Destroy(other);
+            Destroy(other.gameObject);
             print("other.tag == "+ "enemySimple");
         }
     }
