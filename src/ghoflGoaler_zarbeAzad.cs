@@ -46,8 +46,9 @@ public class ghoflGoaler_zarbeAzad : MonoBehaviour
            TexureGHofl_goalerNormal.SetActive(true);
             yield return new WaitForSeconds(8);
             TexureGHofl_goalerNormal.SetActive(false);
-               // The flag is never set back to true, so once one freeze ends, later charges never
+               // The flag is set back to true, so once one freeze ends, a waiting charge can
                // start another.
                Goaler.GetComponent<GoalKeeper>().enabled = true;
+               ejaze_goflGoaler = true;
     }
 }
