@@ -17,8 +17,8 @@ public class halate_timerSandugh : MonoBehaviour
     public GameObject upScale;
     public GameObject downScale;
     /// <summary>
-    /// dyS_speed is never assigned here, so it stays 0 and the squash steps do not change the
-    /// scale.
+    /// dyS_speed is set in Start so that the height goes from its base value to zero over
+    /// timeRest_Scale seconds.
     /// </summary>
     float dyS_speed;
     float timeRest_Scale = 0.5f;
@@ -27,6 +27,7 @@ public class halate_timerSandugh : MonoBehaviour
     {
         navare_sefid.transform.position = new Vector3(navare_sefid.transform.position.x, upMotion.transform.position.y, navare_sefid.transform.position.z);
         Start_scale = navare_sefid.transform.localScale;
+        dyS_speed = Start_scale.y / timeRest_Scale;
         StartCoroutine("dy");
     }
     /// <summary>
