@@ -69,8 +69,9 @@ public class learnOption_Eg_stp : MonoBehaviour {
 		else if (Eg_stp == "faAlShodan_gun")
 		{
 			print("Eg_stp***************"+ Eg_stp);
-			// Unlike the other celebration steps, this one does not set
+			// Like the other celebration steps, this one sets
 			// ejaze_taghire_parametrHA_hengame_bazi.
+			total_script_in_learnOption_Eg_stp.ejaze_taghire_parametrHA_hengame_bazi = true;
 			total_script_in_learnOption_Eg_stp.total_shodi_gun = true;
 			shadihaye_khaas_faAl_marhalei = true;
 		}
