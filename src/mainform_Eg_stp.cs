@@ -259,6 +259,7 @@ public class mainform_Eg_stp : MonoBehaviour
             if (total_script_in_mainform_Eg_stp.level == 25)
             {
                 print("/////////Panel_Unlock_lig_jadid////");
+                Engage_mgr_in_mainform_Eg_stp.Panel_Sorting.SetActive(true);
                 total_script_in_mainform_Eg_stp.txt_lig_UNlocked.text = total_script_in_mainform_Eg_stp.str_lig_title[1];
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.SetActive(true);
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.GetComponent<Canvas>().overrideSorting = true;
@@ -268,6 +269,7 @@ public class mainform_Eg_stp : MonoBehaviour
             else
            if (total_script_in_mainform_Eg_stp.level == 50)
             {
+                Engage_mgr_in_mainform_Eg_stp.Panel_Sorting.SetActive(true);
                 total_script_in_mainform_Eg_stp.txt_lig_UNlocked.text = total_script_in_mainform_Eg_stp.str_lig_title[2];
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.SetActive(true);
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.GetComponent<Canvas>().overrideSorting = true;
@@ -276,6 +278,7 @@ public class mainform_Eg_stp : MonoBehaviour
             else
            if (total_script_in_mainform_Eg_stp.level == 85)
             {
+                Engage_mgr_in_mainform_Eg_stp.Panel_Sorting.SetActive(true);
                 total_script_in_mainform_Eg_stp.txt_lig_UNlocked.text = total_script_in_mainform_Eg_stp.str_lig_title[3];
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.SetActive(true);
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.GetComponent<Canvas>().overrideSorting = true;
@@ -284,6 +287,7 @@ public class mainform_Eg_stp : MonoBehaviour
             else
            if (total_script_in_mainform_Eg_stp.level == 100)
             {
+                Engage_mgr_in_mainform_Eg_stp.Panel_Sorting.SetActive(true);
                 total_script_in_mainform_Eg_stp.txt_lig_UNlocked.text = total_script_in_mainform_Eg_stp.str_lig_title[4];
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.SetActive(true);
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.GetComponent<Canvas>().overrideSorting = true;
@@ -292,6 +296,7 @@ public class mainform_Eg_stp : MonoBehaviour
             else
            if (total_script_in_mainform_Eg_stp.level == 150)
             {
+                Engage_mgr_in_mainform_Eg_stp.Panel_Sorting.SetActive(true);
                 total_script_in_mainform_Eg_stp.txt_lig_UNlocked.text = total_script_in_mainform_Eg_stp.str_lig_title[5];
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.SetActive(true);
                 total_script_in_mainform_Eg_stp.Panel_Unlock_lig_jadid.GetComponent<Canvas>().overrideSorting = true;
