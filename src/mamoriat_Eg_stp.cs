@@ -60,8 +60,8 @@ public class mamoriat_Eg_stp : MonoBehaviour
 
 
         // The visible pointer shows which star step is open. The check order is star 1, then 2,
-        // then 3. The pointers are left active, so after star 1 has been shown, the star 1 branch
-        // always wins.
+        // then 3. Each branch hides its pointer when the step is closed, so the next step's
+        // pointer is the one found.
         if (Engage_mgr_in_mamoriat_Eg_stp.Panel_Sorting.activeSelf)
         {
 
@@ -69,6 +69,7 @@ public class mamoriat_Eg_stp : MonoBehaviour
             {
                 Engage_mgr_in_mamoriat_Eg_stp.Panel_Sorting.SetActive(false);
                 Panel_star1.GetComponent<Canvas>().overrideSorting = false;
+                pikan_star1.SetActive(false);
                 btn_okMamuriat.GetComponent<Canvas>().overrideSorting = false;
 
             }
@@ -77,6 +78,7 @@ public class mamoriat_Eg_stp : MonoBehaviour
             {
                 Engage_mgr_in_mamoriat_Eg_stp.Panel_Sorting.SetActive(false);
                 Panel_star2.GetComponent<Canvas>().overrideSorting = false;
+                pikan_star2.SetActive(false);
                 btn_okMamuriat.GetComponent<Canvas>().overrideSorting = false;
             }
             else
@@ -84,6 +86,7 @@ public class mamoriat_Eg_stp : MonoBehaviour
             {
                 Engage_mgr_in_mamoriat_Eg_stp.Panel_Sorting.SetActive(false);
                 Panel_star3.GetComponent<Canvas>().overrideSorting = false;
+                pikan_star3.SetActive(false);
                 btn_okMamuriat.GetComponent<Canvas>().overrideSorting = false;
 
 
