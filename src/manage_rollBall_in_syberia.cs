@@ -69,7 +69,7 @@ public class manage_rollBall_in_syberia : MonoBehaviour {
     public float forcScale_goBall_to_shootPlace = 1850f;
 
     float angelPlacePlayer;
-    bool ejaze_r_l_akarharkat;
+    bool ejaze_r_l_akarharkat = true;
     private void LateUpdate() {
         // Until the end-of-movement stage, the player anchor copies the ball's position. The
         // shadow follows only in x and z and keeps its own height.
