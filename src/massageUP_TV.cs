@@ -38,6 +38,8 @@ public class massageUP_TV : MonoBehaviour
         // has run before.
         if (gameObject.activeInHierarchy==true)
         {
+            StopCoroutine("resetShoww");
+            StopCoroutine("motionM");
             StartCoroutine("resetShoww");
         }
 
