@@ -22,6 +22,14 @@ public class motion_zaraban_ba_stop : MonoBehaviour
         this.transform.localScale = new Vector2(1f, 1f);
     }
 
+    // Coroutines stop when the object is deactivated, so re-arm the pulse when it is enabled again;
+    // a pulse left running by disabling only the component is stopped first.
+    void OnEnable()
+    {
+        StopCoroutine("change_scale");
+        ejaze_etmam = true;
+    }
+
     // Update is called once per frame
     void Update()
     {
