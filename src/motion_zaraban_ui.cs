@@ -18,6 +18,13 @@ public class motion_zaraban_ui : MonoBehaviour
         this.transform.localScale = new Vector2(1f, 1f);
     }
 
+    void OnDisable()
+    {
+        StopCoroutine("change_scale");
+        ejaze_etmam = true;
+        this.transform.localScale = new Vector2(1f, 1f);
+    }
+
     // Update is called once per frame
     void Update()
     {
