@@ -216,6 +216,7 @@ public class moveABAB : MonoBehaviour {
 	
 	
 		// Each round starts a new coroutine, so the loop never ends while the object is active.
+		yield return null;
 		StartCoroutine("move_toEnd");
 		
 		
