@@ -454,6 +454,10 @@ public class moveX_mainPlayer : MonoBehaviour {
                     transform.position -= new Vector3(-speed_of_right_left, 0f, 0f) * Time.deltaTime;
                     yield return null;
                 }
+                transform.position = new Vector3(Cube_right4.transform.position.x, transform.position.y, transform.position.z);
+                yield return null;
+                ejaze_harkate_left_right = true;
+                ejaze_harkate_left_right_if = true;
             }
             
             
@@ -653,6 +657,8 @@ public class moveX_mainPlayer : MonoBehaviour {
                 }
                 transform.position = new Vector3(Cube_left4.transform.position.x, transform.position.y, transform.position.z);
                 yield return null;
+                ejaze_harkate_left_right = true;
+                ejaze_harkate_left_right_if = true;
             }
         }
     }
