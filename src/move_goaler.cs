@@ -121,8 +121,7 @@ public class move_goaler : MonoBehaviour
     bool ejaze_n = true;
     int n;
     /// <summary>
-    /// vz is never reset, so the 57-frame dive limit is shared across every shot in this instance's
-    /// life.
+    /// vz is reset when each dive starts, so the 57-frame dive limit applies to each shot.
     /// </summary>
     int vz;
     IEnumerator animation_befor_shoot()
@@ -277,6 +276,7 @@ public class move_goaler : MonoBehaviour
         if (ejaze_movez_bad_az_shoot == true)
         {
             ejaze_movez_bad_az_shoot = false;
+            vz = 0;
             print("move_bad az shoot");
             harkat_ghableSHOOT = false;
             if (transform.position.z < z_end_Goaler)
