@@ -201,7 +201,7 @@ public class ray : MonoBehaviour {
 					// camera-to-touch offset.
 					Vector3 diff = (Camera.main.transform.position - touchPointInWorld)/ Mathf.Pow ( Mathf.Pow (Camera.main.transform.position.x - touchPointInWorld.x, 2) +   Mathf.Pow (Camera.main.transform.position.y - touchPointInWorld.y, 2) +   Mathf.Pow (Camera.main.transform.position.z - touchPointInWorld.z, 2),0);
 					RaycastHit ray_hit_in_world;
-					Physics.Raycast (Camera.main.transform.position, -diff, out ray_hit_in_world);
+					if (Physics.Raycast (Camera.main.transform.position, -diff, out ray_hit_in_world)) {
 
 					zha[a]	= ray_hit_in_world.point.z;
 					//
@@ -212,8 +212,8 @@ public class ray : MonoBehaviour {
 
 					a++;
 					// Only a hit on a "Finish" collider makes the shot valid; a drag ending
-					// anywhere else never fires. If the ray hits nothing, collider is null and
-					// this throws.
+					// anywhere else never fires. A frame where the ray hits nothing is not
+					// sampled.
 					if (	ray_hit_in_world.collider.CompareTag("Finish") ) {
 
 
@@ -223,6 +223,7 @@ public class ray : MonoBehaviour {
 						timeOfShoot = Time.time -startTouch_time;
 
 
+					}
 					}
 
 				}
