@@ -24,7 +24,7 @@ public class slider_menu_lig : MonoBehaviour {
         if (Input.touchCount == 0)
         {
             // Slots sit at 0, 0.2, 0.4, 0.6, 0.8 and 1, and each band spans 0.1 either side of its
-            // slot. A value of exactly 1 or more matches no band, so it is left as is.
+            // slot. A value above 1 matches no band, so it is left as is.
             if (myScrol.GetComponent<Scrollbar>().value < 0.1f)
             {
                 // Moving 10% of the remaining gap each frame gives an ease-out that only
@@ -49,10 +49,10 @@ public class slider_menu_lig : MonoBehaviour {
             {
                 myScrol.GetComponent<Scrollbar>().value = Mathf.Lerp(myScrol.GetComponent<Scrollbar>().value, 0.8f, 0.1f);
             }
-            else if (myScrol.GetComponent<Scrollbar>().value >= 0.9f && myScrol.GetComponent<Scrollbar>().value < 1f)
+            else if (myScrol.GetComponent<Scrollbar>().value >= 0.9f && myScrol.GetComponent<Scrollbar>().value <= 1f)
             {
-                // The snap target is 1, but the band excludes 1 itself. Once the value reaches 1,
-                // neither this block nor the scaling block below matches.
+                // The snap target is 1, and the band includes 1 itself, as does the matching
+                // band in the scaling block below.
                 myScrol.GetComponent<Scrollbar>().value = Mathf.Lerp(myScrol.GetComponent<Scrollbar>().value, 1f, 0.1f);
             }
         }
@@ -110,10 +110,9 @@ public class slider_menu_lig : MonoBehaviour {
             lig_thumnail[5].transform.localScale = Vector2.Lerp(lig_thumnail[5].transform.localScale, new Vector2(0.8f, 0.8f), 0.1f);
 
         }
-        else if (myScrol.GetComponent<Scrollbar>().value >= 0.9f && myScrol.GetComponent<Scrollbar>().value < 1f)
+        else if (myScrol.GetComponent<Scrollbar>().value >= 0.9f && myScrol.GetComponent<Scrollbar>().value <= 1f)
         {
-            // Thumbnail 5 belongs to the band from 0.9 up to but not including 1. At exactly 1,
-            // all scales stay as they were in the last frame.
+            // Thumbnail 5 belongs to the band from 0.9 up to and including 1.
             lig_thumnail[0].transform.localScale = Vector2.Lerp(lig_thumnail[0].transform.localScale, new Vector2(0.8f, 0.8f), 0.1f);
             lig_thumnail[1].transform.localScale = Vector2.Lerp(lig_thumnail[1].transform.localScale, new Vector2(0.8f, 0.8f), 0.1f);
             lig_thumnail[2].transform.localScale = Vector2.Lerp(lig_thumnail[2].transform.localScale, new Vector2(0.8f, 0.8f), 0.1f);
