@@ -66,7 +66,7 @@ public class star3D_inGame : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
-        if(other.tag=="Ball")
+        if(other.tag=="Ball" && !bakhord_be_Star3D)
         {
             print("star gameplay gerefte shod");
             bakhord_be_Star3D=true;
