@@ -49,7 +49,7 @@ public partial class total_script : MonoBehaviour {
                             
 				        }
 
-				        if (total_Ball_atashi)
+				        if (total_Ball_atashi && !EtmamShadiGoal)
 				        {
 				            // A fire ball is used up even on a miss, both in the temp option store
 				            // and in slot 18 of the consumption array. Then the change is pushed
@@ -227,12 +227,11 @@ public partial class total_script : MonoBehaviour {
 							tajrobe_result_game += 15;
 							sandoogh_in_total.txt_tajrobe_result_game.text = "+"+tajrobe_result_game;
 							sandoogh_in_total.txt_tedad_almas_shekar.text = "+"+(hadafDarvaze_almas*2);
-							// The win path writes gemNumber as stored gems + prize +
-							// 2×hadafDarvaze_almas. Line 215 then adds another
-							// 2×hadafDarvaze_almas to that written value. For example, 100 stored
-							// gems, a prize of 10 and 3 target gems end at 100+10+6+6 = 122.
+							// The win path writes gemNumber as stored gems + prize. A later line
+							// then adds 2×hadafDarvaze_almas to that written value. For example, 100
+							// stored gems, a prize of 10 and 3 target gems end at 100+10+6 = 116.
 							OptionGen.itemOfOption_temp ["currentValueTajrobe"] = OptionGen_in_total.currentValueTajrobe + tajrobe_result_game;
-							OptionGen.itemOfOption_temp ["gemNumber"] = OptionGen_in_total.gemNumber + geem_result_game + hadafDarvaze_almas*2;
+							OptionGen.itemOfOption_temp ["gemNumber"] = OptionGen_in_total.gemNumber + geem_result_game;
 							print ("OptionGen_in_total.gemNumber" + OptionGen_in_total.gemNumber);
 							print ("Coin_result_game" + geem_result_game);
 
