@@ -47,4 +47,14 @@ public class pressIcon : MonoBehaviour {
 		ejazeds = true;
 	}
 
+	// Deactivating the object stops ds before it sets ejazeds back, so the press would never
+	// shrink the icon again; the flag and the scale are restored here.
+	void OnDisable () {
+		if (ejazeds == false) {
+			StopCoroutine ("ds");
+			ejazeds = true;
+			transform.localScale = Start_scale;
+		}
+	}
+
 }
