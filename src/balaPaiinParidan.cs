@@ -112,4 +112,18 @@ private Vector2 Start_scale;
 		}
 	
 	}
+	
+	// Deactivating the object stops dy and dsy before they set their flags back, so the bounce
+	// would never start again; the flags, the height and the scale are restored here.
+	void OnDisable () {
+		if(!ejazedy || !ejazedsy)
+		{
+		StopCoroutine("dy");
+		StopCoroutine("dsy");
+		ejazedy=true;
+		ejazedsy=true;
+		transform.position=new Vector3(transform.position.x,Ystart,transform.position.z);
+		transform.localScale=Start_scale;
+		}
+	}
 }
