@@ -42,6 +42,18 @@ public class ItemsShopTests
         Assert.Equal("\"830\"", Play.Show("OptionGen.txt_coin"));
     }
 
+    [Fact]
+    public void The_items_load_to_the_end_when_every_item_has_a_count()
+    {
+        Play.Fresh();
+        Play.Run("frames 20", "click btn_Handeler.saveTeam_and_defaultValueoptions_on_server 1", "frames 20");
+        foreach (var (key, value) in PlayerPrefs.All().ToList())
+            if (value is string s && s.Length is 4 or 6 && long.TryParse(s, out var n) && n % 1000 == 0) PlayerPrefs.SetString(key, (n + 1).ToString());
+        Play.Fresh(PlayerPrefs.FilePath);
+        Play.Run("frames 30");
+        Assert.Equal(2, Play.Get("OptionGen.vaziate_darkhaste_Read_Option"));
+    }
+
     // The scene's card of an item on the items screen, as a path for the start's commands.
     static string Card(string item) => "OptionClass#" + Engine.InScene(typeof(OptionClass)).Cast<OptionClass>().ToList().FindIndex(c => c.latin_Name == item);
     static string Shield() => Card("Separ_sade1");

@@ -81,8 +81,8 @@ public class LevelMapTests
         Assert.Equal(true, Play.Get("total_script.pauseGame"));
         Play.Run("click Main_marhaleHA.cancel_pause_plane");
         Assert.Equal(1f, Time.timeScale);
-        Play.Run("click Main_marhaleHA.safheAsli_pause", "frames 20");
-        Assert.Equal(1, Play.Scene);
+        Play.Run("click Main_marhaleHA.active_pause_plane", "click Main_marhaleHA.safheAsli_pause", "frames 20");
+        Assert.Equal((1, 1f), (Play.Scene, Time.timeScale));
     }
 
     [Fact]

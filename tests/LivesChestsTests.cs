@@ -90,6 +90,11 @@ public class LivesChestsTests
         Play.Run("click daily_Reward.DailyReward_card_done");
         Assert.Equal(DateTime.Now.DayOfYear, PlayerPrefs.GetInt("last_Daily_Reward"));
         Assert.Equal("inactive", Play.Show("daily_Reward.Panel_iconDailyReward_card"));
+        // A day of the year later than today's was claimed last year: the icon shows again.
+        PlayerPrefs.SetInt("last_Daily_Reward", DateTime.Now.DayOfYear + 1);
+        Play.Fresh(PlayerPrefs.FilePath);
+        Play.Run("frames 30");
+        Assert.Equal("active", Play.Show("daily_Reward.Panel_iconDailyReward_card"));
     }
 
     [Fact]
