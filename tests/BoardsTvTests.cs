@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 10-13: leaderboards and profile, clan battle / YTZ cup / star tournament, TV news, pack offer.
+// Leaderboards and profile, clan battle / YTZ cup / star tournament, TV news, pack offer.
 public class BoardsTvTests
 {
     static void Serve(Action body, params string[] files)
@@ -26,7 +26,7 @@ public class BoardsTvTests
     static bool Logged(string s) => Debug.logs.Any(l => l.Contains(s));
 
     [Fact]
-    public void Job10_leaderboards_profile_rewards_and_high_scores_fill_from_the_replies()
+    public void Leaderboards_profile_rewards_and_high_scores_fill_from_the_replies()
     {
         Play.InMenu();
         var me = PlayerPrefs.GetString("code_user");
@@ -71,7 +71,7 @@ public class BoardsTvTests
     }
 
     [Fact]
-    public void Job10_an_empty_board_adds_no_rows_and_a_short_clan_row_stops_at_its_missing_field()
+    public void An_empty_board_adds_no_rows_and_a_short_clan_row_stops_at_its_missing_field()
     {
         Play.InMenu();
         Serve(() =>
@@ -86,7 +86,7 @@ public class BoardsTvTests
     }
 
     [Fact]
-    public void Job11_clan_battle_scores_members_and_the_YTZ_cup_go_to_and_from_the_server()
+    public void Clan_battle_scores_members_and_the_YTZ_cup_go_to_and_from_the_server()
     {
         Play.InMenu();
         var me = PlayerPrefs.GetString("code_user");
@@ -120,7 +120,7 @@ public class BoardsTvTests
     }
 
     [Fact]
-    public void Job11_the_star_tournament_starts_with_the_servers_entrants_and_ranks_the_player_by_stars()
+    public void The_star_tournament_starts_with_the_servers_entrants_and_ranks_the_player_by_stars()
     {
         Play.InMenu();
         PlayerPrefs.SetInt("akharinMarhale", 5);
@@ -144,7 +144,7 @@ public class BoardsTvTests
     }
 
     [Fact]
-    public void Job12_TV_news_and_clan_TV_show_rows_times_and_the_ticker()
+    public void TV_news_and_clan_TV_show_rows_times_and_the_ticker()
     {
         Play.InMenu();
         var me = PlayerPrefs.GetString("code_user");
@@ -178,7 +178,7 @@ public class BoardsTvTests
     }
 
     [Fact]
-    public void Job12_an_empty_TV_reply_is_logged_yet_the_TV_still_opens_and_the_ticker_reads()
+    public void An_empty_TV_reply_is_logged_yet_the_TV_still_opens_and_the_ticker_reads()
     {
         Play.InMenu();
         Serve(() =>
@@ -191,7 +191,7 @@ public class BoardsTvTests
     }
 
     [Fact]
-    public void Job13_the_pack_offer_fills_the_panel_counts_down_and_the_local_sale_survives_a_restart()
+    public void The_pack_offer_fills_the_panel_counts_down_and_the_local_sale_survives_a_restart()
     {
         Play.InMenu();
         Serve(() =>

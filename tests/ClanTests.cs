@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 9, clans: group_mgr and its rows through the menu scene, the game server answering reads from reply files.
+// Clans: group_mgr and its rows through the menu scene, the game server answering reads from reply files.
 public class ClanTests
 {
     // A player in the menu, signed up for clans (code_GRP "...."), with a reply folder of its own.
