@@ -453,28 +453,28 @@ public class OptionGen : MonoBehaviour
         OptionGen.itemOfOption_temp["Separ_sade1"] = this.Separ_sade;
         // The low three digits of a stored value are the usable count. Example: 2013045 % 1000 =
         // 45.
-        long num = this.Separ_sade % 0x3e8L;
+        long count = this.Separ_sade % 0x3e8L;
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_separ.text = num.ToString();
-            this.txt_tedad_baraye_masraf_separ.text = num.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_separ.text = count.ToString();
+            this.txt_tedad_baraye_masraf_separ.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.Separ_ghodrati = long.Parse(PlayerPrefs.GetString("Separ_ghodrati1"));
         OptionGen.itemOfOption_temp["Separ_ghodrati1"] = this.Separ_ghodrati;
-        num = this.Separ_ghodrati % 0x3e8L;
+        count = this.Separ_ghodrati % 0x3e8L;
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_ghodrati.text = num.ToString();
-            this.txt_tedad_baraye_masraf_ghodrati.text = num.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_ghodrati.text = count.ToString();
+            this.txt_tedad_baraye_masraf_ghodrati.text = count.ToString() + this.str_meghdar_moojod;
         }
         // Unlike the two shields above, this count is only read here and is not copied into
         // itemOfOption_temp.
         this.darvazeban_hang = long.Parse(PlayerPrefs.GetString("darvazeban_hang"));
-        num = this.darvazeban_hang % 0x3e8L;
+        count = this.darvazeban_hang % 0x3e8L;
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_hang.text = num.ToString();
-            this.txt_tedad_baraye_masraf_hang.text = num.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_hang.text = count.ToString();
+            this.txt_tedad_baraye_masraf_hang.text = count.ToString() + this.str_meghdar_moojod;
         }
     }
 
@@ -486,7 +486,7 @@ public class OptionGen : MonoBehaviour
     {
         // Parses the level shown on the card text, so that label has to hold a number from 1 to 9
         // or the array index fails.
-        int num = this.levelUpTajrobe_arr[int.Parse(this.option_baraye_ertegha.txt_OptionLevel.text) - 1];
+        int levelUpTajrobe = this.levelUpTajrobe_arr[int.Parse(this.option_baraye_ertegha.txt_OptionLevel.text) - 1];
         // Affordability is checked against the coin label, not against itemOfOption_temp. Both are
         // expected to hold the same number at this point.
         if (int.Parse(this.txt_coin.text) >= int.Parse(this.option_baraye_ertegha.str_CoinForLevelUp))
@@ -502,14 +502,14 @@ public class OptionGen : MonoBehaviour
                 this.btn_handler_in_optionGen.StartCoroutine("sound_play");
             }
             this.txt_coin.text = OptionGen.itemOfOption_temp.Get<int>("coinNumber").ToString();
-            OptionGen.itemOfOption_temp["currentValueTajrobe"] = OptionGen.itemOfOption_temp.Get<int>("currentValueTajrobe") + num;
+            OptionGen.itemOfOption_temp["currentValueTajrobe"] = OptionGen.itemOfOption_temp.Get<int>("currentValueTajrobe") + levelUpTajrobe;
             // Sound plays only while ejaze_soundPlay is true, and it is set to false right after.
             // So at most one of the three sound blocks in this method fires per call.
             if (this.btn_handler_in_optionGen.ejaze_soundPlay)
             {
                 this.btn_handler_in_optionGen.clip_number = 3;
                 this.btn_handler_in_optionGen.ejaze_soundPlay = false;
-                for (int i = 1; i <= num; i++)
+                for (int i = 1; i <= levelUpTajrobe; i++)
                 {
                     this.btn_handler_in_optionGen.StartCoroutine("sound_play");
                 }
@@ -527,7 +527,7 @@ public class OptionGen : MonoBehaviour
             {
                 this.btn_handler_in_optionGen.clip_number = 4;
                 this.btn_handler_in_optionGen.ejaze_soundPlay = false;
-                for (int i = 1; i <= num; i++)
+                for (int i = 1; i <= levelUpTajrobe; i++)
                 {
                     this.btn_handler_in_optionGen.StartCoroutine("sound_play");
                 }
@@ -556,11 +556,11 @@ public class OptionGen : MonoBehaviour
     {
         // The value is decoded as: low three digits = count, thousands digit = arena,
         // ten-thousands digit = flag. Example: 102127 gives count 127, arena 2, flag 0.
-        long num2 = optionValue % 0x2710L;
-        long num = num2 % 0x3e8L;
-        long num3 = (num2 / 0x3e8L) % 10L;
-        long num4 = (optionValue / 0x2710L) % 10L;
-        if (num > 0L)
+        long countAndArena = optionValue % 0x2710L;
+        long count = countAndArena % 0x3e8L;
+        long arena = (countAndArena / 0x3e8L) % 10L;
+        long flag = (optionValue / 0x2710L) % 10L;
+        if (count > 0L)
         {
             this.option_active_e_sefr++;
             this.option_not_found++;
@@ -577,7 +577,7 @@ public class OptionGen : MonoBehaviour
             // group by one.
             return this.option_active_g_sefr++;
         }
-        if ((num == 0L) && (num4 == 1L))
+        if ((count == 0L) && (flag == 1L))
         {
             this.option_not_found++;
             this.option_not_active++;
@@ -591,7 +591,7 @@ public class OptionGen : MonoBehaviour
         }
         // Count 0 and flag 0 but belonging to another arena does not match here, so it falls
         // through to the last group.
-        if ((num3 == arena_id) && (num4 == 0L))
+        if ((arena == arena_id) && (flag == 0L))
         {
             this.option_not_active++;
             for (int index = this.optionCounter; index > this.option_not_found; index--)
@@ -621,17 +621,17 @@ public class OptionGen : MonoBehaviour
         // Stops one short of the array end because each shift below reads index - 1.
         for (int i = 0; i < (optionsValue.Length - 1); i++)
         {
-            long num2 = optionsValue[i] % 0x2710L;
-            long num = num2 % 0x3e8L;
-            long num3 = (num2 / 0x3e8L) % 10L;
-            long num4 = (optionsValue[i] / 0x2710L) % 10L;
+            long countAndArena = optionsValue[i] % 0x2710L;
+            long count = countAndArena % 0x3e8L;
+            long arena = (countAndArena / 0x3e8L) % 10L;
+            long flag = (optionsValue[i] / 0x2710L) % 10L;
             // Re-records each item's count by its id while walking, so it matches the values as
             // they now sit after sorting.
             if (this.option_id[i] > 0)
             {
-                this.options_value_masraf[this.option_id[i] - 1] = Convert.ToInt32(num);
+                this.options_value_masraf[this.option_id[i] - 1] = Convert.ToInt32(count);
             }
-            if (((num == 0) && (num4 == 1)) && (this.gap1 == 0))
+            if (((count == 0) && (flag == 1)) && (this.gap1 == 0))
             {
                 // Padding size depends on the column. Column 0 takes 3 slots (one full row).
                 // Column 1 takes 5 (2 slots to finish the row plus a full row). Column 2 takes 4
@@ -665,7 +665,7 @@ public class OptionGen : MonoBehaviour
             }
             // gap1, gap2 and gap3 act as once-only flags: a non-zero value means that header has
             // already been placed.
-            if ((((num == 0) && (num3 == arena_id)) && (num4 == 0)) && (this.gap2 == 0))
+            if ((((count == 0) && (arena == arena_id)) && (flag == 0)) && (this.gap2 == 0))
             {
                 if ((i % 3) == 0)
                 {
@@ -691,7 +691,7 @@ public class OptionGen : MonoBehaviour
                     this.inputValue[i + j] = -2L;
                 }
             }
-            if ((((num == 0) && (num3 > arena_id)) && (num4 == 0)) && (this.gap3 == 0))
+            if ((((count == 0) && (arena > arena_id)) && (flag == 0)) && (this.gap3 == 0))
             {
                 if ((i % 3) == 0)
                 {
@@ -909,7 +909,7 @@ public class OptionGen : MonoBehaviour
         {
             this.group_mgr_in_optionGen.insatiate_TV_Total_item();
         }
-        long num3;
+        long count;
         // Team "0", "1" and "2" each pick their own sprite set. Any other team value skips the
         // team-specific items entirely.
         if (myTeam == "0")
@@ -920,8 +920,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikonDefault;
             this.goal_imgs[0] = this.bazikon_esteghlal_imgs[0];
             this.option_id[this.i] = 1;
-            num3 = this.bazikonDefault % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonDefault % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
@@ -931,8 +931,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikonDefault;
             this.goal_imgs[0] = this.bazikon_perspolis_imgs[0];
             this.option_id[this.i] = 1;
-            num3 = this.bazikonDefault % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonDefault % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
@@ -942,8 +942,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikonDefault;
             this.goal_imgs[0] = this.bazikon_tractor_imgs[0];
             this.option_id[this.i] = 1;
-            num3 = this.bazikonDefault % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonDefault % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         // The stored Ball_sade value is kept only as a tournament number. The ball itself always
         // gets the fixed value below, so it always sorts as owned with count 127.
@@ -955,80 +955,80 @@ public class OptionGen : MonoBehaviour
         // The order of item ids (1, 2, 3 ...) and goal_imgs indices (id - 1) is fixed regardless
         // of sorting; only inputValue and option_id follow the sort.
         this.option_id[this.i] = 2;
-        num3 = this.Ball_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.Ball_sade % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shodi_adi1 = long.Parse(PlayerPrefs.GetString("shodi_adi1"));
         OptionGen.itemOfOption_temp["shodi_adi1"] = this.shodi_adi1;
         this.i = this.sort_options(this.shodi_adi1);
         this.inputValue[this.i] = this.shodi_adi1;
         this.goal_imgs[2] = this.shodi_adi_imgs[0];
         this.option_id[this.i] = 3;
-        num3 = this.shodi_adi1 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_adi1 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shodi_adi2 = long.Parse(PlayerPrefs.GetString("shodi_adi2"));
         OptionGen.itemOfOption_temp["shodi_adi2"] = this.shodi_adi2;
         this.i = this.sort_options(this.shodi_adi2);
         this.inputValue[this.i] = this.shodi_adi2;
         this.goal_imgs[3] = this.shodi_adi_imgs[1];
         this.option_id[this.i] = 4;
-        num3 = this.shodi_adi2 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_adi2 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shodi_adi3 = long.Parse(PlayerPrefs.GetString("shodi_adi3"));
         OptionGen.itemOfOption_temp["shodi_adi3"] = this.shodi_adi3;
         this.i = this.sort_options(this.shodi_adi3);
         this.inputValue[this.i] = this.shodi_adi3;
         this.goal_imgs[4] = this.shodi_adi_imgs[2];
         this.option_id[this.i] = 5;
-        num3 = this.shodi_adi3 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_adi3 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shodi_adi4 = long.Parse(PlayerPrefs.GetString("shodi_adi4"));
         OptionGen.itemOfOption_temp["shodi_adi4"] = this.shodi_adi4;
         this.i = this.sort_options(this.shodi_adi4);
         this.inputValue[this.i] = this.shodi_adi4;
         this.goal_imgs[5] = this.shodi_adi_imgs[3];
         this.option_id[this.i] = 6;
-        num3 = this.shodi_adi4 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_adi4 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shodi_adi5 = long.Parse(PlayerPrefs.GetString("shodi_adi5"));
         OptionGen.itemOfOption_temp["shodi_adi5"] = this.shodi_adi5;
         this.i = this.sort_options(this.shodi_adi5);
         this.inputValue[this.i] = this.shodi_adi5;
         this.goal_imgs[6] = this.shodi_adi_imgs[4];
         this.option_id[this.i] = 7;
-        num3 = this.shodi_adi5 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_adi5 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shodi_adi6 = long.Parse(PlayerPrefs.GetString("shodi_adi6"));
         OptionGen.itemOfOption_temp["shodi_adi6"] = this.shodi_adi6;
         this.i = this.sort_options(this.shodi_adi6);
         this.inputValue[this.i] = this.shodi_adi6;
         this.goal_imgs[7] = this.shodi_adi_imgs[5];
         this.option_id[this.i] = 8;
-        num3 = this.shodi_adi6 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_adi6 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.drible_sade = long.Parse(PlayerPrefs.GetString("drible_sade"));
         OptionGen.itemOfOption_temp["drible_sade"] = this.drible_sade;
         this.i = this.sort_options(this.drible_sade);
         this.inputValue[this.i] = this.drible_sade;
         this.goal_imgs[8] = this.drible_imgs[0];
         this.option_id[this.i] = 9;
-        num3 = this.drible_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.drible_sade % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shoot_sade = long.Parse(PlayerPrefs.GetString("shoot_sade"));
         OptionGen.itemOfOption_temp["shoot_sade"] = this.shoot_sade;
         this.i = this.sort_options(this.shoot_sade);
         this.inputValue[this.i] = this.shoot_sade;
         this.goal_imgs[9] = this.shoot_imgs[0];
         this.option_id[this.i] = 10;
-        num3 = this.shoot_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoot_sade % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shoaar1 = long.Parse(PlayerPrefs.GetString("shoaar1"));
         OptionGen.itemOfOption_temp["shoaar1"] = this.shoaar1;
         this.i = this.sort_options(this.shoaar1);
         this.inputValue[this.i] = this.shoaar1;
         this.goal_imgs[10] = this.shoaar_imgs[0];
         this.option_id[this.i] = 11;
-        num3 = this.shoaar1 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoaar1 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator1 = long.Parse(PlayerPrefs.GetString("avator1"));
@@ -1041,15 +1041,15 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar1.sprite = this.avator_esteghlal_imgs[0];
             }
-            num3 = this.avator1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.avator1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
             // Avatar tiles are greyed out when the player owns none (count <= 0). Other power-ups
             // below are gated by player level instead.
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(false);
             }
@@ -1066,13 +1066,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar1.sprite = this.avator_perspolis_imgs[0];
             }
-            num3 = this.avator1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(false);
             }
@@ -1089,13 +1089,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar1.sprite = this.avator_tractor_imgs[0];
             }
-            num3 = this.avator1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(false);
             }
@@ -1108,8 +1108,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon1;
             this.goal_imgs[12] = this.bazikon_esteghlal_imgs[1];
             this.option_id[this.i] = 13;
-            num3 = this.bazikon1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
@@ -1119,8 +1119,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon1;
             this.goal_imgs[12] = this.bazikon_perspolis_imgs[1];
             this.option_id[this.i] = 13;
-            num3 = this.bazikon1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
@@ -1130,8 +1130,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon1;
             this.goal_imgs[12] = this.bazikon_tractor_imgs[1];
             this.option_id[this.i] = 13;
-            num3 = this.bazikon1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         // Unlike its neighbours, this item does not write options_value_masraf, so its entry keeps
         // the value left from the clear above.
@@ -1149,8 +1149,8 @@ public class OptionGen : MonoBehaviour
         // Stored after option_id here, unlike the other items. The order does not matter because
         // both use the same slot i.
         this.inputValue[this.i] = this.shodi_cr7;
-        num3 = this.shodi_cr7 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_cr7 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the celebration panel stays disabled below level 14.
         if ((this.total_in_optionGen.level < 14) && (currentScene.buildIndex == 1))
         {
@@ -1162,8 +1162,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_shadi_cr7.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_shadi_cr7.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_shadi_cr7.text = count.ToString();
+            this.txt_tedad_baraye_masraf_shadi_cr7.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shoot_bargardoon = long.Parse(PlayerPrefs.GetString("shoot_bargardoon"));
         OptionGen.itemOfOption_temp["shoot_bargardoon"] = this.shoot_bargardoon;
@@ -1171,16 +1171,16 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shoot_bargardoon;
         this.goal_imgs[15] = this.shoot_imgs[1];
         this.option_id[this.i] = 0x10;
-        num3 = this.shoot_bargardoon % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoot_bargardoon % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.Separ_sade = long.Parse(PlayerPrefs.GetString("Separ_sade1"));
         OptionGen.itemOfOption_temp["Separ_sade1"] = this.Separ_sade;
         this.i = this.sort_options(this.Separ_sade);
         this.inputValue[this.i] = this.Separ_sade;
         this.goal_imgs[0x10] = this.separ_sade_imgs;
         this.option_id[this.i] = 0x11;
-        num3 = this.Separ_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.Separ_sade % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the plain shield unlocks at level 5.
         if ((this.total_in_optionGen.level < 5) && (currentScene.buildIndex == 1))
         {
@@ -1192,8 +1192,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_separ.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_separ.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_separ.text = count.ToString();
+            this.txt_tedad_baraye_masraf_separ.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.narenjak_doodza = long.Parse(PlayerPrefs.GetString("narenjak_doodza1"));
         OptionGen.itemOfOption_temp["narenjak_doodza1"] = this.narenjak_doodza;
@@ -1201,8 +1201,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.narenjak_doodza;
         this.goal_imgs[0x11] = this.narenjak_imgs[1];
         this.option_id[this.i] = 0x12;
-        num3 = this.narenjak_doodza % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.narenjak_doodza % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: this grenade unlocks at level 36.
         if ((this.total_in_optionGen.level < 0x24) && (currentScene.buildIndex == 1))
         {
@@ -1214,8 +1214,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_doodza.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_doodza.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_doodza.text = count.ToString();
+            this.txt_tedad_baraye_masraf_doodza.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.Ball_atashi = long.Parse(PlayerPrefs.GetString("Ball_atashi"));
         OptionGen.itemOfOption_temp["Ball_atashi"] = this.Ball_atashi;
@@ -1223,24 +1223,24 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.Ball_atashi;
         this.goal_imgs[0x12] = this.Ball_imgs[1];
         this.option_id[this.i] = 0x13;
-        num3 = this.Ball_atashi % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.Ball_atashi % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.Ball_enfejar_ghoal_shodan = long.Parse(PlayerPrefs.GetString("Ball_enfejar_ghoal_shodan"));
         OptionGen.itemOfOption_temp["Ball_enfejar_ghoal_shodan"] = this.Ball_enfejar_ghoal_shodan;
         this.i = this.sort_options(this.Ball_enfejar_ghoal_shodan);
         this.inputValue[this.i] = this.Ball_enfejar_ghoal_shodan;
         this.goal_imgs[0x13] = this.Ball_imgs[2];
         this.option_id[this.i] = 20;
-        num3 = this.Ball_enfejar_ghoal_shodan % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.Ball_enfejar_ghoal_shodan % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.roghan_dar_masir = long.Parse(PlayerPrefs.GetString("roghan_dar_masir"));
         OptionGen.itemOfOption_temp["roghan_dar_masir"] = this.roghan_dar_masir;
         this.i = this.sort_options(this.roghan_dar_masir);
         this.inputValue[this.i] = this.roghan_dar_masir;
         this.goal_imgs[20] = this.motefareghe_imgs[2];
         this.option_id[this.i] = 0x15;
-        num3 = this.roghan_dar_masir % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.roghan_dar_masir % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the oil trap unlocks at level 50.
         if ((this.total_in_optionGen.level < 50) && (currentScene.buildIndex == 1))
         {
@@ -1252,8 +1252,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_roghan.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_roghan.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_roghan.text = count.ToString();
+            this.txt_tedad_baraye_masraf_roghan.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shoaar2 = long.Parse(PlayerPrefs.GetString("shoaar2"));
         OptionGen.itemOfOption_temp["shoaar2"] = this.shoaar2;
@@ -1261,8 +1261,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shoaar2;
         this.goal_imgs[0x15] = this.shoaar_imgs[1];
         this.option_id[this.i] = 0x16;
-        num3 = this.shoaar2 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoaar2 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator2 = long.Parse(PlayerPrefs.GetString("avator2"));
@@ -1275,13 +1275,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar2.sprite = this.avator_esteghlal_imgs[1];
             }
-            num3 = this.avator2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(false);
             }
@@ -1295,13 +1295,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar3.sprite = this.avator_esteghlal_imgs[2];
             }
-            num3 = this.avator3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator3 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(false);
             }
@@ -1318,13 +1318,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar2.sprite = this.avator_perspolis_imgs[1];
             }
-            num3 = this.avator2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(false);
             }
@@ -1338,13 +1338,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar3.sprite = this.avator_perspolis_imgs[2];
             }
-            num3 = this.avator3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator3 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(false);
             }
@@ -1361,13 +1361,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar2.sprite = this.avator_tractor_imgs[1];
             }
-            num3 = this.avator2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(false);
             }
@@ -1381,13 +1381,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar3.sprite = this.avator_tractor_imgs[2];
             }
-            num3 = this.avator3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator3 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(false);
             }
@@ -1400,8 +1400,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon2;
             this.goal_imgs[0x18] = this.bazikon_esteghlal_imgs[2];
             this.option_id[this.i] = 0x19;
-            num3 = this.bazikon2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
@@ -1411,8 +1411,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon2;
             this.goal_imgs[0x18] = this.bazikon_perspolis_imgs[2];
             this.option_id[this.i] = 0x19;
-            num3 = this.bazikon2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
@@ -1422,8 +1422,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon2;
             this.goal_imgs[0x18] = this.bazikon_tractor_imgs[2];
             this.option_id[this.i] = 0x19;
-            num3 = this.bazikon2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         this.dirble_zeidani = long.Parse(PlayerPrefs.GetString("dirble_zeidani"));
         OptionGen.itemOfOption_temp["dirble_zeidani"] = this.dirble_zeidani;
@@ -1431,16 +1431,16 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.dirble_zeidani;
         this.goal_imgs[0x19] = this.drible_imgs[2];
         this.option_id[this.i] = 0x1a;
-        num3 = this.dirble_zeidani % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.dirble_zeidani % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.Separ_ghodrati = long.Parse(PlayerPrefs.GetString("Separ_ghodrati1"));
         OptionGen.itemOfOption_temp["Separ_ghodrati1"] = this.Separ_ghodrati;
         this.i = this.sort_options(this.Separ_ghodrati);
         this.inputValue[this.i] = this.Separ_ghodrati;
         this.goal_imgs[0x1a] = this.separ_ghodrati_imgs;
         this.option_id[this.i] = 0x1b;
-        num3 = this.Separ_ghodrati % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.Separ_ghodrati % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the power shield unlocks at level 26.
         if ((this.total_in_optionGen.level < 0x1a) && (currentScene.buildIndex == 1))
         {
@@ -1452,8 +1452,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_ghodrati.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_ghodrati.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_ghodrati.text = count.ToString();
+            this.txt_tedad_baraye_masraf_ghodrati.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shodi_gun = long.Parse(PlayerPrefs.GetString("shodi_gun"));
         OptionGen.itemOfOption_temp["shodi_gun"] = this.shodi_gun;
@@ -1461,8 +1461,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shodi_gun;
         this.goal_imgs[0x1b] = this.shodi_imgs[1];
         this.option_id[this.i] = 0x1c;
-        num3 = this.shodi_gun % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_gun % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 12.
         if ((this.total_in_optionGen.level < 12) && (currentScene.buildIndex == 1))
         {
@@ -1474,8 +1474,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_shadi_gun.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_shadi_gun.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_shadi_gun.text = count.ToString();
+            this.txt_tedad_baraye_masraf_shadi_gun.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shoot_acrobat = long.Parse(PlayerPrefs.GetString("shoot_acrobat"));
         OptionGen.itemOfOption_temp["shoot_acrobat"] = this.shoot_acrobat;
@@ -1483,16 +1483,16 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shoot_acrobat;
         this.goal_imgs[0x1c] = this.shoot_imgs[2];
         this.option_id[this.i] = 0x1d;
-        num3 = this.shoot_acrobat % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoot_acrobat % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.narenjak_enfejari = long.Parse(PlayerPrefs.GetString("narenjak_enfejari1"));
         OptionGen.itemOfOption_temp["narenjak_enfejari1"] = this.narenjak_enfejari;
         this.i = this.sort_options(this.narenjak_enfejari);
         this.inputValue[this.i] = this.narenjak_enfejari;
         this.goal_imgs[0x1d] = this.narenjak_imgs[0];
         this.option_id[this.i] = 30;
-        num3 = this.narenjak_enfejari % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.narenjak_enfejari % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the explosive grenade unlocks at level 55.
         if ((this.total_in_optionGen.level < 0x37) && (currentScene.buildIndex == 1))
         {
@@ -1504,8 +1504,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_enfejari.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_enfejari.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_enfejari.text = count.ToString();
+            this.txt_tedad_baraye_masraf_enfejari.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.darvazeban_gij = long.Parse(PlayerPrefs.GetString("darvazeban_gij"));
         OptionGen.itemOfOption_temp["darvazeban_gij"] = this.darvazeban_gij;
@@ -1513,21 +1513,21 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.darvazeban_gij;
         this.goal_imgs[30] = this.darvazeban_imgs[1];
         this.option_id[this.i] = 0x1f;
-        num3 = this.darvazeban_gij % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.darvazeban_gij % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // This goalkeeper item is gated by count, not by level.
-        if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+        if ((count <= 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_gij_disable.SetActive(true);
         }
-        else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+        else if ((count > 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_gij_disable.SetActive(false);
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_gij.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_gij.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_gij.text = count.ToString();
+            this.txt_tedad_baraye_masraf_gij.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shoaar3 = long.Parse(PlayerPrefs.GetString("shoaar3"));
         OptionGen.itemOfOption_temp["shoaar3"] = this.shoaar3;
@@ -1535,8 +1535,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shoaar3;
         this.goal_imgs[0x1f] = this.shoaar_imgs[2];
         this.option_id[this.i] = 0x20;
-        num3 = this.shoaar3 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoaar3 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator4 = long.Parse(PlayerPrefs.GetString("avator4"));
@@ -1549,13 +1549,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar4.sprite = this.avator_esteghlal_imgs[3];
             }
-            num3 = this.avator4 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator4 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(false);
             }
@@ -1569,13 +1569,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar5.sprite = this.avator_esteghlal_imgs[4];
             }
-            num3 = this.avator5 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator5 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(false);
             }
@@ -1592,13 +1592,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar4.sprite = this.avator_perspolis_imgs[3];
             }
-            num3 = this.avator4 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator4 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(false);
             }
@@ -1612,13 +1612,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar5.sprite = this.avator_perspolis_imgs[4];
             }
-            num3 = this.avator5 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator5 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(false);
             }
@@ -1635,13 +1635,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar4.sprite = this.avator_tractor_imgs[3];
             }
-            num3 = this.avator4 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator4 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(false);
             }
@@ -1655,13 +1655,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar5.sprite = this.avator_tractor_imgs[4];
             }
-            num3 = this.avator5 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator5 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(false);
             }
@@ -1674,8 +1674,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon3;
             this.goal_imgs[0x22] = this.bazikon_esteghlal_imgs[3];
             this.option_id[this.i] = 0x23;
-            num3 = this.bazikon3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon3 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
@@ -1685,8 +1685,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon3;
             this.goal_imgs[0x22] = this.bazikon_perspolis_imgs[3];
             this.option_id[this.i] = 0x23;
-            num3 = this.bazikon3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon3 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
@@ -1696,8 +1696,8 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikon3;
             this.goal_imgs[0x22] = this.bazikon_tractor_imgs[3];
             this.option_id[this.i] = 0x23;
-            num3 = this.bazikon3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikon3 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         this.jadoogar1 = long.Parse(PlayerPrefs.GetString("jadoogar1"));
         OptionGen.itemOfOption_temp["jadoogar1"] = this.jadoogar1;
@@ -1705,20 +1705,20 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.jadoogar1;
         this.goal_imgs[0x23] = this.jadoogar_imgs[0];
         this.option_id[this.i] = 0x24;
-        num3 = this.jadoogar1 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-        if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+        count = this.jadoogar1 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        if ((count <= 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_jadoogar1_disable.SetActive(true);
         }
-        else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+        else if ((count > 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_jadoogar1_disable.SetActive(false);
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_jadoogar1.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_jadoogar1.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_jadoogar1.text = count.ToString();
+            this.txt_tedad_baraye_masraf_jadoogar1.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.laser = long.Parse(PlayerPrefs.GetString("laser1"));
         OptionGen.itemOfOption_temp["laser1"] = this.laser;
@@ -1726,8 +1726,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.laser;
         this.goal_imgs[0x24] = this.laser_imgs;
         this.option_id[this.i] = 0x25;
-        num3 = this.laser % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.laser % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the laser unlocks at level 43.
         if ((this.total_in_optionGen.level < 0x2b) && (currentScene.buildIndex == 1))
         {
@@ -1739,8 +1739,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_laser.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_laser.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_laser.text = count.ToString();
+            this.txt_tedad_baraye_masraf_laser.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shodi_gitar = long.Parse(PlayerPrefs.GetString("shodi_gitar"));
         OptionGen.itemOfOption_temp["shodi_gitar"] = this.shodi_gitar;
@@ -1748,8 +1748,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shodi_gitar;
         this.goal_imgs[0x25] = this.shodi_imgs[2];
         this.option_id[this.i] = 0x26;
-        num3 = this.shodi_gitar % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_gitar % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 6.
         if ((this.total_in_optionGen.level < 6) && (currentScene.buildIndex == 1))
         {
@@ -1759,11 +1759,11 @@ public class OptionGen : MonoBehaviour
         {
             this.Panel_gitar_disable.SetActive(false);
         }
-        base.print("txt_ValueOf_shadi_gitar" + num3);
+        base.print("txt_ValueOf_shadi_gitar" + count);
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_shadi_gitar.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_shadi_gitar.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_shadi_gitar.text = count.ToString();
+            this.txt_tedad_baraye_masraf_shadi_gitar.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.chizkhor_kardan_bazikon = long.Parse(PlayerPrefs.GetString("chizkhor_kardan_bazikon"));
         OptionGen.itemOfOption_temp["chizkhor_kardan_bazikon"] = this.chizkhor_kardan_bazikon;
@@ -1771,8 +1771,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.chizkhor_kardan_bazikon;
         this.goal_imgs[0x26] = this.motefareghe_imgs[1];
         this.option_id[this.i] = 0x27;
-        num3 = this.chizkhor_kardan_bazikon % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.chizkhor_kardan_bazikon % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: this item unlocks at level 77.
         if ((this.total_in_optionGen.level < 0x4d) && (currentScene.buildIndex == 1))
         {
@@ -1784,8 +1784,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_chizkhor.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_chizkhor.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_chizkhor.text = count.ToString();
+            this.txt_tedad_baraye_masraf_chizkhor.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.parandeye_shytoon = long.Parse(PlayerPrefs.GetString("parandeye_shytoon"));
         OptionGen.itemOfOption_temp["parandeye_shytoon"] = this.parandeye_shytoon;
@@ -1793,8 +1793,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.parandeye_shytoon;
         this.goal_imgs[0x27] = this.motefareghe_imgs[3];
         this.option_id[this.i] = 40;
-        num3 = this.parandeye_shytoon % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.parandeye_shytoon % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: this item unlocks at level 69.
         if ((this.total_in_optionGen.level < 0x45) && (currentScene.buildIndex == 1))
         {
@@ -1806,8 +1806,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_parande.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_parande.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_parande.text = count.ToString();
+            this.txt_tedad_baraye_masraf_parande.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shoaar4 = long.Parse(PlayerPrefs.GetString("shoaar4"));
         OptionGen.itemOfOption_temp["shoaar4"] = this.shoaar4;
@@ -1815,16 +1815,16 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shoaar4;
         this.goal_imgs[40] = this.shoaar_imgs[3];
         this.option_id[this.i] = 0x29;
-        num3 = this.shoaar4 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoaar4 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.ghate_barghe_varzeshga = long.Parse(PlayerPrefs.GetString("ghate_barghe_varzeshga"));
         OptionGen.itemOfOption_temp["ghate_barghe_varzeshga"] = this.ghate_barghe_varzeshga;
         this.i = this.sort_options(this.ghate_barghe_varzeshga);
         this.inputValue[this.i] = this.ghate_barghe_varzeshga;
         this.goal_imgs[0x29] = this.motefareghe_imgs[7];
         this.option_id[this.i] = 0x2a;
-        num3 = this.ghate_barghe_varzeshga % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.ghate_barghe_varzeshga % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the stadium power cut unlocks at level 73.
         if ((this.total_in_optionGen.level < 0x49) && (currentScene.buildIndex == 1))
         {
@@ -1836,8 +1836,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_bargh.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_bargh.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_bargh.text = count.ToString();
+            this.txt_tedad_baraye_masraf_bargh.text = count.ToString() + this.str_meghdar_moojod;
         }
         if (myTeam == "0")
         {
@@ -1851,13 +1851,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar6.sprite = this.avator_esteghlal_imgs[5];
             }
-            num3 = this.avator6 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator6 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(false);
             }
@@ -1871,13 +1871,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar7.sprite = this.avator_esteghlal_imgs[6];
             }
-            num3 = this.avator7 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator7 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(false);
             }
@@ -1891,13 +1891,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar8.sprite = this.avator_esteghlal_imgs[7];
             }
-            num3 = this.avator8 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator8 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(false);
             }
@@ -1914,13 +1914,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar6.sprite = this.avator_perspolis_imgs[5];
             }
-            num3 = this.avator6 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator6 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(false);
             }
@@ -1934,13 +1934,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar7.sprite = this.avator_perspolis_imgs[6];
             }
-            num3 = this.avator7 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator7 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(false);
             }
@@ -1954,13 +1954,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar8.sprite = this.avator_perspolis_imgs[7];
             }
-            num3 = this.avator8 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator8 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(false);
             }
@@ -1977,13 +1977,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar6.sprite = this.avator_tractor_imgs[5];
             }
-            num3 = this.avator6 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator6 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(false);
             }
@@ -1997,13 +1997,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar7.sprite = this.avator_tractor_imgs[6];
             }
-            num3 = this.avator7 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator7 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(false);
             }
@@ -2017,13 +2017,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar8.sprite = this.avator_tractor_imgs[7];
             }
-            num3 = this.avator8 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator8 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(false);
             }
@@ -2034,8 +2034,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shodi_tratcor;
         this.goal_imgs[0x2d] = this.shodi_imgs[3];
         this.option_id[this.i] = 0x2e;
-        num3 = this.shodi_tratcor % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_tratcor % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 24.
         if ((this.total_in_optionGen.level < 0x18) && (currentScene.buildIndex == 1))
         {
@@ -2047,8 +2047,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_shadi_traktor.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_shadi_traktor.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_shadi_traktor.text = count.ToString();
+            this.txt_tedad_baraye_masraf_shadi_traktor.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.shodi_f14 = long.Parse(PlayerPrefs.GetString("shodi_f14"));
         OptionGen.itemOfOption_temp["shodi_f14"] = this.shodi_f14;
@@ -2056,8 +2056,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.shodi_f14;
         this.goal_imgs[0x2e] = this.shodi_imgs[4];
         this.option_id[this.i] = 0x2f;
-        num3 = this.shodi_f14 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shodi_f14 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 46.
         if ((this.total_in_optionGen.level < 0x2e) && (currentScene.buildIndex == 1))
         {
@@ -2069,8 +2069,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_shadi_f14.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_shadi_f14.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_shadi_f14.text = count.ToString();
+            this.txt_tedad_baraye_masraf_shadi_f14.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.jadoogar2 = long.Parse(PlayerPrefs.GetString("jadoogar2"));
         OptionGen.itemOfOption_temp["jadoogar2"] = this.jadoogar2;
@@ -2078,8 +2078,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.jadoogar2;
         this.goal_imgs[0x2f] = this.jadoogar_imgs[1];
         this.option_id[this.i] = 0x30;
-        num3 = this.jadoogar2 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.jadoogar2 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the second magician unlocks at level 59.
         if ((this.total_in_optionGen.level < 0x3b) && (currentScene.buildIndex == 1))
         {
@@ -2091,8 +2091,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_jadoogar2.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_jadoogar2.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_jadoogar2.text = count.ToString();
+            this.txt_tedad_baraye_masraf_jadoogar2.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.darvazeban_hang = long.Parse(PlayerPrefs.GetString("darvazeban_hang"));
         OptionGen.itemOfOption_temp["darvazeban_hang"] = this.darvazeban_hang;
@@ -2100,8 +2100,8 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.darvazeban_hang;
         this.goal_imgs[0x30] = this.darvazeban_imgs[2];
         this.option_id[this.i] = 0x31;
-        num3 = this.darvazeban_hang % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.darvazeban_hang % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         // Level gate: the goalkeeper-hang item unlocks at level 16.
         if ((this.total_in_optionGen.level < 0x10) && (currentScene.buildIndex == 1))
         {
@@ -2113,8 +2113,8 @@ public class OptionGen : MonoBehaviour
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_hang.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_hang.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_hang.text = count.ToString();
+            this.txt_tedad_baraye_masraf_hang.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.zarib_zed_separ = long.Parse(PlayerPrefs.GetString("zarib_zed_separ2"));
         OptionGen.itemOfOption_temp["zarib_zed_separ2"] = this.zarib_zed_separ;
@@ -2122,20 +2122,20 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.zarib_zed_separ;
         this.goal_imgs[0x31] = this.zarib_imgs[0];
         this.option_id[this.i] = 50;
-        num3 = this.zarib_zed_separ % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-        if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+        count = this.zarib_zed_separ % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        if ((count <= 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_zed_separ_disable.SetActive(true);
         }
-        else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+        else if ((count > 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_zed_separ_disable.SetActive(false);
         }
         if (currentScene.buildIndex == 1)
         {
-            this.txt_ValueOf_zed_separ.text = num3.ToString();
-            this.txt_tedad_baraye_masraf_zed_separ.text = num3.ToString() + this.str_meghdar_moojod;
+            this.txt_ValueOf_zed_separ.text = count.ToString();
+            this.txt_tedad_baraye_masraf_zed_separ.text = count.ToString() + this.str_meghdar_moojod;
         }
         this.zaribe_coin = long.Parse(PlayerPrefs.GetString("zaribe_coin"));
         OptionGen.itemOfOption_temp["zaribe_coin"] = this.zaribe_coin;
@@ -2143,24 +2143,24 @@ public class OptionGen : MonoBehaviour
         this.inputValue[this.i] = this.zaribe_coin;
         this.goal_imgs[50] = this.zarib_imgs[1];
         this.option_id[this.i] = 0x33;
-        num3 = this.zaribe_coin % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.zaribe_coin % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.zaribe_cup = long.Parse(PlayerPrefs.GetString("zaribe_cup"));
         OptionGen.itemOfOption_temp["zaribe_cup"] = this.zaribe_cup;
         this.i = this.sort_options(this.zaribe_cup);
         this.inputValue[this.i] = this.zaribe_cup;
         this.goal_imgs[0x33] = this.zarib_imgs[2];
         this.option_id[this.i] = 0x34;
-        num3 = this.zaribe_cup % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.zaribe_cup % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         this.shoaar5 = long.Parse(PlayerPrefs.GetString("shoaar5"));
         OptionGen.itemOfOption_temp["shoaar5"] = this.shoaar5;
         this.i = this.sort_options(this.shoaar5);
         this.inputValue[this.i] = this.shoaar5;
         this.goal_imgs[0x34] = this.shoaar_imgs[4];
         this.option_id[this.i] = 0x35;
-        num3 = this.shoaar5 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+        count = this.shoaar5 % 0x3e8L;
+        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator9 = long.Parse(PlayerPrefs.GetString("avator9"));
@@ -2173,13 +2173,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar9.sprite = this.avator_esteghlal_imgs[8];
             }
-            num3 = this.avator9 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator9 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(false);
             }
@@ -2193,13 +2193,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar10.sprite = this.avator_esteghlal_imgs[9];
             }
-            num3 = this.avator10 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator10 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(false);
             }
@@ -2213,13 +2213,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar11.sprite = this.avator_esteghlal_imgs[10];
             }
-            num3 = this.avator11 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator11 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(false);
             }
@@ -2236,13 +2236,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar9.sprite = this.avator_perspolis_imgs[8];
             }
-            num3 = this.avator9 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator9 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(false);
             }
@@ -2256,13 +2256,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar10.sprite = this.avator_perspolis_imgs[9];
             }
-            num3 = this.avator10 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator10 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(false);
             }
@@ -2276,13 +2276,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar11.sprite = this.avator_perspolis_imgs[10];
             }
-            num3 = this.avator11 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator11 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(false);
             }
@@ -2299,13 +2299,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar9.sprite = this.avator_tractor_imgs[8];
             }
-            num3 = this.avator9 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator9 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(false);
             }
@@ -2319,13 +2319,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar10.sprite = this.avator_tractor_imgs[9];
             }
-            num3 = this.avator10 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator10 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(false);
             }
@@ -2339,13 +2339,13 @@ public class OptionGen : MonoBehaviour
             {
                 this.img_avatar11.sprite = this.avator_tractor_imgs[10];
             }
-            num3 = this.avator11 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
-            if ((num3 <= 0L) && (currentScene.buildIndex == 1))
+            count = this.avator11 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(true);
             }
-            else if ((num3 > 0L) && (currentScene.buildIndex == 1))
+            else if ((count > 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(false);
             }
@@ -2360,24 +2360,24 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikonGirl1;
             this.goal_imgs[0x38] = this.bazikon_esteghlal_imgs[4];
             this.option_id[this.i] = 0x39;
-            num3 = this.bazikonGirl1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonGirl1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
             this.bazikonGirl2 = long.Parse(PlayerPrefs.GetString("bazikonGirl2"));
             OptionGen.itemOfOption_temp["bazikonGirl2"] = this.bazikonGirl2;
             this.i = this.sort_options(this.bazikonGirl2);
             this.inputValue[this.i] = this.bazikonGirl2;
             this.goal_imgs[0x39] = this.bazikon_esteghlal_imgs[5];
             this.option_id[this.i] = 0x3a;
-            num3 = this.bazikonGirl2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonGirl2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
             this.bazikonOstoreh1 = long.Parse(PlayerPrefs.GetString("bazikonOstoreh1"));
             OptionGen.itemOfOption_temp["bazikonOstoreh1"] = this.bazikonOstoreh1;
             this.i = this.sort_options(this.bazikonOstoreh1);
             this.inputValue[this.i] = this.bazikonOstoreh1;
             this.goal_imgs[0x3a] = this.bazikon_esteghlal_imgs[6];
             this.option_id[this.i] = 0x3b;
-            num3 = this.bazikonOstoreh1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonOstoreh1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
@@ -2387,24 +2387,24 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikonGirl1;
             this.goal_imgs[0x38] = this.bazikon_perspolis_imgs[4];
             this.option_id[this.i] = 0x39;
-            num3 = this.bazikonGirl1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonGirl1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
             this.bazikonGirl2 = long.Parse(PlayerPrefs.GetString("bazikonGirl2"));
             OptionGen.itemOfOption_temp["bazikonGirl2"] = this.bazikonGirl2;
             this.i = this.sort_options(this.bazikonGirl2);
             this.inputValue[this.i] = this.bazikonGirl2;
             this.goal_imgs[0x39] = this.bazikon_perspolis_imgs[5];
             this.option_id[this.i] = 0x3a;
-            num3 = this.bazikonGirl2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonGirl2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
             this.bazikonOstoreh1 = long.Parse(PlayerPrefs.GetString("bazikonOstoreh1"));
             OptionGen.itemOfOption_temp["bazikonOstoreh1"] = this.bazikonOstoreh1;
             this.i = this.sort_options(this.bazikonOstoreh1);
             this.inputValue[this.i] = this.bazikonOstoreh1;
             this.goal_imgs[0x3a] = this.bazikon_perspolis_imgs[6];
             this.option_id[this.i] = 0x3b;
-            num3 = this.bazikonOstoreh1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonOstoreh1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
@@ -2414,16 +2414,16 @@ public class OptionGen : MonoBehaviour
             this.inputValue[this.i] = this.bazikonGirl1;
             this.goal_imgs[0x38] = this.bazikon_tractor_imgs[4];
             this.option_id[this.i] = 0x39;
-            num3 = this.bazikonGirl1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonGirl1 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
             this.bazikonGirl2 = long.Parse(PlayerPrefs.GetString("bazikonGirl2"));
             OptionGen.itemOfOption_temp["bazikonGirl2"] = this.bazikonGirl2;
             this.i = this.sort_options(this.bazikonGirl2);
             this.inputValue[this.i] = this.bazikonGirl2;
             this.goal_imgs[0x39] = this.bazikon_tractor_imgs[5];
             this.option_id[this.i] = 0x3a;
-            num3 = this.bazikonGirl2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(num3);
+            count = this.bazikonGirl2 % 0x3e8L;
+            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
         }
         this.currentValueTajrobe = long.Parse(PlayerPrefs.GetString("currentValueTajrobe"));
         OptionGen.itemOfOption_temp["currentValueTajrobe"] = this.currentValueTajrobe;
