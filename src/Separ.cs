@@ -41,16 +41,14 @@ public class separ : MonoBehaviour
         {
             // Counts are floats compared against zero, so a double decrement that drops below zero
             // still counts as used up.
-            bool flag = this.Total_script.total_tedad_separ_sade <= 0f;
-            if (flag)
+            if (this.Total_script.total_tedad_separ_sade <= 0f)
             {
                 this.etmame_omreSepar = true;
                 this.Separ_particle.SetActive(false);
                 this.Total_script.total_Separ_sade_badan = false;
             }
 
-            bool flag2 = this.Total_script.total_tedad_separ_ghodrati <= 0f;
-            if (flag2)
+            if (this.Total_script.total_tedad_separ_ghodrati <= 0f)
             {
                 this.etmame_omreSeparGhodrati = true;
                 this.SeparGhodrati_particle.SetActive(false);
@@ -65,8 +63,7 @@ public class separ : MonoBehaviour
     /// </summary>
     public void barkhordSepar()
     {
-        bool flag = this.Total_script.total_tedad_separ_sade > 0f && this.Total_script.total_tedad_separ_ghodrati <= 0f;
-        if (flag)
+        if (this.Total_script.total_tedad_separ_sade > 0f && this.Total_script.total_tedad_separ_ghodrati <= 0f)
         {
             if (ejaze_shine_barkhord && Total_script.total_tedad_separ_sade > 0f && Total_script.total_tedad_separ_ghodrati <= 0f)
             {
@@ -93,8 +90,7 @@ public class separ : MonoBehaviour
 
         // This check runs after the plain-shield branch, but that branch required the power count
         // to be zero, so one call never spends both shields.
-        bool flag2 = this.Total_script.total_tedad_separ_ghodrati > 0f;
-        if (flag2)
+        if (this.Total_script.total_tedad_separ_ghodrati > 0f)
         {
             if (ejaze_shine_barkhord && Total_script.total_tedad_separ_ghodrati > 0f )
             {
@@ -119,16 +115,14 @@ public class separ : MonoBehaviour
 
         // Expiry is checked here as well as in Update so the effects turn off on the same hit that
         // empties a shield.
-        bool flag3 = this.Total_script.total_tedad_separ_sade <= 0f;
-        if (flag3)
+        if (this.Total_script.total_tedad_separ_sade <= 0f)
         {
             this.etmame_omreSepar = true;
             this.Separ_particle.SetActive(false);
             this.Total_script.total_Separ_sade_badan = false;
         }
 
-        bool flag4 = this.Total_script.total_tedad_separ_ghodrati <= 0f;
-        if (flag4)
+        if (this.Total_script.total_tedad_separ_ghodrati <= 0f)
         {
             this.etmame_omreSeparGhodrati = true;
             this.SeparGhodrati_particle.SetActive(false);
