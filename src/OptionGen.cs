@@ -186,7 +186,7 @@ public class OptionGen : MonoBehaviour
     private int option_active_e_sefr;
     private int option_not_found;
     private int option_not_active;
-    private int i;
+    private int slot;
     /// <summary>
     /// Grouping cursors used by sort_options. Each one is the end index of a group, so they only
     /// ever increase and stay ordered: g_sefr &lt;= e_sefr &lt;= not_found &lt;= not_active.
@@ -916,133 +916,133 @@ public class OptionGen : MonoBehaviour
         {
             this.bazikonDefault = long.Parse(PlayerPrefs.GetString("bazikonDefault"));
             OptionGen.itemOfOption_temp["bazikonDefault"] = this.bazikonDefault;
-            this.i = this.sort_options(this.bazikonDefault);
-            this.inputValue[this.i] = this.bazikonDefault;
+            this.slot = this.sort_options(this.bazikonDefault);
+            this.inputValue[this.slot] = this.bazikonDefault;
             this.goal_imgs[0] = this.bazikon_esteghlal_imgs[0];
-            this.option_id[this.i] = 1;
+            this.option_id[this.slot] = 1;
             count = this.bazikonDefault % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
             this.bazikonDefault = long.Parse(PlayerPrefs.GetString("bazikonDefault"));
             OptionGen.itemOfOption_temp["bazikonDefault"] = this.bazikonDefault;
-            this.i = this.sort_options(this.bazikonDefault);
-            this.inputValue[this.i] = this.bazikonDefault;
+            this.slot = this.sort_options(this.bazikonDefault);
+            this.inputValue[this.slot] = this.bazikonDefault;
             this.goal_imgs[0] = this.bazikon_perspolis_imgs[0];
-            this.option_id[this.i] = 1;
+            this.option_id[this.slot] = 1;
             count = this.bazikonDefault % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
             this.bazikonDefault = long.Parse(PlayerPrefs.GetString("bazikonDefault"));
             OptionGen.itemOfOption_temp["bazikonDefault"] = this.bazikonDefault;
-            this.i = this.sort_options(this.bazikonDefault);
-            this.inputValue[this.i] = this.bazikonDefault;
+            this.slot = this.sort_options(this.bazikonDefault);
+            this.inputValue[this.slot] = this.bazikonDefault;
             this.goal_imgs[0] = this.bazikon_tractor_imgs[0];
-            this.option_id[this.i] = 1;
+            this.option_id[this.slot] = 1;
             count = this.bazikonDefault % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         // The stored Ball_sade value is kept only as a tournament number. The ball itself always
         // gets the fixed value below, so it always sorts as owned with count 127.
         this.Ball_sade_estefade_tornoment_number = long.Parse(PlayerPrefs.GetString("Ball_sade"));
         this.Ball_sade = 0x18eefL;
-        this.i = this.sort_options(this.Ball_sade);
-        this.inputValue[this.i] = this.Ball_sade;
+        this.slot = this.sort_options(this.Ball_sade);
+        this.inputValue[this.slot] = this.Ball_sade;
         this.goal_imgs[1] = this.Ball_imgs[0];
         // The order of item ids (1, 2, 3 ...) and goal_imgs indices (id - 1) is fixed regardless
         // of sorting; only inputValue and option_id follow the sort.
-        this.option_id[this.i] = 2;
+        this.option_id[this.slot] = 2;
         count = this.Ball_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shodi_adi1 = long.Parse(PlayerPrefs.GetString("shodi_adi1"));
         OptionGen.itemOfOption_temp["shodi_adi1"] = this.shodi_adi1;
-        this.i = this.sort_options(this.shodi_adi1);
-        this.inputValue[this.i] = this.shodi_adi1;
+        this.slot = this.sort_options(this.shodi_adi1);
+        this.inputValue[this.slot] = this.shodi_adi1;
         this.goal_imgs[2] = this.shodi_adi_imgs[0];
-        this.option_id[this.i] = 3;
+        this.option_id[this.slot] = 3;
         count = this.shodi_adi1 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shodi_adi2 = long.Parse(PlayerPrefs.GetString("shodi_adi2"));
         OptionGen.itemOfOption_temp["shodi_adi2"] = this.shodi_adi2;
-        this.i = this.sort_options(this.shodi_adi2);
-        this.inputValue[this.i] = this.shodi_adi2;
+        this.slot = this.sort_options(this.shodi_adi2);
+        this.inputValue[this.slot] = this.shodi_adi2;
         this.goal_imgs[3] = this.shodi_adi_imgs[1];
-        this.option_id[this.i] = 4;
+        this.option_id[this.slot] = 4;
         count = this.shodi_adi2 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shodi_adi3 = long.Parse(PlayerPrefs.GetString("shodi_adi3"));
         OptionGen.itemOfOption_temp["shodi_adi3"] = this.shodi_adi3;
-        this.i = this.sort_options(this.shodi_adi3);
-        this.inputValue[this.i] = this.shodi_adi3;
+        this.slot = this.sort_options(this.shodi_adi3);
+        this.inputValue[this.slot] = this.shodi_adi3;
         this.goal_imgs[4] = this.shodi_adi_imgs[2];
-        this.option_id[this.i] = 5;
+        this.option_id[this.slot] = 5;
         count = this.shodi_adi3 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shodi_adi4 = long.Parse(PlayerPrefs.GetString("shodi_adi4"));
         OptionGen.itemOfOption_temp["shodi_adi4"] = this.shodi_adi4;
-        this.i = this.sort_options(this.shodi_adi4);
-        this.inputValue[this.i] = this.shodi_adi4;
+        this.slot = this.sort_options(this.shodi_adi4);
+        this.inputValue[this.slot] = this.shodi_adi4;
         this.goal_imgs[5] = this.shodi_adi_imgs[3];
-        this.option_id[this.i] = 6;
+        this.option_id[this.slot] = 6;
         count = this.shodi_adi4 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shodi_adi5 = long.Parse(PlayerPrefs.GetString("shodi_adi5"));
         OptionGen.itemOfOption_temp["shodi_adi5"] = this.shodi_adi5;
-        this.i = this.sort_options(this.shodi_adi5);
-        this.inputValue[this.i] = this.shodi_adi5;
+        this.slot = this.sort_options(this.shodi_adi5);
+        this.inputValue[this.slot] = this.shodi_adi5;
         this.goal_imgs[6] = this.shodi_adi_imgs[4];
-        this.option_id[this.i] = 7;
+        this.option_id[this.slot] = 7;
         count = this.shodi_adi5 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shodi_adi6 = long.Parse(PlayerPrefs.GetString("shodi_adi6"));
         OptionGen.itemOfOption_temp["shodi_adi6"] = this.shodi_adi6;
-        this.i = this.sort_options(this.shodi_adi6);
-        this.inputValue[this.i] = this.shodi_adi6;
+        this.slot = this.sort_options(this.shodi_adi6);
+        this.inputValue[this.slot] = this.shodi_adi6;
         this.goal_imgs[7] = this.shodi_adi_imgs[5];
-        this.option_id[this.i] = 8;
+        this.option_id[this.slot] = 8;
         count = this.shodi_adi6 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.drible_sade = long.Parse(PlayerPrefs.GetString("drible_sade"));
         OptionGen.itemOfOption_temp["drible_sade"] = this.drible_sade;
-        this.i = this.sort_options(this.drible_sade);
-        this.inputValue[this.i] = this.drible_sade;
+        this.slot = this.sort_options(this.drible_sade);
+        this.inputValue[this.slot] = this.drible_sade;
         this.goal_imgs[8] = this.drible_imgs[0];
-        this.option_id[this.i] = 9;
+        this.option_id[this.slot] = 9;
         count = this.drible_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shoot_sade = long.Parse(PlayerPrefs.GetString("shoot_sade"));
         OptionGen.itemOfOption_temp["shoot_sade"] = this.shoot_sade;
-        this.i = this.sort_options(this.shoot_sade);
-        this.inputValue[this.i] = this.shoot_sade;
+        this.slot = this.sort_options(this.shoot_sade);
+        this.inputValue[this.slot] = this.shoot_sade;
         this.goal_imgs[9] = this.shoot_imgs[0];
-        this.option_id[this.i] = 10;
+        this.option_id[this.slot] = 10;
         count = this.shoot_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shoaar1 = long.Parse(PlayerPrefs.GetString("shoaar1"));
         OptionGen.itemOfOption_temp["shoaar1"] = this.shoaar1;
-        this.i = this.sort_options(this.shoaar1);
-        this.inputValue[this.i] = this.shoaar1;
+        this.slot = this.sort_options(this.shoaar1);
+        this.inputValue[this.slot] = this.shoaar1;
         this.goal_imgs[10] = this.shoaar_imgs[0];
-        this.option_id[this.i] = 11;
+        this.option_id[this.slot] = 11;
         count = this.shoaar1 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator1 = long.Parse(PlayerPrefs.GetString("avator1"));
             OptionGen.itemOfOption_temp["avator1"] = this.avator1;
-            this.i = this.sort_options(this.avator1);
-            this.inputValue[this.i] = this.avator1;
+            this.slot = this.sort_options(this.avator1);
+            this.inputValue[this.slot] = this.avator1;
             this.goal_imgs[11] = this.avator_esteghlal_imgs[0];
-            this.option_id[this.i] = 12;
+            this.option_id[this.slot] = 12;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar1.sprite = this.avator_esteghlal_imgs[0];
             }
             count = this.avator1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             // Avatar tiles are greyed out when the player owns none (count <= 0). Other power-ups
             // below are gated by player level instead.
             if ((count <= 0L) && (currentScene.buildIndex == 1))
@@ -1058,16 +1058,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator1 = long.Parse(PlayerPrefs.GetString("avator1"));
             OptionGen.itemOfOption_temp["avator1"] = this.avator1;
-            this.i = this.sort_options(this.avator1);
-            this.inputValue[this.i] = this.avator1;
+            this.slot = this.sort_options(this.avator1);
+            this.inputValue[this.slot] = this.avator1;
             this.goal_imgs[11] = this.avator_perspolis_imgs[0];
-            this.option_id[this.i] = 12;
+            this.option_id[this.slot] = 12;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar1.sprite = this.avator_perspolis_imgs[0];
             }
             count = this.avator1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(true);
@@ -1081,16 +1081,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator1 = long.Parse(PlayerPrefs.GetString("avator1"));
             OptionGen.itemOfOption_temp["avator1"] = this.avator1;
-            this.i = this.sort_options(this.avator1);
-            this.inputValue[this.i] = this.avator1;
+            this.slot = this.sort_options(this.avator1);
+            this.inputValue[this.slot] = this.avator1;
             this.goal_imgs[11] = this.avator_tractor_imgs[0];
-            this.option_id[this.i] = 12;
+            this.option_id[this.slot] = 12;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar1.sprite = this.avator_tractor_imgs[0];
             }
             count = this.avator1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar1_disable.SetActive(true);
@@ -1104,53 +1104,53 @@ public class OptionGen : MonoBehaviour
         {
             this.bazikon1 = long.Parse(PlayerPrefs.GetString("bazikon1"));
             OptionGen.itemOfOption_temp["bazikon1"] = this.bazikon1;
-            this.i = this.sort_options(this.bazikon1);
-            this.inputValue[this.i] = this.bazikon1;
+            this.slot = this.sort_options(this.bazikon1);
+            this.inputValue[this.slot] = this.bazikon1;
             this.goal_imgs[12] = this.bazikon_esteghlal_imgs[1];
-            this.option_id[this.i] = 13;
+            this.option_id[this.slot] = 13;
             count = this.bazikon1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
             this.bazikon1 = long.Parse(PlayerPrefs.GetString("bazikon1"));
             OptionGen.itemOfOption_temp["bazikon1"] = this.bazikon1;
-            this.i = this.sort_options(this.bazikon1);
-            this.inputValue[this.i] = this.bazikon1;
+            this.slot = this.sort_options(this.bazikon1);
+            this.inputValue[this.slot] = this.bazikon1;
             this.goal_imgs[12] = this.bazikon_perspolis_imgs[1];
-            this.option_id[this.i] = 13;
+            this.option_id[this.slot] = 13;
             count = this.bazikon1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
             this.bazikon1 = long.Parse(PlayerPrefs.GetString("bazikon1"));
             OptionGen.itemOfOption_temp["bazikon1"] = this.bazikon1;
-            this.i = this.sort_options(this.bazikon1);
-            this.inputValue[this.i] = this.bazikon1;
+            this.slot = this.sort_options(this.bazikon1);
+            this.inputValue[this.slot] = this.bazikon1;
             this.goal_imgs[12] = this.bazikon_tractor_imgs[1];
-            this.option_id[this.i] = 13;
+            this.option_id[this.slot] = 13;
             count = this.bazikon1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         // Unlike its neighbours, this item does not write options_value_masraf, so its entry keeps
         // the value left from the clear above.
         this.jump_poshtak = long.Parse(PlayerPrefs.GetString("jump_poshtak"));
         OptionGen.itemOfOption_temp["jump_poshtak"] = this.jump_poshtak;
-        this.i = this.sort_options(this.jump_poshtak);
-        this.inputValue[this.i] = this.jump_poshtak;
+        this.slot = this.sort_options(this.jump_poshtak);
+        this.inputValue[this.slot] = this.jump_poshtak;
         this.goal_imgs[13] = this.drible_imgs[1];
-        this.option_id[this.i] = 14;
+        this.option_id[this.slot] = 14;
         this.shodi_cr7 = long.Parse(PlayerPrefs.GetString("shodi_cr7"));
         OptionGen.itemOfOption_temp["shodi_cr7"] = this.shodi_cr7;
-        this.i = this.sort_options(this.shodi_cr7);
+        this.slot = this.sort_options(this.shodi_cr7);
         this.goal_imgs[14] = this.shodi_imgs[0];
-        this.option_id[this.i] = 15;
+        this.option_id[this.slot] = 15;
         // Stored after option_id here, unlike the other items. The order does not matter because
         // both use the same slot i.
-        this.inputValue[this.i] = this.shodi_cr7;
+        this.inputValue[this.slot] = this.shodi_cr7;
         count = this.shodi_cr7 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the celebration panel stays disabled below level 14.
         if ((this.total_in_optionGen.level < 14) && (currentScene.buildIndex == 1))
         {
@@ -1167,20 +1167,20 @@ public class OptionGen : MonoBehaviour
         }
         this.shoot_bargardoon = long.Parse(PlayerPrefs.GetString("shoot_bargardoon"));
         OptionGen.itemOfOption_temp["shoot_bargardoon"] = this.shoot_bargardoon;
-        this.i = this.sort_options(this.shoot_bargardoon);
-        this.inputValue[this.i] = this.shoot_bargardoon;
+        this.slot = this.sort_options(this.shoot_bargardoon);
+        this.inputValue[this.slot] = this.shoot_bargardoon;
         this.goal_imgs[15] = this.shoot_imgs[1];
-        this.option_id[this.i] = 0x10;
+        this.option_id[this.slot] = 0x10;
         count = this.shoot_bargardoon % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.Separ_sade = long.Parse(PlayerPrefs.GetString("Separ_sade1"));
         OptionGen.itemOfOption_temp["Separ_sade1"] = this.Separ_sade;
-        this.i = this.sort_options(this.Separ_sade);
-        this.inputValue[this.i] = this.Separ_sade;
+        this.slot = this.sort_options(this.Separ_sade);
+        this.inputValue[this.slot] = this.Separ_sade;
         this.goal_imgs[0x10] = this.separ_sade_imgs;
-        this.option_id[this.i] = 0x11;
+        this.option_id[this.slot] = 0x11;
         count = this.Separ_sade % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the plain shield unlocks at level 5.
         if ((this.total_in_optionGen.level < 5) && (currentScene.buildIndex == 1))
         {
@@ -1197,12 +1197,12 @@ public class OptionGen : MonoBehaviour
         }
         this.narenjak_doodza = long.Parse(PlayerPrefs.GetString("narenjak_doodza1"));
         OptionGen.itemOfOption_temp["narenjak_doodza1"] = this.narenjak_doodza;
-        this.i = this.sort_options(this.narenjak_doodza);
-        this.inputValue[this.i] = this.narenjak_doodza;
+        this.slot = this.sort_options(this.narenjak_doodza);
+        this.inputValue[this.slot] = this.narenjak_doodza;
         this.goal_imgs[0x11] = this.narenjak_imgs[1];
-        this.option_id[this.i] = 0x12;
+        this.option_id[this.slot] = 0x12;
         count = this.narenjak_doodza % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: this grenade unlocks at level 36.
         if ((this.total_in_optionGen.level < 0x24) && (currentScene.buildIndex == 1))
         {
@@ -1219,28 +1219,28 @@ public class OptionGen : MonoBehaviour
         }
         this.Ball_atashi = long.Parse(PlayerPrefs.GetString("Ball_atashi"));
         OptionGen.itemOfOption_temp["Ball_atashi"] = this.Ball_atashi;
-        this.i = this.sort_options(this.Ball_atashi);
-        this.inputValue[this.i] = this.Ball_atashi;
+        this.slot = this.sort_options(this.Ball_atashi);
+        this.inputValue[this.slot] = this.Ball_atashi;
         this.goal_imgs[0x12] = this.Ball_imgs[1];
-        this.option_id[this.i] = 0x13;
+        this.option_id[this.slot] = 0x13;
         count = this.Ball_atashi % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.Ball_enfejar_ghoal_shodan = long.Parse(PlayerPrefs.GetString("Ball_enfejar_ghoal_shodan"));
         OptionGen.itemOfOption_temp["Ball_enfejar_ghoal_shodan"] = this.Ball_enfejar_ghoal_shodan;
-        this.i = this.sort_options(this.Ball_enfejar_ghoal_shodan);
-        this.inputValue[this.i] = this.Ball_enfejar_ghoal_shodan;
+        this.slot = this.sort_options(this.Ball_enfejar_ghoal_shodan);
+        this.inputValue[this.slot] = this.Ball_enfejar_ghoal_shodan;
         this.goal_imgs[0x13] = this.Ball_imgs[2];
-        this.option_id[this.i] = 20;
+        this.option_id[this.slot] = 20;
         count = this.Ball_enfejar_ghoal_shodan % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.roghan_dar_masir = long.Parse(PlayerPrefs.GetString("roghan_dar_masir"));
         OptionGen.itemOfOption_temp["roghan_dar_masir"] = this.roghan_dar_masir;
-        this.i = this.sort_options(this.roghan_dar_masir);
-        this.inputValue[this.i] = this.roghan_dar_masir;
+        this.slot = this.sort_options(this.roghan_dar_masir);
+        this.inputValue[this.slot] = this.roghan_dar_masir;
         this.goal_imgs[20] = this.motefareghe_imgs[2];
-        this.option_id[this.i] = 0x15;
+        this.option_id[this.slot] = 0x15;
         count = this.roghan_dar_masir % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the oil trap unlocks at level 50.
         if ((this.total_in_optionGen.level < 50) && (currentScene.buildIndex == 1))
         {
@@ -1257,26 +1257,26 @@ public class OptionGen : MonoBehaviour
         }
         this.shoaar2 = long.Parse(PlayerPrefs.GetString("shoaar2"));
         OptionGen.itemOfOption_temp["shoaar2"] = this.shoaar2;
-        this.i = this.sort_options(this.shoaar2);
-        this.inputValue[this.i] = this.shoaar2;
+        this.slot = this.sort_options(this.shoaar2);
+        this.inputValue[this.slot] = this.shoaar2;
         this.goal_imgs[0x15] = this.shoaar_imgs[1];
-        this.option_id[this.i] = 0x16;
+        this.option_id[this.slot] = 0x16;
         count = this.shoaar2 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator2 = long.Parse(PlayerPrefs.GetString("avator2"));
             OptionGen.itemOfOption_temp["avator2"] = this.avator2;
-            this.i = this.sort_options(this.avator2);
-            this.inputValue[this.i] = this.avator2;
+            this.slot = this.sort_options(this.avator2);
+            this.inputValue[this.slot] = this.avator2;
             this.goal_imgs[0x16] = this.avator_esteghlal_imgs[1];
-            this.option_id[this.i] = 0x17;
+            this.option_id[this.slot] = 0x17;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar2.sprite = this.avator_esteghlal_imgs[1];
             }
             count = this.avator2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(true);
@@ -1287,16 +1287,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator3 = long.Parse(PlayerPrefs.GetString("avator3"));
             OptionGen.itemOfOption_temp["avator3"] = this.avator3;
-            this.i = this.sort_options(this.avator3);
-            this.inputValue[this.i] = this.avator3;
+            this.slot = this.sort_options(this.avator3);
+            this.inputValue[this.slot] = this.avator3;
             this.goal_imgs[0x17] = this.avator_esteghlal_imgs[2];
-            this.option_id[this.i] = 0x18;
+            this.option_id[this.slot] = 0x18;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar3.sprite = this.avator_esteghlal_imgs[2];
             }
             count = this.avator3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(true);
@@ -1310,16 +1310,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator2 = long.Parse(PlayerPrefs.GetString("avator2"));
             OptionGen.itemOfOption_temp["avator2"] = this.avator2;
-            this.i = this.sort_options(this.avator2);
-            this.inputValue[this.i] = this.avator2;
+            this.slot = this.sort_options(this.avator2);
+            this.inputValue[this.slot] = this.avator2;
             this.goal_imgs[0x16] = this.avator_perspolis_imgs[1];
-            this.option_id[this.i] = 0x17;
+            this.option_id[this.slot] = 0x17;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar2.sprite = this.avator_perspolis_imgs[1];
             }
             count = this.avator2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(true);
@@ -1330,16 +1330,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator3 = long.Parse(PlayerPrefs.GetString("avator3"));
             OptionGen.itemOfOption_temp["avator3"] = this.avator3;
-            this.i = this.sort_options(this.avator3);
-            this.inputValue[this.i] = this.avator3;
+            this.slot = this.sort_options(this.avator3);
+            this.inputValue[this.slot] = this.avator3;
             this.goal_imgs[0x17] = this.avator_perspolis_imgs[2];
-            this.option_id[this.i] = 0x18;
+            this.option_id[this.slot] = 0x18;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar3.sprite = this.avator_perspolis_imgs[2];
             }
             count = this.avator3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(true);
@@ -1353,16 +1353,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator2 = long.Parse(PlayerPrefs.GetString("avator2"));
             OptionGen.itemOfOption_temp["avator2"] = this.avator2;
-            this.i = this.sort_options(this.avator2);
-            this.inputValue[this.i] = this.avator2;
+            this.slot = this.sort_options(this.avator2);
+            this.inputValue[this.slot] = this.avator2;
             this.goal_imgs[0x16] = this.avator_tractor_imgs[1];
-            this.option_id[this.i] = 0x17;
+            this.option_id[this.slot] = 0x17;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar2.sprite = this.avator_tractor_imgs[1];
             }
             count = this.avator2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar2_disable.SetActive(true);
@@ -1373,16 +1373,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator3 = long.Parse(PlayerPrefs.GetString("avator3"));
             OptionGen.itemOfOption_temp["avator3"] = this.avator3;
-            this.i = this.sort_options(this.avator3);
-            this.inputValue[this.i] = this.avator3;
+            this.slot = this.sort_options(this.avator3);
+            this.inputValue[this.slot] = this.avator3;
             this.goal_imgs[0x17] = this.avator_tractor_imgs[2];
-            this.option_id[this.i] = 0x18;
+            this.option_id[this.slot] = 0x18;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar3.sprite = this.avator_tractor_imgs[2];
             }
             count = this.avator3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar3_disable.SetActive(true);
@@ -1396,51 +1396,51 @@ public class OptionGen : MonoBehaviour
         {
             this.bazikon2 = long.Parse(PlayerPrefs.GetString("bazikon2"));
             OptionGen.itemOfOption_temp["bazikon2"] = this.bazikon2;
-            this.i = this.sort_options(this.bazikon2);
-            this.inputValue[this.i] = this.bazikon2;
+            this.slot = this.sort_options(this.bazikon2);
+            this.inputValue[this.slot] = this.bazikon2;
             this.goal_imgs[0x18] = this.bazikon_esteghlal_imgs[2];
-            this.option_id[this.i] = 0x19;
+            this.option_id[this.slot] = 0x19;
             count = this.bazikon2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
             this.bazikon2 = long.Parse(PlayerPrefs.GetString("bazikon2"));
             OptionGen.itemOfOption_temp["bazikon2"] = this.bazikon2;
-            this.i = this.sort_options(this.bazikon2);
-            this.inputValue[this.i] = this.bazikon2;
+            this.slot = this.sort_options(this.bazikon2);
+            this.inputValue[this.slot] = this.bazikon2;
             this.goal_imgs[0x18] = this.bazikon_perspolis_imgs[2];
-            this.option_id[this.i] = 0x19;
+            this.option_id[this.slot] = 0x19;
             count = this.bazikon2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
             this.bazikon2 = long.Parse(PlayerPrefs.GetString("bazikon2"));
             OptionGen.itemOfOption_temp["bazikon2"] = this.bazikon2;
-            this.i = this.sort_options(this.bazikon2);
-            this.inputValue[this.i] = this.bazikon2;
+            this.slot = this.sort_options(this.bazikon2);
+            this.inputValue[this.slot] = this.bazikon2;
             this.goal_imgs[0x18] = this.bazikon_tractor_imgs[2];
-            this.option_id[this.i] = 0x19;
+            this.option_id[this.slot] = 0x19;
             count = this.bazikon2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         this.dirble_zeidani = long.Parse(PlayerPrefs.GetString("dirble_zeidani"));
         OptionGen.itemOfOption_temp["dirble_zeidani"] = this.dirble_zeidani;
-        this.i = this.sort_options(this.dirble_zeidani);
-        this.inputValue[this.i] = this.dirble_zeidani;
+        this.slot = this.sort_options(this.dirble_zeidani);
+        this.inputValue[this.slot] = this.dirble_zeidani;
         this.goal_imgs[0x19] = this.drible_imgs[2];
-        this.option_id[this.i] = 0x1a;
+        this.option_id[this.slot] = 0x1a;
         count = this.dirble_zeidani % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.Separ_ghodrati = long.Parse(PlayerPrefs.GetString("Separ_ghodrati1"));
         OptionGen.itemOfOption_temp["Separ_ghodrati1"] = this.Separ_ghodrati;
-        this.i = this.sort_options(this.Separ_ghodrati);
-        this.inputValue[this.i] = this.Separ_ghodrati;
+        this.slot = this.sort_options(this.Separ_ghodrati);
+        this.inputValue[this.slot] = this.Separ_ghodrati;
         this.goal_imgs[0x1a] = this.separ_ghodrati_imgs;
-        this.option_id[this.i] = 0x1b;
+        this.option_id[this.slot] = 0x1b;
         count = this.Separ_ghodrati % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the power shield unlocks at level 26.
         if ((this.total_in_optionGen.level < 0x1a) && (currentScene.buildIndex == 1))
         {
@@ -1457,12 +1457,12 @@ public class OptionGen : MonoBehaviour
         }
         this.shodi_gun = long.Parse(PlayerPrefs.GetString("shodi_gun"));
         OptionGen.itemOfOption_temp["shodi_gun"] = this.shodi_gun;
-        this.i = this.sort_options(this.shodi_gun);
-        this.inputValue[this.i] = this.shodi_gun;
+        this.slot = this.sort_options(this.shodi_gun);
+        this.inputValue[this.slot] = this.shodi_gun;
         this.goal_imgs[0x1b] = this.shodi_imgs[1];
-        this.option_id[this.i] = 0x1c;
+        this.option_id[this.slot] = 0x1c;
         count = this.shodi_gun % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 12.
         if ((this.total_in_optionGen.level < 12) && (currentScene.buildIndex == 1))
         {
@@ -1479,20 +1479,20 @@ public class OptionGen : MonoBehaviour
         }
         this.shoot_acrobat = long.Parse(PlayerPrefs.GetString("shoot_acrobat"));
         OptionGen.itemOfOption_temp["shoot_acrobat"] = this.shoot_acrobat;
-        this.i = this.sort_options(this.shoot_acrobat);
-        this.inputValue[this.i] = this.shoot_acrobat;
+        this.slot = this.sort_options(this.shoot_acrobat);
+        this.inputValue[this.slot] = this.shoot_acrobat;
         this.goal_imgs[0x1c] = this.shoot_imgs[2];
-        this.option_id[this.i] = 0x1d;
+        this.option_id[this.slot] = 0x1d;
         count = this.shoot_acrobat % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.narenjak_enfejari = long.Parse(PlayerPrefs.GetString("narenjak_enfejari1"));
         OptionGen.itemOfOption_temp["narenjak_enfejari1"] = this.narenjak_enfejari;
-        this.i = this.sort_options(this.narenjak_enfejari);
-        this.inputValue[this.i] = this.narenjak_enfejari;
+        this.slot = this.sort_options(this.narenjak_enfejari);
+        this.inputValue[this.slot] = this.narenjak_enfejari;
         this.goal_imgs[0x1d] = this.narenjak_imgs[0];
-        this.option_id[this.i] = 30;
+        this.option_id[this.slot] = 30;
         count = this.narenjak_enfejari % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the explosive grenade unlocks at level 55.
         if ((this.total_in_optionGen.level < 0x37) && (currentScene.buildIndex == 1))
         {
@@ -1509,12 +1509,12 @@ public class OptionGen : MonoBehaviour
         }
         this.darvazeban_gij = long.Parse(PlayerPrefs.GetString("darvazeban_gij"));
         OptionGen.itemOfOption_temp["darvazeban_gij"] = this.darvazeban_gij;
-        this.i = this.sort_options(this.darvazeban_gij);
-        this.inputValue[this.i] = this.darvazeban_gij;
+        this.slot = this.sort_options(this.darvazeban_gij);
+        this.inputValue[this.slot] = this.darvazeban_gij;
         this.goal_imgs[30] = this.darvazeban_imgs[1];
-        this.option_id[this.i] = 0x1f;
+        this.option_id[this.slot] = 0x1f;
         count = this.darvazeban_gij % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // This goalkeeper item is gated by count, not by level.
         if ((count <= 0L) && (currentScene.buildIndex == 1))
         {
@@ -1531,26 +1531,26 @@ public class OptionGen : MonoBehaviour
         }
         this.shoaar3 = long.Parse(PlayerPrefs.GetString("shoaar3"));
         OptionGen.itemOfOption_temp["shoaar3"] = this.shoaar3;
-        this.i = this.sort_options(this.shoaar3);
-        this.inputValue[this.i] = this.shoaar3;
+        this.slot = this.sort_options(this.shoaar3);
+        this.inputValue[this.slot] = this.shoaar3;
         this.goal_imgs[0x1f] = this.shoaar_imgs[2];
-        this.option_id[this.i] = 0x20;
+        this.option_id[this.slot] = 0x20;
         count = this.shoaar3 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator4 = long.Parse(PlayerPrefs.GetString("avator4"));
             OptionGen.itemOfOption_temp["avator4"] = this.avator4;
-            this.i = this.sort_options(this.avator4);
-            this.inputValue[this.i] = this.avator4;
+            this.slot = this.sort_options(this.avator4);
+            this.inputValue[this.slot] = this.avator4;
             this.goal_imgs[0x20] = this.avator_esteghlal_imgs[3];
-            this.option_id[this.i] = 0x21;
+            this.option_id[this.slot] = 0x21;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar4.sprite = this.avator_esteghlal_imgs[3];
             }
             count = this.avator4 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(true);
@@ -1561,16 +1561,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator5 = long.Parse(PlayerPrefs.GetString("avator5"));
             OptionGen.itemOfOption_temp["avator5"] = this.avator5;
-            this.i = this.sort_options(this.avator5);
-            this.inputValue[this.i] = this.avator5;
+            this.slot = this.sort_options(this.avator5);
+            this.inputValue[this.slot] = this.avator5;
             this.goal_imgs[0x21] = this.avator_esteghlal_imgs[4];
-            this.option_id[this.i] = 0x22;
+            this.option_id[this.slot] = 0x22;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar5.sprite = this.avator_esteghlal_imgs[4];
             }
             count = this.avator5 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(true);
@@ -1584,16 +1584,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator4 = long.Parse(PlayerPrefs.GetString("avator4"));
             OptionGen.itemOfOption_temp["avator4"] = this.avator4;
-            this.i = this.sort_options(this.avator4);
-            this.inputValue[this.i] = this.avator4;
+            this.slot = this.sort_options(this.avator4);
+            this.inputValue[this.slot] = this.avator4;
             this.goal_imgs[0x20] = this.avator_perspolis_imgs[3];
-            this.option_id[this.i] = 0x21;
+            this.option_id[this.slot] = 0x21;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar4.sprite = this.avator_perspolis_imgs[3];
             }
             count = this.avator4 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(true);
@@ -1604,16 +1604,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator5 = long.Parse(PlayerPrefs.GetString("avator5"));
             OptionGen.itemOfOption_temp["avator5"] = this.avator5;
-            this.i = this.sort_options(this.avator5);
-            this.inputValue[this.i] = this.avator5;
+            this.slot = this.sort_options(this.avator5);
+            this.inputValue[this.slot] = this.avator5;
             this.goal_imgs[0x21] = this.avator_perspolis_imgs[4];
-            this.option_id[this.i] = 0x22;
+            this.option_id[this.slot] = 0x22;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar5.sprite = this.avator_perspolis_imgs[4];
             }
             count = this.avator5 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(true);
@@ -1627,16 +1627,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator4 = long.Parse(PlayerPrefs.GetString("avator4"));
             OptionGen.itemOfOption_temp["avator4"] = this.avator4;
-            this.i = this.sort_options(this.avator4);
-            this.inputValue[this.i] = this.avator4;
+            this.slot = this.sort_options(this.avator4);
+            this.inputValue[this.slot] = this.avator4;
             this.goal_imgs[0x20] = this.avator_tractor_imgs[3];
-            this.option_id[this.i] = 0x21;
+            this.option_id[this.slot] = 0x21;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar4.sprite = this.avator_tractor_imgs[3];
             }
             count = this.avator4 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar4_disable.SetActive(true);
@@ -1647,16 +1647,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator5 = long.Parse(PlayerPrefs.GetString("avator5"));
             OptionGen.itemOfOption_temp["avator5"] = this.avator5;
-            this.i = this.sort_options(this.avator5);
-            this.inputValue[this.i] = this.avator5;
+            this.slot = this.sort_options(this.avator5);
+            this.inputValue[this.slot] = this.avator5;
             this.goal_imgs[0x21] = this.avator_tractor_imgs[4];
-            this.option_id[this.i] = 0x22;
+            this.option_id[this.slot] = 0x22;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar5.sprite = this.avator_tractor_imgs[4];
             }
             count = this.avator5 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar5_disable.SetActive(true);
@@ -1670,43 +1670,43 @@ public class OptionGen : MonoBehaviour
         {
             this.bazikon3 = long.Parse(PlayerPrefs.GetString("bazikon3"));
             OptionGen.itemOfOption_temp["bazikon3"] = this.bazikon3;
-            this.i = this.sort_options(this.bazikon3);
-            this.inputValue[this.i] = this.bazikon3;
+            this.slot = this.sort_options(this.bazikon3);
+            this.inputValue[this.slot] = this.bazikon3;
             this.goal_imgs[0x22] = this.bazikon_esteghlal_imgs[3];
-            this.option_id[this.i] = 0x23;
+            this.option_id[this.slot] = 0x23;
             count = this.bazikon3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
             this.bazikon3 = long.Parse(PlayerPrefs.GetString("bazikon3"));
             OptionGen.itemOfOption_temp["bazikon3"] = this.bazikon3;
-            this.i = this.sort_options(this.bazikon3);
-            this.inputValue[this.i] = this.bazikon3;
+            this.slot = this.sort_options(this.bazikon3);
+            this.inputValue[this.slot] = this.bazikon3;
             this.goal_imgs[0x22] = this.bazikon_perspolis_imgs[3];
-            this.option_id[this.i] = 0x23;
+            this.option_id[this.slot] = 0x23;
             count = this.bazikon3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
             this.bazikon3 = long.Parse(PlayerPrefs.GetString("bazikon3"));
             OptionGen.itemOfOption_temp["bazikon3"] = this.bazikon3;
-            this.i = this.sort_options(this.bazikon3);
-            this.inputValue[this.i] = this.bazikon3;
+            this.slot = this.sort_options(this.bazikon3);
+            this.inputValue[this.slot] = this.bazikon3;
             this.goal_imgs[0x22] = this.bazikon_tractor_imgs[3];
-            this.option_id[this.i] = 0x23;
+            this.option_id[this.slot] = 0x23;
             count = this.bazikon3 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         this.jadoogar1 = long.Parse(PlayerPrefs.GetString("jadoogar1"));
         OptionGen.itemOfOption_temp["jadoogar1"] = this.jadoogar1;
-        this.i = this.sort_options(this.jadoogar1);
-        this.inputValue[this.i] = this.jadoogar1;
+        this.slot = this.sort_options(this.jadoogar1);
+        this.inputValue[this.slot] = this.jadoogar1;
         this.goal_imgs[0x23] = this.jadoogar_imgs[0];
-        this.option_id[this.i] = 0x24;
+        this.option_id[this.slot] = 0x24;
         count = this.jadoogar1 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         if ((count <= 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_jadoogar1_disable.SetActive(true);
@@ -1722,12 +1722,12 @@ public class OptionGen : MonoBehaviour
         }
         this.laser = long.Parse(PlayerPrefs.GetString("laser1"));
         OptionGen.itemOfOption_temp["laser1"] = this.laser;
-        this.i = this.sort_options(this.laser);
-        this.inputValue[this.i] = this.laser;
+        this.slot = this.sort_options(this.laser);
+        this.inputValue[this.slot] = this.laser;
         this.goal_imgs[0x24] = this.laser_imgs;
-        this.option_id[this.i] = 0x25;
+        this.option_id[this.slot] = 0x25;
         count = this.laser % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the laser unlocks at level 43.
         if ((this.total_in_optionGen.level < 0x2b) && (currentScene.buildIndex == 1))
         {
@@ -1744,12 +1744,12 @@ public class OptionGen : MonoBehaviour
         }
         this.shodi_gitar = long.Parse(PlayerPrefs.GetString("shodi_gitar"));
         OptionGen.itemOfOption_temp["shodi_gitar"] = this.shodi_gitar;
-        this.i = this.sort_options(this.shodi_gitar);
-        this.inputValue[this.i] = this.shodi_gitar;
+        this.slot = this.sort_options(this.shodi_gitar);
+        this.inputValue[this.slot] = this.shodi_gitar;
         this.goal_imgs[0x25] = this.shodi_imgs[2];
-        this.option_id[this.i] = 0x26;
+        this.option_id[this.slot] = 0x26;
         count = this.shodi_gitar % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 6.
         if ((this.total_in_optionGen.level < 6) && (currentScene.buildIndex == 1))
         {
@@ -1767,12 +1767,12 @@ public class OptionGen : MonoBehaviour
         }
         this.chizkhor_kardan_bazikon = long.Parse(PlayerPrefs.GetString("chizkhor_kardan_bazikon"));
         OptionGen.itemOfOption_temp["chizkhor_kardan_bazikon"] = this.chizkhor_kardan_bazikon;
-        this.i = this.sort_options(this.chizkhor_kardan_bazikon);
-        this.inputValue[this.i] = this.chizkhor_kardan_bazikon;
+        this.slot = this.sort_options(this.chizkhor_kardan_bazikon);
+        this.inputValue[this.slot] = this.chizkhor_kardan_bazikon;
         this.goal_imgs[0x26] = this.motefareghe_imgs[1];
-        this.option_id[this.i] = 0x27;
+        this.option_id[this.slot] = 0x27;
         count = this.chizkhor_kardan_bazikon % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: this item unlocks at level 77.
         if ((this.total_in_optionGen.level < 0x4d) && (currentScene.buildIndex == 1))
         {
@@ -1789,12 +1789,12 @@ public class OptionGen : MonoBehaviour
         }
         this.parandeye_shytoon = long.Parse(PlayerPrefs.GetString("parandeye_shytoon"));
         OptionGen.itemOfOption_temp["parandeye_shytoon"] = this.parandeye_shytoon;
-        this.i = this.sort_options(this.parandeye_shytoon);
-        this.inputValue[this.i] = this.parandeye_shytoon;
+        this.slot = this.sort_options(this.parandeye_shytoon);
+        this.inputValue[this.slot] = this.parandeye_shytoon;
         this.goal_imgs[0x27] = this.motefareghe_imgs[3];
-        this.option_id[this.i] = 40;
+        this.option_id[this.slot] = 40;
         count = this.parandeye_shytoon % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: this item unlocks at level 69.
         if ((this.total_in_optionGen.level < 0x45) && (currentScene.buildIndex == 1))
         {
@@ -1811,20 +1811,20 @@ public class OptionGen : MonoBehaviour
         }
         this.shoaar4 = long.Parse(PlayerPrefs.GetString("shoaar4"));
         OptionGen.itemOfOption_temp["shoaar4"] = this.shoaar4;
-        this.i = this.sort_options(this.shoaar4);
-        this.inputValue[this.i] = this.shoaar4;
+        this.slot = this.sort_options(this.shoaar4);
+        this.inputValue[this.slot] = this.shoaar4;
         this.goal_imgs[40] = this.shoaar_imgs[3];
-        this.option_id[this.i] = 0x29;
+        this.option_id[this.slot] = 0x29;
         count = this.shoaar4 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.ghate_barghe_varzeshga = long.Parse(PlayerPrefs.GetString("ghate_barghe_varzeshga"));
         OptionGen.itemOfOption_temp["ghate_barghe_varzeshga"] = this.ghate_barghe_varzeshga;
-        this.i = this.sort_options(this.ghate_barghe_varzeshga);
-        this.inputValue[this.i] = this.ghate_barghe_varzeshga;
+        this.slot = this.sort_options(this.ghate_barghe_varzeshga);
+        this.inputValue[this.slot] = this.ghate_barghe_varzeshga;
         this.goal_imgs[0x29] = this.motefareghe_imgs[7];
-        this.option_id[this.i] = 0x2a;
+        this.option_id[this.slot] = 0x2a;
         count = this.ghate_barghe_varzeshga % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the stadium power cut unlocks at level 73.
         if ((this.total_in_optionGen.level < 0x49) && (currentScene.buildIndex == 1))
         {
@@ -1843,16 +1843,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator6 = long.Parse(PlayerPrefs.GetString("avator6"));
             OptionGen.itemOfOption_temp["avator6"] = this.avator6;
-            this.i = this.sort_options(this.avator6);
-            this.inputValue[this.i] = this.avator6;
+            this.slot = this.sort_options(this.avator6);
+            this.inputValue[this.slot] = this.avator6;
             this.goal_imgs[0x2a] = this.avator_esteghlal_imgs[5];
-            this.option_id[this.i] = 0x2b;
+            this.option_id[this.slot] = 0x2b;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar6.sprite = this.avator_esteghlal_imgs[5];
             }
             count = this.avator6 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(true);
@@ -1863,16 +1863,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator7 = long.Parse(PlayerPrefs.GetString("avator7"));
             OptionGen.itemOfOption_temp["avator7"] = this.avator7;
-            this.i = this.sort_options(this.avator7);
-            this.inputValue[this.i] = this.avator7;
+            this.slot = this.sort_options(this.avator7);
+            this.inputValue[this.slot] = this.avator7;
             this.goal_imgs[0x2b] = this.avator_esteghlal_imgs[6];
-            this.option_id[this.i] = 0x2c;
+            this.option_id[this.slot] = 0x2c;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar7.sprite = this.avator_esteghlal_imgs[6];
             }
             count = this.avator7 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(true);
@@ -1883,16 +1883,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator8 = long.Parse(PlayerPrefs.GetString("avator8"));
             OptionGen.itemOfOption_temp["avator8"] = this.avator8;
-            this.i = this.sort_options(this.avator8);
-            this.inputValue[this.i] = this.avator8;
+            this.slot = this.sort_options(this.avator8);
+            this.inputValue[this.slot] = this.avator8;
             this.goal_imgs[0x2c] = this.avator_esteghlal_imgs[7];
-            this.option_id[this.i] = 0x2d;
+            this.option_id[this.slot] = 0x2d;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar8.sprite = this.avator_esteghlal_imgs[7];
             }
             count = this.avator8 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(true);
@@ -1906,16 +1906,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator6 = long.Parse(PlayerPrefs.GetString("avator6"));
             OptionGen.itemOfOption_temp["avator6"] = this.avator6;
-            this.i = this.sort_options(this.avator6);
-            this.inputValue[this.i] = this.avator6;
+            this.slot = this.sort_options(this.avator6);
+            this.inputValue[this.slot] = this.avator6;
             this.goal_imgs[0x2a] = this.avator_perspolis_imgs[5];
-            this.option_id[this.i] = 0x2b;
+            this.option_id[this.slot] = 0x2b;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar6.sprite = this.avator_perspolis_imgs[5];
             }
             count = this.avator6 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(true);
@@ -1926,16 +1926,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator7 = long.Parse(PlayerPrefs.GetString("avator7"));
             OptionGen.itemOfOption_temp["avator7"] = this.avator7;
-            this.i = this.sort_options(this.avator7);
-            this.inputValue[this.i] = this.avator7;
+            this.slot = this.sort_options(this.avator7);
+            this.inputValue[this.slot] = this.avator7;
             this.goal_imgs[0x2b] = this.avator_perspolis_imgs[6];
-            this.option_id[this.i] = 0x2c;
+            this.option_id[this.slot] = 0x2c;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar7.sprite = this.avator_perspolis_imgs[6];
             }
             count = this.avator7 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(true);
@@ -1946,16 +1946,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator8 = long.Parse(PlayerPrefs.GetString("avator8"));
             OptionGen.itemOfOption_temp["avator8"] = this.avator8;
-            this.i = this.sort_options(this.avator8);
-            this.inputValue[this.i] = this.avator8;
+            this.slot = this.sort_options(this.avator8);
+            this.inputValue[this.slot] = this.avator8;
             this.goal_imgs[0x2c] = this.avator_perspolis_imgs[7];
-            this.option_id[this.i] = 0x2d;
+            this.option_id[this.slot] = 0x2d;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar8.sprite = this.avator_perspolis_imgs[7];
             }
             count = this.avator8 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(true);
@@ -1969,16 +1969,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator6 = long.Parse(PlayerPrefs.GetString("avator6"));
             OptionGen.itemOfOption_temp["avator6"] = this.avator6;
-            this.i = this.sort_options(this.avator6);
-            this.inputValue[this.i] = this.avator6;
+            this.slot = this.sort_options(this.avator6);
+            this.inputValue[this.slot] = this.avator6;
             this.goal_imgs[0x2a] = this.avator_tractor_imgs[5];
-            this.option_id[this.i] = 0x2b;
+            this.option_id[this.slot] = 0x2b;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar6.sprite = this.avator_tractor_imgs[5];
             }
             count = this.avator6 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar6_disable.SetActive(true);
@@ -1989,16 +1989,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator7 = long.Parse(PlayerPrefs.GetString("avator7"));
             OptionGen.itemOfOption_temp["avator7"] = this.avator7;
-            this.i = this.sort_options(this.avator7);
-            this.inputValue[this.i] = this.avator7;
+            this.slot = this.sort_options(this.avator7);
+            this.inputValue[this.slot] = this.avator7;
             this.goal_imgs[0x2b] = this.avator_tractor_imgs[6];
-            this.option_id[this.i] = 0x2c;
+            this.option_id[this.slot] = 0x2c;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar7.sprite = this.avator_tractor_imgs[6];
             }
             count = this.avator7 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar7_disable.SetActive(true);
@@ -2009,16 +2009,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator8 = long.Parse(PlayerPrefs.GetString("avator8"));
             OptionGen.itemOfOption_temp["avator8"] = this.avator8;
-            this.i = this.sort_options(this.avator8);
-            this.inputValue[this.i] = this.avator8;
+            this.slot = this.sort_options(this.avator8);
+            this.inputValue[this.slot] = this.avator8;
             this.goal_imgs[0x2c] = this.avator_tractor_imgs[7];
-            this.option_id[this.i] = 0x2d;
+            this.option_id[this.slot] = 0x2d;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar8.sprite = this.avator_tractor_imgs[7];
             }
             count = this.avator8 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar8_disable.SetActive(true);
@@ -2030,12 +2030,12 @@ public class OptionGen : MonoBehaviour
         }
         this.shodi_tratcor = long.Parse(PlayerPrefs.GetString("shodi_tratcor"));
         OptionGen.itemOfOption_temp["shodi_tratcor"] = this.shodi_tratcor;
-        this.i = this.sort_options(this.shodi_tratcor);
-        this.inputValue[this.i] = this.shodi_tratcor;
+        this.slot = this.sort_options(this.shodi_tratcor);
+        this.inputValue[this.slot] = this.shodi_tratcor;
         this.goal_imgs[0x2d] = this.shodi_imgs[3];
-        this.option_id[this.i] = 0x2e;
+        this.option_id[this.slot] = 0x2e;
         count = this.shodi_tratcor % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 24.
         if ((this.total_in_optionGen.level < 0x18) && (currentScene.buildIndex == 1))
         {
@@ -2052,12 +2052,12 @@ public class OptionGen : MonoBehaviour
         }
         this.shodi_f14 = long.Parse(PlayerPrefs.GetString("shodi_f14"));
         OptionGen.itemOfOption_temp["shodi_f14"] = this.shodi_f14;
-        this.i = this.sort_options(this.shodi_f14);
-        this.inputValue[this.i] = this.shodi_f14;
+        this.slot = this.sort_options(this.shodi_f14);
+        this.inputValue[this.slot] = this.shodi_f14;
         this.goal_imgs[0x2e] = this.shodi_imgs[4];
-        this.option_id[this.i] = 0x2f;
+        this.option_id[this.slot] = 0x2f;
         count = this.shodi_f14 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: this celebration unlocks at level 46.
         if ((this.total_in_optionGen.level < 0x2e) && (currentScene.buildIndex == 1))
         {
@@ -2074,12 +2074,12 @@ public class OptionGen : MonoBehaviour
         }
         this.jadoogar2 = long.Parse(PlayerPrefs.GetString("jadoogar2"));
         OptionGen.itemOfOption_temp["jadoogar2"] = this.jadoogar2;
-        this.i = this.sort_options(this.jadoogar2);
-        this.inputValue[this.i] = this.jadoogar2;
+        this.slot = this.sort_options(this.jadoogar2);
+        this.inputValue[this.slot] = this.jadoogar2;
         this.goal_imgs[0x2f] = this.jadoogar_imgs[1];
-        this.option_id[this.i] = 0x30;
+        this.option_id[this.slot] = 0x30;
         count = this.jadoogar2 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the second magician unlocks at level 59.
         if ((this.total_in_optionGen.level < 0x3b) && (currentScene.buildIndex == 1))
         {
@@ -2096,12 +2096,12 @@ public class OptionGen : MonoBehaviour
         }
         this.darvazeban_hang = long.Parse(PlayerPrefs.GetString("darvazeban_hang"));
         OptionGen.itemOfOption_temp["darvazeban_hang"] = this.darvazeban_hang;
-        this.i = this.sort_options(this.darvazeban_hang);
-        this.inputValue[this.i] = this.darvazeban_hang;
+        this.slot = this.sort_options(this.darvazeban_hang);
+        this.inputValue[this.slot] = this.darvazeban_hang;
         this.goal_imgs[0x30] = this.darvazeban_imgs[2];
-        this.option_id[this.i] = 0x31;
+        this.option_id[this.slot] = 0x31;
         count = this.darvazeban_hang % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         // Level gate: the goalkeeper-hang item unlocks at level 16.
         if ((this.total_in_optionGen.level < 0x10) && (currentScene.buildIndex == 1))
         {
@@ -2118,12 +2118,12 @@ public class OptionGen : MonoBehaviour
         }
         this.zarib_zed_separ = long.Parse(PlayerPrefs.GetString("zarib_zed_separ2"));
         OptionGen.itemOfOption_temp["zarib_zed_separ2"] = this.zarib_zed_separ;
-        this.i = this.sort_options(this.zarib_zed_separ);
-        this.inputValue[this.i] = this.zarib_zed_separ;
+        this.slot = this.sort_options(this.zarib_zed_separ);
+        this.inputValue[this.slot] = this.zarib_zed_separ;
         this.goal_imgs[0x31] = this.zarib_imgs[0];
-        this.option_id[this.i] = 50;
+        this.option_id[this.slot] = 50;
         count = this.zarib_zed_separ % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         if ((count <= 0L) && (currentScene.buildIndex == 1))
         {
             this.Panel_zed_separ_disable.SetActive(true);
@@ -2139,42 +2139,42 @@ public class OptionGen : MonoBehaviour
         }
         this.zaribe_coin = long.Parse(PlayerPrefs.GetString("zaribe_coin"));
         OptionGen.itemOfOption_temp["zaribe_coin"] = this.zaribe_coin;
-        this.i = this.sort_options(this.zaribe_coin);
-        this.inputValue[this.i] = this.zaribe_coin;
+        this.slot = this.sort_options(this.zaribe_coin);
+        this.inputValue[this.slot] = this.zaribe_coin;
         this.goal_imgs[50] = this.zarib_imgs[1];
-        this.option_id[this.i] = 0x33;
+        this.option_id[this.slot] = 0x33;
         count = this.zaribe_coin % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.zaribe_cup = long.Parse(PlayerPrefs.GetString("zaribe_cup"));
         OptionGen.itemOfOption_temp["zaribe_cup"] = this.zaribe_cup;
-        this.i = this.sort_options(this.zaribe_cup);
-        this.inputValue[this.i] = this.zaribe_cup;
+        this.slot = this.sort_options(this.zaribe_cup);
+        this.inputValue[this.slot] = this.zaribe_cup;
         this.goal_imgs[0x33] = this.zarib_imgs[2];
-        this.option_id[this.i] = 0x34;
+        this.option_id[this.slot] = 0x34;
         count = this.zaribe_cup % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         this.shoaar5 = long.Parse(PlayerPrefs.GetString("shoaar5"));
         OptionGen.itemOfOption_temp["shoaar5"] = this.shoaar5;
-        this.i = this.sort_options(this.shoaar5);
-        this.inputValue[this.i] = this.shoaar5;
+        this.slot = this.sort_options(this.shoaar5);
+        this.inputValue[this.slot] = this.shoaar5;
         this.goal_imgs[0x34] = this.shoaar_imgs[4];
-        this.option_id[this.i] = 0x35;
+        this.option_id[this.slot] = 0x35;
         count = this.shoaar5 % 0x3e8L;
-        this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+        this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         if (myTeam == "0")
         {
             this.avator9 = long.Parse(PlayerPrefs.GetString("avator9"));
             OptionGen.itemOfOption_temp["avator9"] = this.avator9;
-            this.i = this.sort_options(this.avator9);
-            this.inputValue[this.i] = this.avator9;
+            this.slot = this.sort_options(this.avator9);
+            this.inputValue[this.slot] = this.avator9;
             this.goal_imgs[0x35] = this.avator_esteghlal_imgs[8];
-            this.option_id[this.i] = 0x36;
+            this.option_id[this.slot] = 0x36;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar9.sprite = this.avator_esteghlal_imgs[8];
             }
             count = this.avator9 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(true);
@@ -2185,16 +2185,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator10 = long.Parse(PlayerPrefs.GetString("avator10"));
             OptionGen.itemOfOption_temp["avator10"] = this.avator10;
-            this.i = this.sort_options(this.avator10);
-            this.inputValue[this.i] = this.avator10;
+            this.slot = this.sort_options(this.avator10);
+            this.inputValue[this.slot] = this.avator10;
             this.goal_imgs[0x36] = this.avator_esteghlal_imgs[9];
-            this.option_id[this.i] = 0x37;
+            this.option_id[this.slot] = 0x37;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar10.sprite = this.avator_esteghlal_imgs[9];
             }
             count = this.avator10 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(true);
@@ -2205,16 +2205,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator11 = long.Parse(PlayerPrefs.GetString("avator11"));
             OptionGen.itemOfOption_temp["avator11"] = this.avator11;
-            this.i = this.sort_options(this.avator11);
-            this.inputValue[this.i] = this.avator11;
+            this.slot = this.sort_options(this.avator11);
+            this.inputValue[this.slot] = this.avator11;
             this.goal_imgs[0x37] = this.avator_esteghlal_imgs[10];
-            this.option_id[this.i] = 0x38;
+            this.option_id[this.slot] = 0x38;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar11.sprite = this.avator_esteghlal_imgs[10];
             }
             count = this.avator11 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(true);
@@ -2228,16 +2228,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator9 = long.Parse(PlayerPrefs.GetString("avator9"));
             OptionGen.itemOfOption_temp["avator9"] = this.avator9;
-            this.i = this.sort_options(this.avator9);
-            this.inputValue[this.i] = this.avator9;
+            this.slot = this.sort_options(this.avator9);
+            this.inputValue[this.slot] = this.avator9;
             this.goal_imgs[0x35] = this.avator_perspolis_imgs[8];
-            this.option_id[this.i] = 0x36;
+            this.option_id[this.slot] = 0x36;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar9.sprite = this.avator_perspolis_imgs[8];
             }
             count = this.avator9 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(true);
@@ -2248,16 +2248,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator10 = long.Parse(PlayerPrefs.GetString("avator10"));
             OptionGen.itemOfOption_temp["avator10"] = this.avator10;
-            this.i = this.sort_options(this.avator10);
-            this.inputValue[this.i] = this.avator10;
+            this.slot = this.sort_options(this.avator10);
+            this.inputValue[this.slot] = this.avator10;
             this.goal_imgs[0x36] = this.avator_perspolis_imgs[9];
-            this.option_id[this.i] = 0x37;
+            this.option_id[this.slot] = 0x37;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar10.sprite = this.avator_perspolis_imgs[9];
             }
             count = this.avator10 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(true);
@@ -2268,16 +2268,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator11 = long.Parse(PlayerPrefs.GetString("avator11"));
             OptionGen.itemOfOption_temp["avator11"] = this.avator11;
-            this.i = this.sort_options(this.avator11);
-            this.inputValue[this.i] = this.avator11;
+            this.slot = this.sort_options(this.avator11);
+            this.inputValue[this.slot] = this.avator11;
             this.goal_imgs[0x37] = this.avator_perspolis_imgs[10];
-            this.option_id[this.i] = 0x38;
+            this.option_id[this.slot] = 0x38;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar11.sprite = this.avator_perspolis_imgs[10];
             }
             count = this.avator11 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(true);
@@ -2291,16 +2291,16 @@ public class OptionGen : MonoBehaviour
         {
             this.avator9 = long.Parse(PlayerPrefs.GetString("avator9"));
             OptionGen.itemOfOption_temp["avator9"] = this.avator9;
-            this.i = this.sort_options(this.avator9);
-            this.inputValue[this.i] = this.avator9;
+            this.slot = this.sort_options(this.avator9);
+            this.inputValue[this.slot] = this.avator9;
             this.goal_imgs[0x35] = this.avator_tractor_imgs[8];
-            this.option_id[this.i] = 0x36;
+            this.option_id[this.slot] = 0x36;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar9.sprite = this.avator_tractor_imgs[8];
             }
             count = this.avator9 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar9_disable.SetActive(true);
@@ -2311,16 +2311,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator10 = long.Parse(PlayerPrefs.GetString("avator10"));
             OptionGen.itemOfOption_temp["avator10"] = this.avator10;
-            this.i = this.sort_options(this.avator10);
-            this.inputValue[this.i] = this.avator10;
+            this.slot = this.sort_options(this.avator10);
+            this.inputValue[this.slot] = this.avator10;
             this.goal_imgs[0x36] = this.avator_tractor_imgs[9];
-            this.option_id[this.i] = 0x37;
+            this.option_id[this.slot] = 0x37;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar10.sprite = this.avator_tractor_imgs[9];
             }
             count = this.avator10 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar10_disable.SetActive(true);
@@ -2331,16 +2331,16 @@ public class OptionGen : MonoBehaviour
             }
             this.avator11 = long.Parse(PlayerPrefs.GetString("avator11"));
             OptionGen.itemOfOption_temp["avator11"] = this.avator11;
-            this.i = this.sort_options(this.avator11);
-            this.inputValue[this.i] = this.avator11;
+            this.slot = this.sort_options(this.avator11);
+            this.inputValue[this.slot] = this.avator11;
             this.goal_imgs[0x37] = this.avator_tractor_imgs[10];
-            this.option_id[this.i] = 0x38;
+            this.option_id[this.slot] = 0x38;
             if (currentScene.buildIndex == 1)
             {
                 this.img_avatar11.sprite = this.avator_tractor_imgs[10];
             }
             count = this.avator11 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             if ((count <= 0L) && (currentScene.buildIndex == 1))
             {
                 this.Panel_avatar11_disable.SetActive(true);
@@ -2356,74 +2356,74 @@ public class OptionGen : MonoBehaviour
         {
             this.bazikonGirl1 = long.Parse(PlayerPrefs.GetString("bazikonGirl1"));
             OptionGen.itemOfOption_temp["bazikonGirl1"] = this.bazikonGirl1;
-            this.i = this.sort_options(this.bazikonGirl1);
-            this.inputValue[this.i] = this.bazikonGirl1;
+            this.slot = this.sort_options(this.bazikonGirl1);
+            this.inputValue[this.slot] = this.bazikonGirl1;
             this.goal_imgs[0x38] = this.bazikon_esteghlal_imgs[4];
-            this.option_id[this.i] = 0x39;
+            this.option_id[this.slot] = 0x39;
             count = this.bazikonGirl1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             this.bazikonGirl2 = long.Parse(PlayerPrefs.GetString("bazikonGirl2"));
             OptionGen.itemOfOption_temp["bazikonGirl2"] = this.bazikonGirl2;
-            this.i = this.sort_options(this.bazikonGirl2);
-            this.inputValue[this.i] = this.bazikonGirl2;
+            this.slot = this.sort_options(this.bazikonGirl2);
+            this.inputValue[this.slot] = this.bazikonGirl2;
             this.goal_imgs[0x39] = this.bazikon_esteghlal_imgs[5];
-            this.option_id[this.i] = 0x3a;
+            this.option_id[this.slot] = 0x3a;
             count = this.bazikonGirl2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             this.bazikonOstoreh1 = long.Parse(PlayerPrefs.GetString("bazikonOstoreh1"));
             OptionGen.itemOfOption_temp["bazikonOstoreh1"] = this.bazikonOstoreh1;
-            this.i = this.sort_options(this.bazikonOstoreh1);
-            this.inputValue[this.i] = this.bazikonOstoreh1;
+            this.slot = this.sort_options(this.bazikonOstoreh1);
+            this.inputValue[this.slot] = this.bazikonOstoreh1;
             this.goal_imgs[0x3a] = this.bazikon_esteghlal_imgs[6];
-            this.option_id[this.i] = 0x3b;
+            this.option_id[this.slot] = 0x3b;
             count = this.bazikonOstoreh1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "1")
         {
             this.bazikonGirl1 = long.Parse(PlayerPrefs.GetString("bazikonGirl1"));
             OptionGen.itemOfOption_temp["bazikonGirl1"] = this.bazikonGirl1;
-            this.i = this.sort_options(this.bazikonGirl1);
-            this.inputValue[this.i] = this.bazikonGirl1;
+            this.slot = this.sort_options(this.bazikonGirl1);
+            this.inputValue[this.slot] = this.bazikonGirl1;
             this.goal_imgs[0x38] = this.bazikon_perspolis_imgs[4];
-            this.option_id[this.i] = 0x39;
+            this.option_id[this.slot] = 0x39;
             count = this.bazikonGirl1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             this.bazikonGirl2 = long.Parse(PlayerPrefs.GetString("bazikonGirl2"));
             OptionGen.itemOfOption_temp["bazikonGirl2"] = this.bazikonGirl2;
-            this.i = this.sort_options(this.bazikonGirl2);
-            this.inputValue[this.i] = this.bazikonGirl2;
+            this.slot = this.sort_options(this.bazikonGirl2);
+            this.inputValue[this.slot] = this.bazikonGirl2;
             this.goal_imgs[0x39] = this.bazikon_perspolis_imgs[5];
-            this.option_id[this.i] = 0x3a;
+            this.option_id[this.slot] = 0x3a;
             count = this.bazikonGirl2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             this.bazikonOstoreh1 = long.Parse(PlayerPrefs.GetString("bazikonOstoreh1"));
             OptionGen.itemOfOption_temp["bazikonOstoreh1"] = this.bazikonOstoreh1;
-            this.i = this.sort_options(this.bazikonOstoreh1);
-            this.inputValue[this.i] = this.bazikonOstoreh1;
+            this.slot = this.sort_options(this.bazikonOstoreh1);
+            this.inputValue[this.slot] = this.bazikonOstoreh1;
             this.goal_imgs[0x3a] = this.bazikon_perspolis_imgs[6];
-            this.option_id[this.i] = 0x3b;
+            this.option_id[this.slot] = 0x3b;
             count = this.bazikonOstoreh1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         else if (myTeam == "2")
         {
             this.bazikonGirl1 = long.Parse(PlayerPrefs.GetString("bazikonGirl1"));
             OptionGen.itemOfOption_temp["bazikonGirl1"] = this.bazikonGirl1;
-            this.i = this.sort_options(this.bazikonGirl1);
-            this.inputValue[this.i] = this.bazikonGirl1;
+            this.slot = this.sort_options(this.bazikonGirl1);
+            this.inputValue[this.slot] = this.bazikonGirl1;
             this.goal_imgs[0x38] = this.bazikon_tractor_imgs[4];
-            this.option_id[this.i] = 0x39;
+            this.option_id[this.slot] = 0x39;
             count = this.bazikonGirl1 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
             this.bazikonGirl2 = long.Parse(PlayerPrefs.GetString("bazikonGirl2"));
             OptionGen.itemOfOption_temp["bazikonGirl2"] = this.bazikonGirl2;
-            this.i = this.sort_options(this.bazikonGirl2);
-            this.inputValue[this.i] = this.bazikonGirl2;
+            this.slot = this.sort_options(this.bazikonGirl2);
+            this.inputValue[this.slot] = this.bazikonGirl2;
             this.goal_imgs[0x39] = this.bazikon_tractor_imgs[5];
-            this.option_id[this.i] = 0x3a;
+            this.option_id[this.slot] = 0x3a;
             count = this.bazikonGirl2 % 0x3e8L;
-            this.options_value_masraf[this.option_id[this.i] - 1] = Convert.ToInt32(count);
+            this.options_value_masraf[this.option_id[this.slot] - 1] = Convert.ToInt32(count);
         }
         this.currentValueTajrobe = long.Parse(PlayerPrefs.GetString("currentValueTajrobe"));
         OptionGen.itemOfOption_temp["currentValueTajrobe"] = this.currentValueTajrobe;
