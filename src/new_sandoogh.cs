@@ -711,9 +711,8 @@ public class new_sandoogh : MonoBehaviour {
             }
             else
             {
-                // On overflow the whole value is replaced, so the owned flag and higher digits are
-                // dropped and only 999 plus the gain times 1000000 is kept.
-                temp_TempValue = 999 + temp_num * 1000000; //just one time addtionn number
+                // On overflow the count is capped at 999; the other digits are kept.
+                temp_TempValue = temp_TempValue - temp_tempnum1 + 999 + temp_num * 1000000; //just one time addtionn number
             }
             OptionGen.itemOfOption_temp[card_name_show] = temp_TempValue;
         }

@@ -104,6 +104,10 @@ public class LivesChestsTests
         Play.Run("seconds 10");
         Assert.Equal((31, 10), (PlayerPrefs.GetInt("SandughSetare_Number"), PlayerPrefs.GetInt("akharinMarhale")));
         Assert.Equal((1f, 0f), ((float)Play.Get("SandooghSetare.Image.fillAmount"), (float)Play.Get("SandooghMarhale.Image.fillAmount")));
+        // Every item at the full count of 999: a card's gain keeps the record's level and arena digits.
+        var items = (string[])Play.Get("OptionGen.Option_latin_Name_arr");
+        foreach (var n in items) OptionGen.itemOfOption_temp[n] = OptionGen.itemOfOption_temp.Get<long>(n) / 1000 * 1000 + 999;
+        var full = items.Distinct().ToDictionary(n => n, n => OptionGen.itemOfOption_temp.Get<long>(n));
         foreach (var (chest, slots) in new[] { ("SandooghSetare", "newGoal__setare"), ("sandugh_marhaleii", "newGoal_marhalei") })
         {
             int coins = Coins, gems = OptionGen.itemOfOption_temp.Get<int>("gemNumber");
@@ -111,6 +115,11 @@ public class LivesChestsTests
             var cards = Enumerable.Range(0, 3).Select(i => (OptionClass)Play.Get("new_sandoogh." + slots + "." + i + ".OptionClass")).ToList();
             int Sum(string kind) => cards.Where(c => c.latin_Name == kind).Sum(c => int.Parse(c.txt_OptionValue.text));
             Assert.Equal((coins + Sum("coinNumber"), gems + Sum("gemNumber")), (Coins, OptionGen.itemOfOption_temp.Get<int>("gemNumber")));
+            foreach (var item in cards.Select(c => c.latin_Name).Where(full.ContainsKey))
+            {
+                long v = OptionGen.itemOfOption_temp.Get<long>(item);
+                Assert.Equal((full[item] / 100000 % 10, full[item] / 1000 % 10, 999L), (v / 100000 % 10, v / 1000 % 10, v % 1000));
+            }
         }
     }
 
