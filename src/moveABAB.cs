@@ -65,6 +65,14 @@ public class moveABAB : MonoBehaviour {
 		}
 		
 	}
+	else
+	{
+		while (transform.position.y<endMotion.transform.position.y)
+		{
+		transform.position-=new Vector3(0,( -yspeed) ,(0))*Time.deltaTime;
+		yield return null;
+		}
+	}
 	}
 	else if(transform.position.y==endMotion.transform.position.y)
 	{
@@ -123,6 +131,14 @@ public class moveABAB : MonoBehaviour {
 		yield return null;
 		}
 	}
+	else
+	{
+		while (transform.position.y>endMotion.transform.position.y)
+		{
+		transform.position-=new Vector3(0,( yspeed) ,(0))*Time.deltaTime;
+		yield return null;
+		}
+	}
 	}
 	
 	
@@ -154,6 +170,14 @@ public class moveABAB : MonoBehaviour {
 		yield return null;
 		}
 		
+	}
+	else
+	{
+		while (transform.position.y<Start_position.y)
+		{
+		transform.position-=new Vector3(0,( -yspeed) ,(0))*Time.deltaTime;
+		yield return null;
+		}
 	}
 	}
 	else if(transform.position.y==Start_position.y)
@@ -209,6 +233,14 @@ public class moveABAB : MonoBehaviour {
 		transform.position-=new Vector3((-yspeed*( (transform.position.x-Start_position.x) / (Start_position.y- transform.position.y))),( yspeed) ,(0))*Time.deltaTime;
 		
 		
+		yield return null;
+		}
+	}
+	else
+	{
+		while (transform.position.y>Start_position.y)
+		{
+		transform.position-=new Vector3(0,( yspeed) ,(0))*Time.deltaTime;
 		yield return null;
 		}
 	}

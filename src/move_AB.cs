@@ -60,6 +60,14 @@ public class move_AB : MonoBehaviour {
 		}
 		
 	}
+	else
+	{
+		while (transform.position.y<endMotion.transform.position.y)
+		{
+		transform.position-=new Vector3(0,( -yspeed) ,(0))*Time.deltaTime;
+		yield return null;
+		}
+	}
 	}
 	else if(transform.position.y==endMotion.transform.position.y)
 	{
@@ -114,6 +122,14 @@ public class move_AB : MonoBehaviour {
 		transform.position-=new Vector3((-yspeed*( (transform.position.x-endMotion.transform.position.x) / (endMotion.transform.position.y- transform.position.y))),( yspeed) ,(0))*Time.deltaTime;
 		
 		
+		yield return null;
+		}
+	}
+	else
+	{
+		while (transform.position.y>endMotion.transform.position.y)
+		{
+		transform.position-=new Vector3(0,( yspeed) ,(0))*Time.deltaTime;
 		yield return null;
 		}
 	}

@@ -124,6 +124,14 @@ public class send_option_defaii : MonoBehaviour {
 		yield return null;
 		}
 	}
+	else
+	{
+		while (transform.position.y<endMotion.transform.position.y)
+		{
+		transform.position-=new Vector3(0,( -yspeed) ,(0))*Time.deltaTime;
+		yield return null;
+		}
+	}
 	
 	
 	

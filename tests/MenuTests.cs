@@ -13,6 +13,23 @@ public class MenuTests
     }
 
     [Fact]
+    public void The_menu_motions_also_reach_a_target_straight_above_them()
+    {
+        Play.InMenu();
+        Play.Run("load 1");
+        var once = (move_AB)Play.Get("move_AB");
+        var back = (moveABAB)Play.Get("moveABAB");
+        var up = new Vector3(0, 100, 0);
+        once.endMotion.transform.position = once.transform.position + up;
+        back.endMotion.transform.position = back.transform.position + up;
+        float start = back.transform.position.y;
+        Play.Run("seconds 0.2");
+        Assert.True(back.transform.position.y > start);
+        Play.Run("seconds 1");
+        Assert.True(once.transform.position.y >= once.endMotion.transform.position.y);
+    }
+
+    [Fact]
     public void Server_settings_apply_and_an_old_version_gets_the_update_panel_at_every_start()
     {
         Play.InMenu();
