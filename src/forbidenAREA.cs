@@ -38,9 +38,8 @@ public class forbidenAREA : MonoBehaviour
                 movement = new Vector3(1, 0, 0);
             }
 
-            // Velocity is replaced, not added to, so the ball's earlier motion is dropped; the
-            // Time.deltaTime factor makes its size depend on frame rate.
-            other.GetComponent<Rigidbody>().velocity = movement.normalized * speed_impact * Time.deltaTime;
+            // Velocity is replaced, not added to, so the ball's earlier motion is dropped.
+            other.GetComponent<Rigidbody>().velocity = movement.normalized * speed_impact * Time.fixedDeltaTime;
 
             // Re-enabling the AudioSource replays its sound if play-on-awake is set.
             gameObject.GetComponent<AudioSource>().enabled = false;

@@ -455,8 +455,7 @@ public class ray : MonoBehaviour {
 			edame_shoot=false;
 			Start_point.useGravity = true;
 			Start_point.isKinematic = false;
-			// Forward speed scales with Time.deltaTime, so the launch speed depends on frame rate.
-			Start_point.velocity = transform.TransformDirection (Vector3.forward * 100 * Time.deltaTime);
+			Start_point.velocity = transform.TransformDirection (Vector3.forward * 100 * Time.fixedDeltaTime);
 
 			// Gives the ball 1.2 s to reach the goal before the result is read.
 			yield return new WaitForSeconds (1.2f);
