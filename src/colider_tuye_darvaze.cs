@@ -177,8 +177,6 @@ public class colider_tuye_darvaze : MonoBehaviour
         TamashagarHA.fans_goalShodan=true;
         print("GOAL !!!!");
 
-        // The else-if below can run only when playWithEnemy is true, so the offline-penalty branch
-        // is never reached.
         if(!Total_script.playWithEnemy)
         {
             Total_script.tedadGoal_karbar++;
@@ -211,7 +209,6 @@ public class colider_tuye_darvaze : MonoBehaviour
         {
             Total_script.tedadGoal_ES++;
         }
-       else
        ///KARIERE
         if(Total_script.penalty_offline)//KARIERE    
         {
