@@ -411,9 +411,9 @@ public class Engage_mgr : MonoBehaviour
 
 
     /// <summary>
-    /// Sets the tutorial-state flag when a learnOption_stp row at this level names one of the
-    /// teaching events. Rows with any other step, including learnOption_stp_aval_raand, are never
-    /// matched here. The flag is only ever set to true, never cleared.
+    /// Sets the tutorial-state flag when a learnOption_stp or learnOption_stp_aval_raand row at
+    /// this level names one of the teaching events. The flag is only ever set to true, never
+    /// cleared.
     /// </summary>
     public void setHalet_Amoozesh_Eg_for_vazite_uzi(int level)
     {
@@ -421,7 +421,7 @@ public class Engage_mgr : MonoBehaviour
         print("setHalet_Amoozesh_Eg_for_vazite_uzi--------------------------");
         for (int i = 0; i < eventEg_arr.Length; i++)
         {
-            if (eventEg_arr[i].marhale == level && eventEg_arr[i].Eg_stp == Eg_stp)
+            if (eventEg_arr[i].marhale == level && (eventEg_arr[i].Eg_stp == Eg_stp || eventEg_arr[i].Eg_stp == Eg_stp + "_aval_raand"))
             {
                 if (Eg_stp == "learnOption_stp")
                 {
