@@ -421,7 +421,7 @@ public class Engage_mgr : MonoBehaviour
         print("setHalet_Amoozesh_Eg_for_vazite_uzi--------------------------");
         for (int i = 0; i < eventEg_arr.Length; i++)
         {
-            if (eventEg_arr[i].marhale == level && (eventEg_arr[i].Eg_stp == Eg_stp || eventEg_arr[i].Eg_stp == Eg_stp + "_aval_raand"))
+            if (eventEg_arr[i].marhale == level && (eventEg_arr[i].Eg_stp == Eg_stp || eventEg_arr[i].Eg_stp == "learnOption_stp_aval_raand"))
             {
                 if (Eg_stp == "learnOption_stp")
                 {
